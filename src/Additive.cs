@@ -209,7 +209,7 @@ namespace Cleaner
         /// <param name="_Name">Nazwa Obiektu. Używana w Edytorze</param>
         /// <param name="_Effect">Refleksja Obiektu</param>
         /// <param name="_Scale">Skala Obiektu</param>
-        public Additive(String _TextureKey, MemoryMenager _Memory,String _Name, SpriteEffects _Effect, float _Scale)
+        public Additive(String _TextureKey, MemoryMenager _Memory,String _Name, SpriteEffects _Effect = SpriteEffects.None, float _Scale = 1f)
         {
 
             MyTexture = _Memory.Load<GameTexture>(_TextureKey);

@@ -143,9 +143,9 @@ namespace Cleaner
 			// marker object is changed. Anything else is left untouched. The casts are not inside
 			// a try, so an object whose group matches but which does not implement IAdditive
 			// throws here.
-			if(EditorControl.SelectedType == ESceneState.LevelSelected)
+			if(EditorControl.SelectedType == ESceneState.LayerSelected)
 			{
-				if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+				if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 				{
 					IObiect O = (IObiect)EditorControl.SelectedObiect;
 					if(O.Group == "Additive")
@@ -166,7 +166,7 @@ namespace Cleaner
 			}
 			else if(EditorControl.SelectedType == ESceneState.BgSelected)
 			{
-				if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+				if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 				{
 					IObiect O = (IObiect)EditorControl.SelectedObiect;
 					if(O.Group == "BgAdditive")
@@ -195,9 +195,9 @@ namespace Cleaner
 			
 			LightScaleValue.Text = RValue.ToString();
 			
-			if(EditorControl.SelectedType == ESceneState.LevelSelected)
+			if(EditorControl.SelectedType == ESceneState.LayerSelected)
 			{
-				if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+				if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 				{
 					IObiect O = (IObiect)EditorControl.SelectedObiect;
 					if(O.Group == "Additive")
@@ -218,7 +218,7 @@ namespace Cleaner
 			}
 			else if(EditorControl.SelectedType == ESceneState.BgSelected)
 			{
-				if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+				if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 				{
 					IObiect O = (IObiect)EditorControl.SelectedObiect;
 					if(O.Group == "BgAdditive")
@@ -284,9 +284,9 @@ namespace Cleaner
 			
 			LightScaleValue.Text = RValue.ToString();
 			
-			if(EditorControl.SelectedType == ESceneState.LevelSelected)
+			if(EditorControl.SelectedType == ESceneState.LayerSelected)
 			{
-				if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+				if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 				{
 					IObiect O = (IObiect)EditorControl.SelectedObiect;
 					if(O.Group == "Additive")
@@ -307,7 +307,7 @@ namespace Cleaner
 			}
 			else if(EditorControl.SelectedType == ESceneState.BgSelected)
 			{
-				if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+				if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 				{
 					IObiect O = (IObiect)EditorControl.SelectedObiect;
 					if(O.Group == "BgAdditive")
@@ -334,9 +334,9 @@ namespace Cleaner
 			// applied here.
 			float RValue = (float)CurrentEditor.numericUpDown1.Value;
 			
-			if(EditorControl.SelectedType == ESceneState.LevelSelected)
+			if(EditorControl.SelectedType == ESceneState.LayerSelected)
 			{
-				if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+				if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 				{
 					IObiect O = (IObiect)EditorControl.SelectedObiect;
 					if(O.Group == "Additive")
@@ -357,7 +357,7 @@ namespace Cleaner
 			}
 			else if(EditorControl.SelectedType == ESceneState.BgSelected)
 			{
-				if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+				if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 				{
 					IObiect O = (IObiect)EditorControl.SelectedObiect;
 					if(O.Group == "BgAdditive")
@@ -383,9 +383,9 @@ namespace Cleaner
 			try {
 				// This sets the flip back to SpriteEffects.None for level or background objects in
 				// either select or marker mode.
-				if((EditorControl.SelectedType == ESceneState.LevelSelected || (EditorControl.SelectedType == ESceneState.BgSelected))) {
+				if((EditorControl.SelectedType == ESceneState.LayerSelected || (EditorControl.SelectedType == ESceneState.BgSelected))) {
 					
-					if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+					if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 					{
 						var type = EditorControl.SelectedObiect.GetType();
 						// The interface is matched by name through reflection, so any type
@@ -410,9 +410,9 @@ namespace Cleaner
 			try {
 				// This also sets the flip back to SpriteEffects.None, with the same mode rules as
 				// button6.
-				if((EditorControl.SelectedType == ESceneState.LevelSelected || (EditorControl.SelectedType == ESceneState.BgSelected))) {
+				if((EditorControl.SelectedType == ESceneState.LayerSelected || (EditorControl.SelectedType == ESceneState.BgSelected))) {
 					
-					if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+					if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 					{
 						var type = EditorControl.SelectedObiect.GetType();
 						if(type.GetInterface("IAdditive") != null) {
@@ -432,9 +432,9 @@ namespace Cleaner
 		void button8_Click(object sender, EventArgs e)
 		{
 			try {
-				if((EditorControl.SelectedType == ESceneState.LevelSelected || (EditorControl.SelectedType == ESceneState.BgSelected))) {
+				if((EditorControl.SelectedType == ESceneState.LayerSelected || (EditorControl.SelectedType == ESceneState.BgSelected))) {
 					
-					if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+					if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 					{
 						var type = EditorControl.SelectedObiect.GetType();
 						// This flips horizontally and replaces any vertical flip, because Effect
@@ -456,9 +456,9 @@ namespace Cleaner
 		void button7_Click(object sender, EventArgs e)
 		{
 			try {
-				if((EditorControl.SelectedType == ESceneState.LevelSelected || (EditorControl.SelectedType == ESceneState.BgSelected))) {
+				if((EditorControl.SelectedType == ESceneState.LayerSelected || (EditorControl.SelectedType == ESceneState.BgSelected))) {
 					
-					if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+					if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 					{
 						var type = EditorControl.SelectedObiect.GetType();
 						// This flips vertically and replaces any horizontal flip.
@@ -485,9 +485,9 @@ namespace Cleaner
 			
 			LightScaleValue1.Text = RValue.ToString();
 			
-			if(EditorControl.SelectedType == ESceneState.LevelSelected)
+			if(EditorControl.SelectedType == ESceneState.LayerSelected)
 			{
-				if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+				if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 				{
 					IObiect O = (IObiect)EditorControl.SelectedObiect;
 					if(O.Group == "Additive")
@@ -508,7 +508,7 @@ namespace Cleaner
 			}
 			else if(EditorControl.SelectedType == ESceneState.BgSelected)
 			{
-				if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+				if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 				{
 					IObiect O = (IObiect)EditorControl.SelectedObiect;
 					if(O.Group == "BgAdditive")
@@ -537,9 +537,9 @@ namespace Cleaner
 			
 			LightScaleValue1.Text = RValue.ToString();
 			
-			if(EditorControl.SelectedType == ESceneState.LevelSelected)
+			if(EditorControl.SelectedType == ESceneState.LayerSelected)
 			{
-				if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+				if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 				{
 					IObiect O = (IObiect)EditorControl.SelectedObiect;
 					if(O.Group == "Additive")
@@ -560,7 +560,7 @@ namespace Cleaner
 			}
 			else if(EditorControl.SelectedType == ESceneState.BgSelected)
 			{
-				if(CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedObiect != null)
+				if(CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedObiect != null)
 				{
 					IObiect O = (IObiect)EditorControl.SelectedObiect;
 					if(O.Group == "BgAdditive")

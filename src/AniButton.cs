@@ -360,7 +360,7 @@ namespace Cleaner{
         private void MyButtonMMouseMove()
         {
             if (MyForm.IsActive == true)
-                if ( Scene.SceneMode == StaticScene.ESceneMode.GameMode )
+                if ( Scene.SceneMode == EGameMode.GameMode )
                     if ( ButtonMouseMove != null )
                         ButtonMouseMove(this);
         }

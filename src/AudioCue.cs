@@ -45,10 +45,10 @@ namespace Cleaner
                     return;
                 }
                 // Volume is clamped to the 0..MaxVolume range before it is stored, and is pushed
-                // to the instance only in VolumeControl mode; in other modes the stored value does
+                // to the instance only in No3DEffect mode; in other modes the stored value does
                 // not change the instance volume.
                 volume = SetVolume(value);
-                if (AudioEffect == EAudioEffect.VolumeControl)
+                if (AudioEffect == EAudioEffect.No3DEffect)
                 {
                     SoundInstance.Volume = volume;
                 }
@@ -219,8 +219,8 @@ namespace Cleaner
         }
         private void Applly3DEffect(Vector3 _Listener, Vector3 _Emitter)
         {
-            // Cues in VolumeControl mode always stay centred.
-            if (AudioEffect == EAudioEffect.VolumeControl)
+            // Cues in No3DEffect mode always stay centred.
+            if (AudioEffect == EAudioEffect.No3DEffect)
             {
                 SoundInstance.Pan = 0;
                 return;
@@ -287,7 +287,7 @@ namespace Cleaner
             else
             {        
                 cue.SoundInstance.Volume = cue.SetVolume(_Volume);
-                // A non-3D cue with any effect but VolumeControl therefore pans hard right,
+                // A non-3D cue with any effect but No3DEffect therefore pans hard right,
                 // because two zero vectors have equal X.
                 cue.Applly3DEffect(Vector3.Zero, Vector3.Zero);
             }

@@ -79,7 +79,7 @@ namespace Cleaner
                 // The floating bob only changes where the bubble is drawn (see Draw). The
                 // collision box has to move by the same offset, or the player would collide with
                 // where the bubble would be without bobbing.
-                if (TrybBanki == ETrybBanki.Normalny && PlywajacaBanka)
+                if (TrybBanki == ETrybBanki.StoiwMiejscu && PlywajacaBanka)
                 {
                     lewax = (int)Math.Ceiling((Position.X - skala * FrameCenter.X + skala * LocalBound.X));
                     gornay = (int)Math.Ceiling((Position.Y - offset - skala * FrameCenter.Y + skala * LocalBound.Y));
@@ -316,7 +316,7 @@ namespace Cleaner
         float BierzaczyCzasPokazania;
         public float offset = 0f;
 
-        protected EObiectRecation graczreakcja = EObiectRecation.Zadna;
+        protected EObiectRecation graczreakcja = EObiectRecation.BrakReakcji;
         [Description("Okresla rodzaj reakcji na smierc badz  zmiane swiata playera")]
         [Category("Parametry Obiektu")]
         public EObiectRecation GraczReakcja 
@@ -412,7 +412,7 @@ namespace Cleaner
                 {
                     Alpha = 1f;
                     CurrentTime += deltatime;
-                    if (TrybBanki == ETrybBanki.Normalny)
+                    if (TrybBanki == ETrybBanki.StoiwMiejscu)
                     {
                         if (PlywajacaBanka)
                         {
@@ -472,7 +472,7 @@ namespace Cleaner
                 {
                     CurrentTime += deltatime;
                     AniPlayer.PlayAnimation(TexturaStania);
-                    if (TrybBanki == ETrybBanki.Normalny)
+                    if (TrybBanki == ETrybBanki.StoiwMiejscu)
                     {
                         if (PlywajacaBanka)
                         {
@@ -545,7 +545,7 @@ namespace Cleaner
 
         public override void Draw(MyGameTime time)
         {
-            if (TrybBanki == ETrybBanki.Normalny && PlywajacaBanka)
+            if (TrybBanki == ETrybBanki.StoiwMiejscu && PlywajacaBanka)
             {
                 Vector2 newpos=Position;
                 newpos.Y = newpos.Y - offset;

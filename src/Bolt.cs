@@ -269,8 +269,8 @@ namespace Cleaner
                 for (int i = 0; i < level.MyObiects.ControlObiects.Count; i++)
                 {
                     // Without parametr, an always-collidable bolt is stopped only by control
-                    // objects of Obstacle type.
-                    if (level.MyObiects.ControlObiects[i].Collision == ECollisionType.Obstacle)
+                    // objects of Impassable type.
+                    if (level.MyObiects.ControlObiects[i].Collision == ECollisionType.Impassable)
                         if (level.MyObiects.ControlObiects[i].CollisionDetect(this))
                         {
                             HaveCollision = true;

@@ -556,7 +556,7 @@ namespace Cleaner
                     // on frames where parametr was true.
                     Scene.AddObject(this);
 
-                    if (Scene.SceneMode == EGameMode.PlayMode)
+                    if (Scene.SceneMode == EGameMode.GameMode)
                         MyExplosion.Update(time, parametr);
                 }
 

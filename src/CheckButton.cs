@@ -326,14 +326,14 @@ namespace Cleaner
 
         #region MouseEvents
         /// <summary>
-        /// The move event fires only while the owning form is active and the scene is in EInScene
+        /// The move event fires only while the owning form is active and the scene is in game
         /// mode.
         /// </summary>
         void MyButtonMMouseMove()
         {
             if (MyForm.IsActive)
             {
-                if (Scene.SceneMode == Scene.EInScene)
+                if (Scene.SceneMode == EGameMode.GameMode)
                 {
                     if (this.buttonmousemove!= null)
                     {

@@ -59,11 +59,6 @@ namespace Cleaner
 		public bool BoltAutoZabijanie;
 	}
 
-	public delegate void CheckButtonClick(CheckButton e);
-	public delegate void CheckButtonLClick(CheckButton e);
-	public delegate void CheckButtonMove(CheckButton e);
-	public delegate void CheckButtonRClick(CheckButton e);
-
 	public delegate void DMouseClick(MouseEvents e);
 	public delegate void DMouseLeftClick(MouseEvents e);
 	public delegate void DMouseRightClick(MouseEvents e);
@@ -659,13 +654,6 @@ namespace Cleaner
 	public delegate void GameButtonLClick(GameButton e);
 	public delegate void GameButtonMove(GameButton e);
 	public delegate void GameButtonRClick(GameButton e);
-
-	public enum GameObiectType
-	{
-		Game_Class,
-		Game_List,
-		Game_Dictionary
-	}
 
 	public interface IAdditive : IDrawAbleComponent, IUpdatable
 	{

@@ -4,13 +4,6 @@ using Microsoft.Xna.Framework;
 namespace Cleaner
 {
     /// <summary>
-    /// typ kolizji z typem roznych obiektow i ich typem kolizji
-    /// </summary>
-    /// 
-    [Serializable]
-    public enum ECollisionType {None, Blade, WorldBlade, Bonus, YoungEffect, WaterType, TypicalLevel, Level, ControlObiect, Half_Up, Half_Down, WorldBlade_HalfUp, WorldBlade_HalfDown } // wrog, rozwal to swiat, bonus, toksyna, poziom, obiekt kontrolny, niech pada, niech wleci, niech sie odbije od tycia
-
-    /// <summary>
     /// obiekt mogacy posiadac cechy obiektu kolizyjnego czy jakos tak
     /// </summary>
     /// 
@@ -37,7 +30,7 @@ namespace Cleaner
         /// <summary>
         /// typ kolizji itego obiektu. UWAGA - domyslnie jest brak kolizji. trzeba samemu to zmieniac argh
         /// </summary>
-        protected ECollisionType collision = ECollisionType.None;
+        protected ECollisionType collision = ECollisionType.Passable;
 
         /// <summary>
         /// warstwa na ktorej obiekt jest rysowany

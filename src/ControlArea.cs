@@ -205,7 +205,7 @@ namespace Cleaner
         public override void Update(MyGameTime time, bool parametr)
         {
             // The area only registers for drawing in edit mode, so it stays invisible during play.
-            if (this.Scene.SceneMode == EGameMode.EditMode)
+            if (Scene.SceneMode == EGameMode.EditMode)
                 Scene.AddObject(this);
         }
 

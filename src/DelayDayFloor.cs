@@ -135,7 +135,7 @@ namespace Cleaner
             // searches the new world's switch list.
             set { worldtype = value; MyID = -1;
                    //tryb architekta nie posiada 2 opcji swiata - zatem swiat jest okreslony z gory jako "NormalWorld"
-                  if (level.LevelType == ELevelType.ArchitectMode && this.worldtype == ECurrentWorld.DemonWorld)
+                  if (level.LevelType == ELevelType.OneWorld && this.worldtype == ECurrentWorld.DemonWorld)
                   {
                       this.worldtype = ECurrentWorld.NormalWorld;
                   }            
@@ -229,7 +229,7 @@ namespace Cleaner
             clone.AutoMode = this.AutoMode;
             clone.DelayTime = this.DelayTime;
             // The clone takes the level's current world, not this object's WorldType. It is set
-            // after clone.level so the ArchitectMode check in the setter can read the level.
+            // after clone.level so the OneWorld check in the setter can read the level.
             clone.WorldType = level.WorldType;
             clone.RotationSpeed = this.RotationSpeed;
             clone.RotationEnabled = this.RotationEnabled;

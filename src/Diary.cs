@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Media; 
 
 namespace Cleaner
 {
@@ -211,7 +210,7 @@ namespace Cleaner
         {
             var timef = (float)time.ElapsedGameTime.TotalSeconds;
 
-            if (Scene.SceneMode == Scene.TGameMode.In_Menu)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
                 this.MyCamera.isWorldEnabled = true;
             }
@@ -291,7 +290,7 @@ namespace Cleaner
 
             // Escape and the back button both skip the switch while a reload is already active, so
             // the menu change isn't requested twice.
-            if (GameKeyboard.IsKeyDown(Keys.Escape) && Scene.SceneMode == Scene.TGameMode.In_Menu && (!GameServices.ReloadScreen.IsActive))
+            if (GameKeyboard.IsKeyDown(Keys.Escape) && Scene.SceneMode == EGameMode.GameMode && (!GameServices.ReloadScreen.IsActive))
             { GameServices.ReloadScreen.SetmenuMode(EMenuMode.LevelChoice,"",""); }
         }
         int Lastscrollvalue = 0;

@@ -6,12 +6,11 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 
-using ZalraRexLibrary;
 using  Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Media;
+using Keys = System.Windows.Forms.Keys;
 namespace Cleaner
 {
     public partial class Editor : Form
@@ -32,15 +31,15 @@ namespace Cleaner
                 // per key press.
                 if (MyAction == EEdtorAction.SelectedMode)
                 {
-                    if (EditorControl.SelectedType == ESceneState.ObiectSelected)
+                    if (EditorControl.SelectedType == ESceneState.LayerSelected)
                     {
                         if (EditorControl.SelectedObiect != null)
                         {
 
                             // DeletedObiect is stored before removal, so the removed object stays
                             // reachable after it leaves EditedObiects.
-                            DeletedObiect = EditorControl.SelectedObiect;
-                            EditorControl.EditedObiects.RemoveObiect(EditorControl.SelectedObiect);
+                            DeletedObiect = (IObiect)EditorControl.SelectedObiect;
+                            EditorControl.EditedObiects.RemoveObiect((IObiect)EditorControl.SelectedObiect);
                             // The property grid is pointed at a plain string, so it stops showing
                             // the object that was just removed.
                             ObiectGrid.SelectedObject = "Brak Obiektu";
@@ -49,8 +48,8 @@ namespace Cleaner
                         }
                         else if (EditorControl.CurrentObiect != null)
                         {
-                            DeletedObiect = EditorControl.CurrentObiect;
-                            EditorControl.EditedObiects.RemoveObiect(EditorControl.CurrentObiect);
+                            DeletedObiect = (IObiect)EditorControl.CurrentObiect;
+                            EditorControl.EditedObiects.RemoveObiect((IObiect)EditorControl.CurrentObiect);
                             MPRefresh = true;
                         }
                     }
@@ -62,15 +61,15 @@ namespace Cleaner
                             // This branch clears the grid and the selection but does not set
                             // MPRefresh. Only the hovered-light branch below requests a minimap
                             // refresh.
-                            DeletedObiect = EditorControl.SelectedLigt;
-                            EditorControl.EditedObiects.RemoveObiect(EditorControl.SelectedLigt);
+                            DeletedObiect = (IObiect)EditorControl.SelectedLigt;
+                            EditorControl.EditedObiects.RemoveObiect((IObiect)EditorControl.SelectedLigt);
                             ObiectGrid.SelectedObject = "Brak Obiektu";
                             EditorControl.SelectedLigt = null;
                         }
                         else if (EditorControl.CurrentLight != null)
                         {
-                            DeletedObiect = EditorControl.CurrentLight;
-                            EditorControl.EditedObiects.RemoveObiect(EditorControl.CurrentLight);
+                            DeletedObiect = (IObiect)EditorControl.CurrentLight;
+                            EditorControl.EditedObiects.RemoveObiect((IObiect)EditorControl.CurrentLight);
                             MPRefresh = true;
 
                         }
@@ -83,15 +82,15 @@ namespace Cleaner
                         if (EditorControl.SelectedObiect != null)
                         {
 
-                            DeletedObiect = EditorControl.SelectedObiect;
-                            EditorControl.EditedObiects.RemoveObiect(EditorControl.SelectedObiect);
+                            DeletedObiect = (IObiect)EditorControl.SelectedObiect;
+                            EditorControl.EditedObiects.RemoveObiect((IObiect)EditorControl.SelectedObiect);
                             ObiectGrid.SelectedObject = "Brak Obiektu";
                             EditorControl.SelectedObiect = null;
                         }
                         else if (EditorControl.CurrentObiect != null)
                         {
-                            DeletedObiect = EditorControl.CurrentObiect;
-                            EditorControl.EditedObiects.RemoveObiect(EditorControl.CurrentObiect);
+                            DeletedObiect = (IObiect)EditorControl.CurrentObiect;
+                            EditorControl.EditedObiects.RemoveObiect((IObiect)EditorControl.CurrentObiect);
                             MPRefresh = true;
                             
                         }
@@ -103,12 +102,12 @@ namespace Cleaner
 
                     // In marker mode the selected fields are cleared when the marker is made, so
                     // only the object under the cursor can be removed.
-                    if (EditorControl.SelectedType == ESceneState.ObiectSelected)
+                    if (EditorControl.SelectedType == ESceneState.LayerSelected)
                     {
                         if (EditorControl.CurrentObiect != null)
                         {
-                            DeletedObiect = EditorControl.CurrentObiect;
-                            EditorControl.EditedObiects.RemoveObiect(EditorControl.CurrentObiect);
+                            DeletedObiect = (IObiect)EditorControl.CurrentObiect;
+                            EditorControl.EditedObiects.RemoveObiect((IObiect)EditorControl.CurrentObiect);
                             MPRefresh = true;
                         }
 
@@ -120,8 +119,8 @@ namespace Cleaner
 
                         if (EditorControl.CurrentLight != null)
                         {
-                            DeletedObiect = EditorControl.CurrentLight;
-                            EditorControl.EditedObiects.RemoveObiect(EditorControl.CurrentLight);
+                            DeletedObiect = (IObiect)EditorControl.CurrentLight;
+                            EditorControl.EditedObiects.RemoveObiect((IObiect)EditorControl.CurrentLight);
                             MPRefresh = true;
 
                         }
@@ -133,8 +132,8 @@ namespace Cleaner
 
                         if (EditorControl.CurrentObiect != null)
                         {
-                            DeletedObiect = EditorControl.CurrentObiect;
-                            EditorControl.EditedObiects.RemoveObiect(EditorControl.CurrentObiect);
+                            DeletedObiect = (IObiect)EditorControl.CurrentObiect;
+                            EditorControl.EditedObiects.RemoveObiect((IObiect)EditorControl.CurrentObiect);
                             MPRefresh = true;
                             
                         }
@@ -151,7 +150,7 @@ namespace Cleaner
                 // turns that into a silent no-op.
                 try
                 {
-                    if (EditorControl.SelectedType == ESceneState.ObiectSelected)
+                    if (EditorControl.SelectedType == ESceneState.LayerSelected)
                     {
 
                         if (EditorControl.CurrentObiect != null)
@@ -638,7 +637,7 @@ namespace Cleaner
             SetMarkerMode(false);
             if (MyAction == EEdtorAction.SelectedMode)
             {
-                if (EditorControl.SelectedType == ESceneState.ObiectSelected)
+                if (EditorControl.SelectedType == ESceneState.LayerSelected)
                 {
                     if (EditorControl.SelectedObiect != null)
                     {
@@ -647,7 +646,7 @@ namespace Cleaner
                             return;
                         // The marker is a clone, so editing or placing it never changes the source
                         // object. The selection is then cleared.
-                        EditorControl.MarkerObiect = (IDrawAbleComponent)EditorControl.SelectedObiect.Clone();
+                        EditorControl.MarkerObiect = (IDrawAbleComponent)((ICloneable)EditorControl.SelectedObiect).Clone();
                         ObiectGrid.SelectedObject = EditorControl.MarkerObiect;
                         MyAction = EEdtorAction.MarkerMode;
                         EditorControl.SelectedObiect = null;
@@ -664,7 +663,7 @@ namespace Cleaner
                         if (type == typeof(Player))
                             return;
 
-                        EditorControl.MarkerLight = (ILight)EditorControl.SelectedLigt.Clone();
+                        EditorControl.MarkerLight = (ILight)((ICloneable)EditorControl.SelectedLigt).Clone();
                         ObiectGrid.SelectedObject = EditorControl.MarkerLight;
                         MyAction = EEdtorAction.MarkerMode;
                         EditorControl.SelectedLigt = null;
@@ -679,7 +678,7 @@ namespace Cleaner
                         System.Type type = EditorControl.SelectedObiect.GetType();
                         if (type == typeof(Player))
                             return;
-                        EditorControl.MarkerObiect = (IDrawAbleComponent)EditorControl.SelectedObiect.Clone();
+                        EditorControl.MarkerObiect = (IDrawAbleComponent)((ICloneable)EditorControl.SelectedObiect).Clone();
                         ObiectGrid.SelectedObject = EditorControl.MarkerObiect;
                         MyAction = EEdtorAction.MarkerMode;
                         EditorControl.SelectedObiect = null;
@@ -727,9 +726,9 @@ namespace Cleaner
             {
                 try
                 {
-                    // Only objects in the ObiectSelected state are tinted. Backgrounds and lights
+                    // Only objects in the LayerSelected state are tinted. Backgrounds and lights
                     // never get this colour.
-                    if (EditorControl.SelectedType == ESceneState.ObiectSelected)
+                    if (EditorControl.SelectedType == ESceneState.LayerSelected)
                     {
                         if (EditorControl.SelectedObiect != null && MyAction == EEdtorAction.SelectedMode)
                         {
@@ -764,7 +763,7 @@ namespace Cleaner
             {
                 try
                 {
-                    if (EditorControl.SelectedType == ESceneState.ObiectSelected)
+                    if (EditorControl.SelectedType == ESceneState.LayerSelected)
                     {
                         if (EditorControl.SelectedObiect != null && MyAction == EEdtorAction.SelectedMode)
                         {
@@ -939,10 +938,10 @@ namespace Cleaner
             {
                 if (PaList.SelectedItem != null && PaList.SelectedIndex < EditorControl.EditedObiects.ScreenParticleObiects.Count)
                 {
-                    IParticleSystem st = (IParticleSystem)EditorControl.EditedObiects.ScreenParticleObiects[PaList.SelectedIndex].Clone();
+                    IParticleSystem st = (IParticleSystem)((ICloneable)EditorControl.EditedObiects.ScreenParticleObiects[PaList.SelectedIndex]).Clone();
                     // The clone is added through AddObiect, not straight into the particle list.
                     // The refreshed list shows whatever AddObiect stores there.
-                    EditorControl.EditedObiects.AddObiect(st);
+                    EditorControl.EditedObiects.AddObiect((IObiect)st);
                     ParticleRefresh();
                 }
             }
@@ -1024,7 +1023,7 @@ namespace Cleaner
         /// </summary>
         private void numericUpDown1_ValueChanged(object sender, EventArgs e)
         {
-            if (EditorControl.SelectedType == ESceneState.ObiectSelected)
+            if (EditorControl.SelectedType == ESceneState.LayerSelected)
             {
                 if (EditorControl.SelectedObiect != null && MyAction == EEdtorAction.SelectedMode)
                 {
@@ -1080,7 +1079,7 @@ namespace Cleaner
         private void numericUpDown2_ValueChanged(object sender, EventArgs e)
         {
            
-            if (EditorControl.SelectedType == ESceneState.ObiectSelected)
+            if (EditorControl.SelectedType == ESceneState.LayerSelected)
             {
                 if (EditorControl.SelectedObiect != null && MyAction == EEdtorAction.SelectedMode)
                 {
@@ -1157,7 +1156,7 @@ namespace Cleaner
         }
         public void LtLoadAdditive(string _TextureKey, string _Name)
         {
-            if (EditorControl.SelectedType == ESceneState.ObiectSelected)
+            if (EditorControl.SelectedType == ESceneState.LayerSelected)
             {
                 // The new Additive becomes the marker rather than being added to the scene, so it
                 // is placed only on a later click.

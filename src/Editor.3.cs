@@ -338,7 +338,7 @@ namespace Cleaner
             if (LevelWidth > 0 && LevelHeight > 0)
             {
                 Level MyNewLevel = null;
-                if (LvType == ELevelType.Normal)
+                if (LvType == ELevelType.OneWorld)
                 {
                     MyNewLevel = new Level(LevelWidth, LevelHeight);
                 }
@@ -467,7 +467,7 @@ namespace Cleaner
             SetMarkerMode(false);
             if (EditorControl.EditedElement == EEditedElement.Level)
             {
-                if (EditorControl.SelectedType == ESceneState.Normal)
+                if (EditorControl.SelectedType == ESceneState.LayerSelected)
                 {
                     if (EditorControl.EditedLevel.MyPlayer != null)
                     {
@@ -577,7 +577,7 @@ namespace Cleaner
                     {
                         EditorControl.EditedLevel.MyObiects.BgQuadTree[EditorControl.BgSelected].GetAllObjects(ref tempadd);
                     }
-                    else if (EditorControl.EditedElement == EEditedElement.Scene)
+                    else if (EditorControl.EditedElement == EEditedElement.SceneObiects)
                     {
                         EditorControl.EditedObiects.BgQuadTree[EditorControl.BgSelected].GetAllObjects(ref tempadd);
                     }
@@ -627,7 +627,7 @@ namespace Cleaner
                     {
                         max = EditorControl.EditedLevel.MyObiects.BgQuadTree.Length;
                     }
-                    else if (EditorControl.EditedElement == EEditedElement.Scene)
+                    else if (EditorControl.EditedElement == EEditedElement.SceneObiects)
                     {
                         max = EditorControl.EditedObiects.BgQuadTree.Length;
                     }
@@ -639,7 +639,7 @@ namespace Cleaner
                         {
                             EditorControl.EditedLevel.MyObiects.BgQuadTree[j].GetAllObjects(ref tempadd);
                         }
-                        else if (EditorControl.EditedElement == EEditedElement.Scene)
+                        else if (EditorControl.EditedElement == EEditedElement.SceneObiects)
                         {
                             EditorControl.EditedObiects.BgQuadTree[j].GetAllObjects(ref tempadd);
                         }
@@ -702,7 +702,7 @@ namespace Cleaner
                     {
                         EditorControl.EditedLevel.MyObiects.BgQuadTree[EditorControl.BgSelected].GetAllObjects(ref tempadd);
                     }
-                    else if (EditorControl.EditedElement == EEditedElement.Scene)
+                    else if (EditorControl.EditedElement == EEditedElement.SceneObiects)
                     {
                         EditorControl.EditedObiects.BgQuadTree[EditorControl.BgSelected].GetAllObjects(ref tempadd);
                     }
@@ -743,7 +743,7 @@ namespace Cleaner
                     {
                         max = EditorControl.EditedLevel.MyObiects.BgQuadTree.Length;
                     }
-                    else if (EditorControl.EditedElement == EEditedElement.Scene)
+                    else if (EditorControl.EditedElement == EEditedElement.SceneObiects)
                     {
                         max = EditorControl.EditedObiects.BgQuadTree.Length;
                     }
@@ -755,7 +755,7 @@ namespace Cleaner
                         {
                             EditorControl.EditedLevel.MyObiects.BgQuadTree[j].GetAllObjects(ref tempadd);
                         }
-                        else if (EditorControl.EditedElement == EEditedElement.Scene)
+                        else if (EditorControl.EditedElement == EEditedElement.SceneObiects)
                         {
                             EditorControl.EditedObiects.BgQuadTree[j].GetAllObjects(ref tempadd);
                         }
@@ -833,7 +833,7 @@ namespace Cleaner
                 Scene.BgShaderEnabled = EditorControl.EditedLevel.MyObiects.BgShader;
                 SetShader();
             }
-            else if (EditorControl.EditedElement == EEditedElement.Scene)
+            else if (EditorControl.EditedElement == EEditedElement.SceneObiects)
             {
                 Scene.BgShaderEnabled = !Scene.BgShaderEnabled;
                 EditorControl.EditedObiects.BgShader = Scene.BgShaderEnabled;

@@ -24,7 +24,7 @@ namespace Cleaner
                 Scene.Luminate = value;
                 ShhValue.Text = this.Shh.Value.ToString();
             }
-            else if (EditorControl.EditedElement == EEditedElement.Obiects)
+            else if (EditorControl.EditedElement == EEditedElement.SceneObiects)
             {
                 float value = this.CalculateLumination();
                 EditorControl.EditedObiects.Lumination = value;
@@ -59,7 +59,7 @@ namespace Cleaner
                     ShsValue.Text = this.Shs.Value.ToString();
                 }
             }
-            else if (EditorControl.EditedElement == EEditedElement.Obiects)
+            else if (EditorControl.EditedElement == EEditedElement.SceneObiects)
             {
                 float value = this.CalculateLightness();
                 EditorControl.EditedObiects.Lightness = value;
@@ -115,7 +115,7 @@ namespace Cleaner
                 }
                 ShhValue.Text = this.Shh.Value.ToString();
             }
-            else if (EditorControl.EditedElement == EEditedElement.Obiects)
+            else if (EditorControl.EditedElement == EEditedElement.SceneObiects)
             {
                 int val = (int)EditorControl.EditedObiects.Lightness;
                 // The objects branch follows the same magnitude-and-sign rule as the level branch.
@@ -167,7 +167,7 @@ namespace Cleaner
                 int toksSmall = 0;
                 // A single-world level counts only the world selected by WorldType. A two-world
                 // level sums worlds 0 and 1.
-                if (EditorControl.EditedLevel.LevelType == ELevelType.SingleWorld)
+                if (EditorControl.EditedLevel.LevelType == ELevelType.OneWorld)
                 {
                     List<IControlObiect> l = new List<IControlObiect>();
                     STOQT st = EditorControl.EditedLevel.LevelWorlds[(int)EditorControl.EditedLevel.WorldType].StaticControlObiects;
@@ -326,7 +326,7 @@ namespace Cleaner
             if (EditorControl.EditedElement == EEditedElement.Level)
             {
                 int gemsBig = 0;
-                if (EditorControl.EditedLevel.LevelType == ELevelType.SingleWorld)
+                if (EditorControl.EditedLevel.LevelType == ELevelType.OneWorld)
                 {   
                     List<IControlObiect> l = new List<IControlObiect>();
                     STOQT st = EditorControl.EditedLevel.MyObiects.StaticControlObiects;

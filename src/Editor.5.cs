@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.Xna;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using System.Windows.Forms;
@@ -485,7 +484,7 @@ namespace Cleaner {
             }
         }
         private void button33_Click(object sender, EventArgs e) {
-            if (EditorControl.SelectedType == EEditedElement.Game && EditorControl.MarkerObiect != null) {
+            if (EditorControl.SelectedType == ESceneState.LayerSelected && EditorControl.MarkerObiect != null) {
 
                 if (MyAction == EEdtorAction.MarkerMode) {
                     // AcMode is saved and restored around the add, so adding a decoration leaves
@@ -514,12 +513,12 @@ namespace Cleaner {
         /// <summary>
         /// Makes the stored decoration the marker and centres it on the camera view. The marker is
         /// the stored instance itself, not a copy, so moving it also moves the stored entry.
-        /// Leaving paint mode clears the selection first.
+        /// Leaving select mode clears the selection first.
         /// </summary>
         public void ListAddmarkMode(String _el) {
-            if (EditorControl.SelectedType == EEditedElement.Game) {
+            if (EditorControl.SelectedType == ESceneState.LayerSelected) {
 
-                if (MyAction == EEdtorAction.PaintMode) {
+                if (MyAction == EEdtorAction.SelectedMode) {
                     EditorControl.SelectedObiect = null;
                     MyAction = EEdtorAction.MarkerMode;
                 }
@@ -621,7 +620,7 @@ namespace Cleaner {
                     return;
                 }
 
-                if (EditorControl.SelectedType == EEditedElement.Game) {
+                if (EditorControl.SelectedType == ESceneState.LayerSelected) {
                     if (EditorControl.SelectedObiect != null) {
                         Tile TileO = EditorControl.SelectedObiect as Tile;
                         if (TileO.Collision != ECollisionType.Passable && TileO.Collision != ECollisionType.Wall) {
@@ -644,7 +643,7 @@ namespace Cleaner {
                     return;
                 }
 
-                if (EditorControl.SelectedType == EEditedElement.Game) {
+                if (EditorControl.SelectedType == ESceneState.LayerSelected) {
                     if (EditorControl.SelectedObiect != null) {
                         Tile TileO = EditorControl.SelectedObiect as Tile;
                         if (TileO.Collision != ECollisionType.Passable && TileO.Collision != ECollisionType.Wall) {
@@ -761,14 +760,14 @@ namespace Cleaner {
                     List<IAdditive> ToDelete = new List<IAdditive>();
                     if (EditorControl.EditedElement == EEditedElement.Level) {
                         EditorControl.EditedLevel.MyObiects.AdditiveObiects.GetAllObjects(ref ToDelete);
-                    } else if (EditorControl.EditedElement == EEditedElement.Game) {
+                    } else if (EditorControl.EditedElement == EEditedElement.SceneObiects) {
                         EditorControl.EditedObiects.AdditiveObiects.GetAllObjects(ref ToDelete);
                     }
                     for (int i = 0; i < ToDelete.Count; i++) {
                         if (ToDelete[i].MiniLayer == 56) {
                             if (EditorControl.EditedElement == EEditedElement.Level) {
                                 EditorControl.EditedLevel.MyObiects.AdditiveObiects.Delete(ToDelete[i]);
-                            } else if (EditorControl.EditedElement == EEditedElement.Game) {
+                            } else if (EditorControl.EditedElement == EEditedElement.SceneObiects) {
                                 EditorControl.EditedObiects.AdditiveObiects.Delete(ToDelete[i]);
                             }
                         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
-using WindowsSerialization;
 
 
 namespace Cleaner
@@ -21,7 +20,7 @@ namespace Cleaner
             // would throw on Length.
             AdditiveQuadTree[] createlayer = null;
             if (EditorControl.EditedElement == EEditedElement.Level) createlayer = EditorControl.EditedLevel.MyObiects.BgQuadTree;
-            if (EditorControl.EditedElement == EEditedElement.Obiects) createlayer = EditorControl.EditedObiects.BgQuadTree;
+            if (EditorControl.EditedElement == EEditedElement.SceneObiects) createlayer = EditorControl.EditedObiects.BgQuadTree;
 
 
 
@@ -47,7 +46,7 @@ namespace Cleaner
                         // Only one of these two branches runs, matching the branch that chose
                         // createlayer.
                         if (EditorControl.EditedElement == EEditedElement.Level) EditorControl.EditedLevel.MyObiects.RemoveObiect((IObiect)list[b]);
-                        if (EditorControl.EditedElement == EEditedElement.Obiects) EditorControl.EditedObiects.RemoveObiect((IObiect)list[b]);
+                        if (EditorControl.EditedElement == EEditedElement.SceneObiects) EditorControl.EditedObiects.RemoveObiect((IObiect)list[b]);
                         destroyedobs++;
 
                     }
@@ -263,7 +262,7 @@ namespace Cleaner
             {
                 if (EditorControl.EditedElement == EEditedElement.Level)
                 {
-                    if (EditorControl.EditedLevel.LevelType == ELevelType.SingleWorld)
+                    if (EditorControl.EditedLevel.LevelType == ELevelType.OneWorld)
                     {
                         List<ISwitch> list = new List<ISwitch>();
 

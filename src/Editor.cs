@@ -90,7 +90,7 @@ namespace Cleaner
 			{
 				try
 				{
-					if (EditorControl.SelectedType == ESceneState.ObiectSelected)
+					if (EditorControl.SelectedType == ESceneState.LayerSelected)
 					{
 						if (MyAction == EEdtorAction.SelectedMode)
 						{
@@ -171,7 +171,7 @@ namespace Cleaner
 					EditorControl.EditedObiects.AddObiect((IObiect)EditorControl.SelectedLigt);
 				}
 			}
-			else if (EditorControl.SelectedType == ESceneState.ObiectSelected)
+			else if (EditorControl.SelectedType == ESceneState.LayerSelected)
 			{
 				if (EditorControl.SelectedObiect != null)
 				{
@@ -237,7 +237,7 @@ namespace Cleaner
 			int varx, vary;
 			varx = px - lpmx;
 			vary = py - lpmy;
-			if (EditorControl.SelectedType == ESceneState.ObiectSelected)
+			if (EditorControl.SelectedType == ESceneState.LayerSelected)
 			{
 				if (EditorControl.SelectedObiect != null)
 				{
@@ -277,7 +277,7 @@ namespace Cleaner
 			// of breaking the status bar update.
 			try
 			{
-				if (EditorControl.EditedElement == EEditedElement.EditorObiects)
+				if (EditorControl.EditedElement == EEditedElement.SceneObiects)
 				{
 					WorldWi.Text = "  Świat Szerokość: " + EditorControl.EditedObiects.World.Width + " px Świat Wysokość: " + EditorControl.EditedObiects.World.Height + " px";
 				}
@@ -301,7 +301,7 @@ namespace Cleaner
 					EditorControl.MarkerLight.Position = GameMouse.VirtualPosition;
 				}
 			}
-			else if (EditorControl.SelectedType == ESceneState.ObiectSelected)
+			else if (EditorControl.SelectedType == ESceneState.LayerSelected)
 			{
 				if (EditorControl.MarkerObiect != null)
 				{
@@ -349,7 +349,7 @@ namespace Cleaner
 					EditorControl.EditedObiects.AddObiect((IObiect)tempLigt);
 				}
 			}
-			else if (EditorControl.SelectedType == ESceneState.ObiectSelected)
+			else if (EditorControl.SelectedType == ESceneState.LayerSelected)
 			{
 				if (EditorControl.MarkerObiect != null)
 				{
@@ -653,7 +653,7 @@ namespace Cleaner
 				}
 				if (e.Button == System.Windows.Forms.MouseButtons.Left)
 				{
-					if (EditRecordMode == ERecordMode.Editing)
+					if (EditRecordMode == ERecordMode.None)
 					{
 						if (MyAction == EEdtorAction.SelectedMode)
 						{
@@ -715,7 +715,7 @@ namespace Cleaner
 				}
 				if (LPM == true)
 				{
-					if (EditRecordMode == ERecordMode.Editing)
+					if (EditRecordMode == ERecordMode.None)
 					{
 						if (MyAction == EEdtorAction.SelectedMode)
 						{
@@ -936,7 +936,7 @@ namespace Cleaner
 		/// </summary>
 		private bool IsSelectMode()
 		{
-			if (MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedType == ESceneState.ObiectSelected && EditorControl.SelectedObiect != null)
+			if (MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedType == ESceneState.LayerSelected && EditorControl.SelectedObiect != null)
 			{
 				return true;
 			}

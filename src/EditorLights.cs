@@ -274,7 +274,7 @@ namespace Cleaner
                         {
                             EditorControl.EditedLevel.MyObiects.LightsObiects.GetAllObjects(ref ListaSwiatel);
                         }
-                        else if (EditorControl.EditedElement == EEditedElement.Game)
+                        else if (EditorControl.EditedElement == EEditedElement.SceneObiects)
                         {
                             EditorControl.EditedObiects.LightsObiects.GetAllObjects(ref ListaSwiatel);
                         }
@@ -311,7 +311,7 @@ namespace Cleaner
                 }
                 else if (EditorControl.SelectedType == ESceneState.LightSelected && CurrentLight.Checked)
                 {
-                    if (CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedLigt != null)
+                    if (CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedLigt != null)
                     {
                         EditorControl.SelectedLigt.LightColor = XNAColor();
                     }
@@ -333,7 +333,7 @@ namespace Cleaner
             LightScaleValue.Text = MyScale.ToString();
             if (EditorControl.SelectedType == ESceneState.LightSelected && CurrentLight.Checked)
             {
-                if (CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedLigt != null)
+                if (CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedLigt != null)
                 {
                     EditorControl.SelectedLigt.Scale = MyScale;
                 }
@@ -357,7 +357,7 @@ namespace Cleaner
                     {
                         EditorControl.EditedLevel.MyObiects.LightsObiects.GetAllObjects(ref ListaSwiatel);
                     }
-                    else if (EditorControl.EditedElement == EEditedElement.Game)
+                    else if (EditorControl.EditedElement == EEditedElement.SceneObiects)
                     {
                         EditorControl.EditedObiects.LightsObiects.GetAllObjects(ref ListaSwiatel);
                     }
@@ -379,7 +379,7 @@ namespace Cleaner
             }
             else if (EditorControl.SelectedType == ESceneState.LightSelected && CurrentLight.Checked)
             {
-                if (CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedLigt != null)
+                if (CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedLigt != null)
                 {
                     EditorControl.SelectedLigt.LightColor = XNAColor();
                 }
@@ -465,7 +465,7 @@ namespace Cleaner
             // or being placed.
             if (EditorControl.SelectedType == ESceneState.LightSelected)
             {
-                if (CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedLigt != null)
+                if (CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedLigt != null)
                 {
                     EditorControl.SelectedLigt.Rotation = Rotation;
                 }
@@ -491,7 +491,7 @@ namespace Cleaner
         {
             if (EditorControl.SelectedType == ESceneState.LightSelected)
             {
-                if (CurrentEditor.MyAction == EEdtorAction.SelectMode && EditorControl.SelectedLigt != null)
+                if (CurrentEditor.MyAction == EEdtorAction.SelectedMode && EditorControl.SelectedLigt != null)
                 {
                     Color TempColor = EditorControl.SelectedLigt.LightColor;
                     // The selected light's stored colour is converted back from premultiplied form
@@ -513,7 +513,7 @@ namespace Cleaner
                         {
                             EditorControl.EditedLevel.MyObiects.LightsObiects.GetAllObjects(ref ListaSwiatel);
                         }
-                        else if (EditorControl.EditedElement == EEditedElement.Game)
+                        else if (EditorControl.EditedElement == EEditedElement.SceneObiects)
                         {
                             EditorControl.EditedObiects.LightsObiects.GetAllObjects(ref ListaSwiatel);
                         }

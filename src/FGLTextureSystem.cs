@@ -427,5 +427,36 @@ namespace Cleaner
             }
             catch {}
         }
+        // Tekstura do bitmapy
+        public static Bitmap TextureToBitmap(Texture2D _Texture)
+        {
+            return (Bitmap)TextureToBitmap(_Texture, new Microsoft.Xna.Framework.Rectangle(0, 0, _Texture.Width, _Texture.Height));
+        }
+        // Wycinek tekstury do bitmapy
+        public static Image TextureToBitmap(Texture2D _Texture, Microsoft.Xna.Framework.Rectangle _Rect)
+        {
+            byte[] ColorBuffor = new byte[_Texture.Width * _Texture.Height * 4];
+            _Texture.GetData<byte>(ColorBuffor);
+
+            // Copies the rectangle pixel by pixel and turns the texture's R,G,B,A bytes into the
+            // B,G,R,A memory order of GDI+.
+            byte[] BitmapBuffor = new byte[_Rect.Width * _Rect.Height * 4];
+            for (int a = 0; a < BitmapBuffor.Length; a += 4)
+            {
+                int c = ((_Rect.Y + a / 4 / _Rect.Width) * _Texture.Width + _Rect.X + a / 4 % _Rect.Width) * 4;
+                BitmapBuffor[a] = ColorBuffor[c + 2];
+                BitmapBuffor[a + 1] = ColorBuffor[c + 1];
+                BitmapBuffor[a + 2] = ColorBuffor[c];
+                BitmapBuffor[a + 3] = ColorBuffor[c + 3];
+            }
+
+            // The bytes go in as plain ARGB, so colours that LoadBitmapST premultiplied stay
+            // premultiplied in the bitmap (and in a PNG saved from it).
+            Bitmap Bitm = new Bitmap(_Rect.Width, _Rect.Height, PixelFormat.Format32bppArgb);
+            BitmapData BitmData = Bitm.LockBits(new System.Drawing.Rectangle(0, 0, _Rect.Width, _Rect.Height), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
+            System.Runtime.InteropServices.Marshal.Copy(BitmapBuffor, 0, BitmData.Scan0, BitmapBuffor.Length);
+            Bitm.UnlockBits(BitmData);
+            return Bitm;
+        }
     }
 }

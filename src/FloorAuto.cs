@@ -202,7 +202,7 @@ namespace Cleaner
                 MyID = -1;
                 // A normal level has no demon world to search, so the setting is forced back to
                 // the normal world.
-                if (level.LevelType == ELevelType.NormalLevel  && worldtype == ECurrentWorld.DemonWorld)
+                if (level.LevelType == ELevelType.OneWorld  && worldtype == ECurrentWorld.DemonWorld)
                 {
                     worldtype = ECurrentWorld.NormalWorld;
                 }

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Design;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
@@ -258,10 +257,10 @@ namespace Cleaner
         /// </summary>
         private void MyButtonMMouseMove()
         {
-            // Hover delegates fire only in BuilderMode and only while the window is active; in
+            // Hover delegates fire only in GameMode and only while the window is active; in
             // other modes hovering only changes the drawn frame.
             if (MyForm.IsActive)
-                if (Scene.SceneMode == EGameMode.BuilderMode)
+                if (Scene.SceneMode == EGameMode.GameMode)
                 {
                     if (buttonMouseMove != null)
                         buttonMouseMove(this);

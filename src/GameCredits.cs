@@ -27,9 +27,9 @@ namespace Cleaner
             MyObiects.UpdatePointParticle(time);
             MyObiects.UpdateScreenParticle(time);
             MyObiects.UpdateLight(time);
-            // Until the scene reaches EInScene, the text is put back below the world on every
+            // Until the scene is in GameMode, the text is put back below the world on every
             // update. Scrolling starts only after that.
-            if (Scene.SceneMode == Scene.EInScene)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
                 UpdateText();
             }
@@ -39,8 +39,8 @@ namespace Cleaner
             }
             MyText.Update(time);
 
-            // Escape returns to the menu only after the scene is in EInScene mode.
-            if (GameKeyboard.IsKeyDown(Keys.Escape) && Scene.SceneMode == Scene.EInScene)
+            // Escape returns to the menu only while the scene is in GameMode.
+            if (GameKeyboard.IsKeyDown(Keys.Escape) && Scene.SceneMode == EGameMode.GameMode)
             {
                 GameServices.ReloadScreen.SetmenuMode(EMenuMode.Menu, "", "");
             }

@@ -93,9 +93,9 @@ namespace Cleaner
             MyObiects.UpdateScreenParticle(time);
             MyObiects.UpdateLight(time);
  
-            // Any mode other than Game re-runs Initialize every frame. That keeps the text parked
+            // Any mode other than GameMode re-runs Initialize every frame. That keeps the text parked
             // and the timer at zero until the game mode is entered.
-            if (Scene.SceneMode == EGameMode.Game)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
                 if (StartDzwiek)
                 {
@@ -122,7 +122,7 @@ namespace Cleaner
             #region Escape
             // Escape works only in game mode. ProfileIntro is cleared, so the next intro goes back
             // to the menu.
-            if (GameKeyboard.IsKeyDown(Keys.Escape) && Scene.SceneMode==EGameMode.Game)
+            if (GameKeyboard.IsKeyDown(Keys.Escape) && Scene.SceneMode==EGameMode.GameMode)
             {
                 if (ProfileIntro)
                 {

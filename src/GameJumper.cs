@@ -211,7 +211,7 @@ namespace Cleaner
                 AniPlayer.UpdatePlayer(time);
 
             // The object re-registers with the scene on every update.
-            this.Scene.AddObject(this);
+            Scene.AddObject(this);
         }
 
         public override void Draw(MyGameTime time)

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;
-using Common.Input;
 
 namespace Cleaner
 {
@@ -79,9 +78,9 @@ namespace Cleaner
         }
         public static void Draw(MyGameTime time)
         {
-            // The cursor is drawn only in Scene mode. This assumes SetCursorTexture has already
+            // The cursor is drawn only in GameMode. This assumes SetCursorTexture has already
             // loaded a texture.
-            if (isMouseVisible && Scene.SceneMode == ESceneMode.Scene)
+            if (isMouseVisible && Scene.SceneMode == EGameMode.GameMode)
             {
                 GameServices.Sprite.Draw(CursorTexture.Texture, new Vector2(X, Y), Color.White);
             }

@@ -79,9 +79,9 @@ namespace Cleaner
             // settings rather than the last click.
             CalculateScreen();
 
-            // Escape is handled only while the scene is in Normal mode; it returns to the menu and
+            // Escape is handled only while the scene is in GameMode; it returns to the menu and
             // writes settings once if they are pending.
-            if (GameKeyboard.IsKeyDown(Keys.Escape) && Scene.SceneMode == ESceneMode.Normal)
+            if (GameKeyboard.IsKeyDown(Keys.Escape) && Scene.SceneMode == EGameMode.GameMode)
             {
                 GameServices.ReloadScreen.SetmenuMode(EMenuMode.Menu, "", "");
                 if (SaveSettings == true)

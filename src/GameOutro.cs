@@ -81,9 +81,9 @@ namespace Cleaner
 
             MyObiects.UpdateLight(time);
 
-            // Outside BuilderMode, Initialize runs again every frame, which keeps the text at its
+            // Outside GameMode, Initialize runs again every frame, which keeps the text at its
             // start position and the sound timer at zero until the mode changes.
-            if (Scene.SceneMode == EGameMode.BuilderMode)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
 
 
@@ -112,10 +112,10 @@ namespace Cleaner
             MyText.Update(time);
 
 
-            // Escape leaves only in BuilderMode and only if the reload screen is not already
+            // Escape leaves only in GameMode and only if the reload screen is not already
             // active, so holding the key does not request the menu switch again every frame.
             if (GameKeyboard.IsKeyDown(Keys.Escape) == true)
-                if (Scene.SceneMode == EGameMode.BuilderMode)
+                if (Scene.SceneMode == EGameMode.GameMode)
                     if (GameServices.ReloadScreen.IsActive == false)
                     {
                         GameServices.ReloadScreen.SetmenuMode(EMenuMode.LevelChoice, "", "");

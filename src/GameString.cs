@@ -240,7 +240,7 @@ namespace Cleaner
         }
         
         #region Creator
-        public GameString(string _message, Vector2 _position, int _scenelayer, Color _obiectcolor, bool _iscenter, int _font, float _rotation, float _scale, bool _isinterface, bool _isvirtual)
+        public GameString(string _message, Vector2 _position, int _scenelayer, Color _obiectcolor, bool _iscenter = false, int _font = 0, float _rotation = 0f, float _scale = 1f, bool _isinterface = true, bool _isvirtual = false)
         {
             Scale = _scale;
             Rotation = _rotation;

@@ -1,8 +1,6 @@
 #region Uzywane Namespace
 using System;
 using System.ComponentModel;
-using GameArchitectureV9;
-using GameArchitectureV8;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 #endregion
@@ -385,7 +383,7 @@ namespace Cleaner
 		/// <summary>
 		/// Metoda zapisu obiektu do stream'u
 		/// </summary>
-		public void SaveData(GameArchitectureV8.SerializerWriter w)
+		public void SaveData(SerializerWriter w)
         {
             // The field order must match RetriveData; GemNumber is not written and is picked again
             // on load.
@@ -403,7 +401,7 @@ namespace Cleaner
 		///<summary>
 		/// Metoda odczytu obiektu ze streama
 		/// </summary>
-		public void RetriveData(GameArchitectureV8.SerializerReader r)
+		public void RetriveData(SerializerReader r)
         {
             // Skips Ver; ObID is assumed already read by the caller.
             r.ReadByte();

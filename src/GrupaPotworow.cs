@@ -1,7 +1,6 @@
 #region bounds
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Weather;
 #endregion
 
 namespace Cleaner
@@ -18,12 +17,12 @@ namespace Cleaner
         
         public GrupaPotworow(ICreature _creature, ECurrentWorld _typ)
         {
-            string nazwaCreatura = _creature.Name;
+            string nazwaCreatura = ((IObiect)_creature).Name;
             MonsterName = nazwaCreatura;
             ListaPotworor.Add(_creature);
             // A world value that is neither Normal nor DemonWorld is still listed and counted in
             // Ilos but in neither world count, so NormalWorld + DemonWorld can be less than Ilos.
-            if (_typ == ECurrentWorld.Normal) NormalWorld++;
+            if (_typ == ECurrentWorld.NormalWorld) NormalWorld++;
             if (_typ == ECurrentWorld.DemonWorld) DemonWorld++;
             TypDzwieku = GetSound(_creature);
             TextureKey = GetTexture(_creature);
@@ -190,13 +189,13 @@ namespace Cleaner
 
         public void Add(ICreature _creature, ECurrentWorld _typ)
         {
-            string nazwaCreatura = _creature.Name;
+            string nazwaCreatura = ((IObiect)_creature).Name;
             // A creature with a different name is silently ignored, so callers should locate the
             // group with FindMonsterIndex first.
             if (nazwaCreatura != MonsterName) return;
 
             ListaPotworor.Add(_creature);
-            if (_typ == ECurrentWorld.Normal) NormalWorld++;
+            if (_typ == ECurrentWorld.NormalWorld) NormalWorld++;
             if (_typ == ECurrentWorld.DemonWorld) DemonWorld++;
             // Each added creature overwrites the group's sound and icon, so the group shows
             // whichever matching creature was added last, not the first.
@@ -212,7 +211,7 @@ namespace Cleaner
         public static int FindMonsterIndex(List<GrupaPotworow> _g, ICreature _creature)
         {
             int indeks = -1;
-            string nazwaCreatura = _creature.Name;
+            string nazwaCreatura = ((IObiect)_creature).Name;
             for (int a = 0; a < _g.Count; ++a)
             {
                 if ( _g[a].TaSamaNazwa( nazwaCreatura) )

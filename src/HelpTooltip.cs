@@ -4,8 +4,6 @@ using System.Drawing.Design;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
-using GameArchitectureV9;
-using GameArchitectureV8;
 
 namespace Cleaner
 {
@@ -294,7 +292,7 @@ namespace Cleaner
         /// <param name="_Collision"></param>
         /// <param name="_Depth"></param>
         public override void CollisionAct(
-            GameArchitectureV9.ECollisionType _Collision,
+            ECollisionType _Collision,
             Microsoft.Xna.Framework.Vector2 _Depth)
         {
             

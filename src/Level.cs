@@ -6,8 +6,6 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using System.ComponentModel;
-using GameGraphics;
-using GameGeometry;
 
 namespace Cleaner
 {
@@ -673,7 +671,7 @@ namespace Cleaner
             {
                 if (MyForm.IsActive)
                 {
-                    if (Scene.SceneMode == EGameMode.NormalRun)
+                    if (Scene.SceneMode == EGameMode.GameMode)
                     {
                         if (!LevelEnd)
                         {
@@ -687,7 +685,7 @@ namespace Cleaner
                         }
 
                     }
-                    if (Scene.SceneMode == EGameMode.NormalRun)
+                    if (Scene.SceneMode == EGameMode.GameMode)
                     {
                         MyCamera.isWorldEnabled = true;
                     }
@@ -764,7 +762,7 @@ namespace Cleaner
                         }
                     }
 
-                    if (Scene.SceneMode == EGameMode.NormalRun)
+                    if (Scene.SceneMode == EGameMode.GameMode)
                     {
                         if (Scene.ShowInterface)
                         {
@@ -813,7 +811,7 @@ namespace Cleaner
                     {
                        
                         
-                        if (Scene.SceneMode == EGameMode.NormalRun)
+                        if (Scene.SceneMode == EGameMode.GameMode)
                         {
 
                             MyForm.IsActive = !MyForm.IsActive;
@@ -846,7 +844,7 @@ namespace Cleaner
                     }
                     if (GameKeyboard.PlayerEscape())
                     {
-                        if (Scene.SceneMode == EGameMode.NormalRun)
+                        if (Scene.SceneMode == EGameMode.GameMode)
                         {
                             MyForm.IsActive = !MyForm.IsActive;
                             // Resetting TimeStart here has the same purpose: the paused period is
@@ -856,7 +854,7 @@ namespace Cleaner
                     }
                     if (GameKeyboard.IsKeyDown(Keys.Enter))
                     {
-                        if (Scene.SceneMode == EGameMode.NormalRun)
+                        if (Scene.SceneMode == EGameMode.GameMode)
                         {
                             GameServices.ReloadScreen.SetmenuMode(EMenuMode.LevelChoice);
                             GameMouse.SetCenterPos();
@@ -1303,7 +1301,7 @@ namespace Cleaner
             MedalPointsCount = r.ReadInt();
             // In normal play with hard mode on, every level ends on the player's death, whatever
             // the file says.
-            if (Scene.SceneMode == EGameMode.NormalRun)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
                 if (Scene.HARDMODE)
                 {

@@ -32,7 +32,7 @@ namespace Cleaner
 
         public Additive Flaga;
 
-        private EMedals MedalType = EMedals.NoMedal;
+        private EMedals MedalType = EMedals.None;
         public bool IsEarned = false;
         float offset = 0;
 
@@ -398,7 +398,7 @@ namespace Cleaner
                 }
                 else
                 {
-                    if (MedalType == EMedals.NoMedal)
+                    if (MedalType == EMedals.None)
                     {
                         poz2.Y -= 25;
                     }
@@ -425,7 +425,7 @@ namespace Cleaner
             #endregion
 
             // Star sheet frames go left to right as bronze, silver, gold and diamond. The crown
-            // uses its own texture plus the sparkle particle. NoMedal draws nothing.
+            // uses its own texture plus the sparkle particle. None draws nothing.
             switch (MedalType)
             {
                 case EMedals.Bronze: GameServices.Sprite.Draw(Star.Texture, pozycja - Camera.World, new Rectangle(0, 0, Star.FrameWidth, Star.FrameHeight), ObiectColor, 0, Star.Center, 1, SpriteEffects.None, 0);
@@ -741,7 +741,7 @@ namespace Cleaner
 
         void MyEvents_MouseLeftClick(MouseEvents e)
         {
-            if (Scene.SceneMode == EGameMode.Game)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
                 if (GetRectangle().Intersects(this.RectArea))
                 {

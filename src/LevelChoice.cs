@@ -64,7 +64,7 @@ namespace Cleaner
             // time is.
             float elapsed = (float)time.ElapsedGameTime.TotalSeconds;
 
-            if (Scene.SceneMode == EMODE.INGAME)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {               
                 MyCamera.isWorldEnabled = true;
             }
@@ -165,7 +165,7 @@ namespace Cleaner
             // start the switch again.
             if (GameKeyboard.IsKeyDown(Keys.Escape))
             {
-                if (Scene.SceneMode == EMODE.INGAME)
+                if (Scene.SceneMode == EGameMode.GameMode)
                 {
                     if (!GameServices.ReloadScreen.IsActive)
                     {
@@ -212,7 +212,7 @@ namespace Cleaner
 
                  for (int i = 0; i < objs.Count; i++)
                  {
-                     if (objs[i].ClassName == "LevelButton")
+                     if (((IObiect)objs[i]).ClassName == "LevelButton")
                      {
                          LevelButton bt = (LevelButton)objs[i];
 

@@ -29,7 +29,7 @@ namespace Cleaner
 
             if (EditorControl.EditedElement == EEditedElement.Level)
             {
-                if (EditorControl.EditedLevel.LevelType == ELevelType.OneWorldOnly)
+                if (EditorControl.EditedLevel.LevelType == ELevelType.OneWorld)
                 {
                     this.St.Text += "Statystyki Levelu: \n\n";
 
@@ -51,7 +51,7 @@ namespace Cleaner
 
                 }
             }
-            else if (EditorControl.EditedElement == EEditedElement.Scene)
+            else if (EditorControl.EditedElement == EEditedElement.SceneObiects)
             {
                 ob = EditorControl.EditedObiects;
 

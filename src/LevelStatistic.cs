@@ -5,7 +5,6 @@ namespace Cleaner
     using Microsoft.Xna.Framework.Content;
     using Microsoft.Xna.Framework.Graphics;
     using Microsoft.Xna.Framework.Input;
-    using Microsoft.Xna.Framework.Media;
     using System;
     using System.Media;
     using System.Runtime.CompilerServices;
@@ -219,7 +218,7 @@ namespace Cleaner
             Scene.AddInterface(this);
             // Escape and Enter take the same exit path. Only Enter also waits until the reload
             // screen is inactive, so one held key does not trigger a second transition.
-            if (GameKeyboard.IsKeyDown(Keys.Escape) && Scene.SceneMode == EGameMode.NormalMode)
+            if (GameKeyboard.IsKeyDown(Keys.Escape) && Scene.SceneMode == EGameMode.GameMode)
             {
                 // CurrentLevel is read here before the null check below, so both exit paths
                 // require a current level to be set.
@@ -241,7 +240,7 @@ namespace Cleaner
                 // queued, so the next screen starts without a level.
                 GameServices.CurrentLevel = null;
             }
-            if (GameKeyboard.IsKeyDown(Keys.Enter) && Scene.SceneMode == EGameMode.NormalMode && !GameServices.ReloadScreen.IsActive)
+            if (GameKeyboard.IsKeyDown(Keys.Enter) && Scene.SceneMode == EGameMode.GameMode && !GameServices.ReloadScreen.IsActive)
             {
                 if (CurrentLevel.IsLastLevel)
                 {

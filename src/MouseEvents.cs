@@ -95,14 +95,14 @@ namespace Cleaner
 
 
         /// <summary>
-        /// NewState is polled each frame; while the scene is paused no clicks fire and held buttons
+        /// NewState is polled each frame; outside GameMode no clicks fire and held buttons
         /// are not tracked.
         /// </summary>
         public void Update(MyGameTime time)
         {
             NewState.GetMouse();
 
-            if (Scene.SceneMode == EPauseMode.none)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
                 // The release check comes before the press check so that a click fires on the
                 // frame of release, not while held.

@@ -413,7 +413,7 @@ namespace Cleaner
                 //Spartaczony opcjami update
                 //***************
                 Scene.Clear();
-                if (Scene.SceneMode == ESceneMode.Scene)
+                if (Scene.SceneMode == EGameMode.GameMode)
                 {
                     if (time.LightEnabled)
                     {

@@ -1082,7 +1082,7 @@ namespace Cleaner
                 BJ.Zasieg = value;
             }
         }
-        private ENGKierunek os = ENGKierunek.HORIZONTAL;
+        private ENGKierunek os = ENGKierunek.OX;
         [Category("Parametry Obiektu")]
         [Description("Os po ktorej porusza sie ten obiekt")]
         public ENGKierunek OS
@@ -1104,7 +1104,7 @@ namespace Cleaner
                 predkosc = value;
             }
         }
-        protected EObiectRecation graczreakcja = EObiectRecation.NoActive;
+        protected EObiectRecation graczreakcja = EObiectRecation.BrakReakcji;
         [Description("Okresla rodzaj reakcji na smierc badz  zmiane swiata playera")]
         [Category("Parametry Obiektu")]
         public EObiectRecation GraczReakcja
@@ -1133,7 +1133,7 @@ namespace Cleaner
                 autodelete = value;
             }
         }
-        private ENGReakcjanaSwitch switchrodzajdzialania = ENGReakcjanaSwitch.Normal;
+        private ENGReakcjanaSwitch switchrodzajdzialania = ENGReakcjanaSwitch.OnCiaglePoruszanie;
         [Description("okresla rodzaj reakcji tego obiektu na  switcha")]
         [Category("SwitchReakcja")]
         public ENGReakcjanaSwitch SwitchRodzajDzialania
@@ -1166,9 +1166,9 @@ namespace Cleaner
             {
                 typswiata = value;
                 Przelacznik = null;
-                // On a Normal level the demon world is not allowed, so it falls back to the normal
+                // On a OneWorld level the demon world is not allowed, so it falls back to the normal
                 // world. level must be set before this setter runs.
-                if (level.LevelType == ELevelType.Normal)
+                if (level.LevelType == ELevelType.OneWorld)
                 {
                     if (typswiata == ECurrentWorld.DemonWorld)
                     {
@@ -1405,9 +1405,9 @@ namespace Cleaner
                             // With no matching switch, IsMove keeps whatever value it had before.
                             break;
                         }
-                        if (switchrodzajdzialania == ENGReakcjanaSwitch.Normal)
+                        if (switchrodzajdzialania == ENGReakcjanaSwitch.OnCiaglePoruszanie)
                         {
-                            // Normal: the platform moves only while the switch is on.
+                            // OnCiaglePoruszanie: the platform moves only while the switch is on.
                             IsMove = Przelacznik.IsOn;
                         }
                         else if (switchrodzajdzialania == ENGReakcjanaSwitch.OnJedzOffWruc)
@@ -1433,7 +1433,7 @@ namespace Cleaner
             Vector2 S = Position;
             if (Myswitch)
             {
-                if (BJ.Os == ENGKierunek.HORIZONTAL)
+                if (BJ.Os == ENGKierunek.OX)
                 {
                     // The far point is AktualnaPS plus Zasieg tiles along the axis. For example,
                     // with a tile width of 40, Zasieg 4 and Direction -1, the far X is start minus
@@ -1449,7 +1449,7 @@ namespace Cleaner
             }
             else
             {
-                if (BJ.Os == ENGKierunek.HORIZONTAL)
+                if (BJ.Os == ENGKierunek.OX)
                 {
                     float _pozycja = AktualnaPS.X - (AbTile.Width * BJ.Zasieg) * BJ.Direction;
                     S.X = _pozycja;
@@ -1720,7 +1720,7 @@ namespace Cleaner
                 // wszystkie obiekty ktore zagraja rola to ten obiekt beda poezsczanje w odpowiedni sposob 
                 if (Myswitch)
                 {
-                    if (BJ.Os == ENGKierunek.HORIZONTAL)
+                    if (BJ.Os == ENGKierunek.OX)
                     {
                         float Predkosc = 0f;
                         // DemonSlowSpeed scales the platform speed. Speed is in pixels per frame
@@ -1828,7 +1828,7 @@ namespace Cleaner
                 }
                 else
                 {
-                    if (BJ.Os == ENGKierunek.HORIZONTAL)
+                    if (BJ.Os == ENGKierunek.OX)
                     {
                         float Predkosc = 0f;
                         Predkosc = BJ.Direction * this.Predkosc * time.DemonSlowSpeed;
@@ -1939,7 +1939,7 @@ namespace Cleaner
                         IsAnimation = false;
                     }
                 }
-                else if (TypAnimacji == EAnimationType.LoopAnimation)
+                else if (TypAnimacji == EAnimationType.NormalAnimation)
                 {
                     AniPlayer.PlayAnimation(MyAnimation);
                     if (AniPlayer.IsFinishedLoop)
@@ -1953,7 +1953,7 @@ namespace Cleaner
             {
                 // The factory is queued for drawing only when parametr is true.
                 Scene.AddObject(this);
-                if (Scene.SceneMode == ESceneMode.ShowBigSized)
+                if (Scene.SceneMode == EGameMode.GameMode)
                 {
                     MyExplosion.Update(time, parametr);
                 }
@@ -2159,7 +2159,7 @@ namespace Cleaner
                             }
                             if (IsMove)
                             {
-                                if (BJ.Os == ENGKierunek.HORIZONTAL)
+                                if (BJ.Os == ENGKierunek.OX)
                                 {
                                     // A player standing on top (Dp.Y < 0) is carried by ofset only
                                     // when facing the way the platform moves or when the step is
@@ -2198,7 +2198,7 @@ namespace Cleaner
                                 Zabijany = true;
                                 if (IsMove)
                                 {
-                                    if (BJ.Os == ENGKierunek.HORIZONTAL)
+                                    if (BJ.Os == ENGKierunek.OX)
                                     {
                                         float OfR = Zab.XDirection * ofset;
                                         if ((OfR >= 0f) && (Dp.Y < 0))

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Media;
 using System.ComponentModel;
 
 namespace Cleaner
@@ -43,7 +42,7 @@ namespace Cleaner
         private EMonsterSide kierunakstania = EMonsterSide.Auto;
 
         //Obiekty Zewenetrzne
-        protected EObiectRecation graczreakcja = EObiectRecation.Brak;
+        protected EObiectRecation graczreakcja = EObiectRecation.BrakReakcji;
         private bool autodelete;
 
         [Category("Informacje o Obiekcie"), Description("Grupa do jakiej nalzey ten Obiekt")]
@@ -323,7 +322,7 @@ namespace Cleaner
                         // max is the far edge of patrol in the current direction, Range tiles from
                         // the startup X. For example, a 32-wide tile, Range 4 and Direction -1
                         // give StartupPosition.X - 128.
-                        float max = this.StartupPosition.X + ((float)this.AbTile.Width * Range * Direction);
+                        float max = this.StartupPosition.X + ((float)AbTile.Width * Range * Direction);
                         if (Direction < 0)
                         {
                             if (position.X < max)
@@ -490,8 +489,8 @@ namespace Cleaner
             // x_value.
             float x_value = Position.X + ((bound.Width / 2) * (int)Direction);
             float y_value = Position.Y + (bound.Height / 2);
-            int x_tile = (int)Math.Floor(x_value / (float)this.AbTile.Width) - (int)Direction;
-            int y_tile = (int)Math.Floor(y_value / (float)this.AbTile.Height);
+            int x_tile = (int)Math.Floor(x_value / (float)AbTile.Width) - (int)Direction;
+            int y_tile = (int)Math.Floor(y_value / (float)AbTile.Height);
 
             Tile h = level.LevelWorlds[(int)level.WorldType].GetTile(x_tile + (int)Direction, y_tile + 1);
             // With no solid floor ahead, a grounded creature turns back instead of walking off a

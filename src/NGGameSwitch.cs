@@ -201,7 +201,7 @@ namespace Cleaner
                 DrugiPrzelacznik = null;
                 // A normal level has no demon world, so that choice falls back to the normal
                 // world.
-                if (level.LevelType == ELevelType.NormalLevel)
+                if (level.LevelType == ELevelType.OneWorld)
                     if (typswiata == ECurrentWorld.DemonWorld) typswiata = ECurrentWorld.NormalWorld;
             }
         }
@@ -214,7 +214,7 @@ namespace Cleaner
         protected ISwitch DrugiPrzelacznik = null;
         public override void SwitchChange(ISwitch _Switch)
         {
-            if (TypPrzelacznika == ENGSwitchType.ZmianaStanu)
+            if (TypPrzelacznika == ENGSwitchType.Normalny)
                 if (IloscPrzelacznikow == ENGMultiSwitch.WielePrezlacznikow)
                 {
                     // Writes the field directly so the change is not sent back to the caller
@@ -225,9 +225,9 @@ namespace Cleaner
         }
         private void ReakcjaNaZmiane()
         {
-            // Passes the change on only when this is a state-change switch linked to many
+            // Passes the change on only when this is a normal switch linked to many
             // switches. The cached link must still carry the number this switch points at.
-            if (TypPrzelacznika == ENGSwitchType.ZmianaStanu &&
+            if (TypPrzelacznika == ENGSwitchType.Normalny &&
                 IloscPrzelacznikow == ENGMultiSwitch.WielePrezlacznikow)
                 if (DrugiPrzelacznik != null)
                     if (DrugiPrzelacznik.SwitchNumber == NumerPrzelacznika)
@@ -257,13 +257,13 @@ namespace Cleaner
             DrugiPrzelacznik = PrzelacznikZnaleziony;
         }
         /// <summary>
-        /// Returns true when no search is needed: single-switch mode, any type other than state
-        /// change, or a cached link whose number still matches NumerPrzelacznika.
+        /// Returns true when no search is needed: single-switch mode, any type other than normal,
+        /// or a cached link whose number still matches NumerPrzelacznika.
         /// </summary>
         private bool OpuscSzukanie()
         {
-            if (IloscPrzelacznikow == ENGMultiSwitch.JednPRzelacznik) return true;
-            if (TypPrzelacznika != ENGSwitchType.ZmianaStanu) return true;
+            if (IloscPrzelacznikow == ENGMultiSwitch.JedenPrzelacznik) return true;
+            if (TypPrzelacznika != ENGSwitchType.Normalny) return true;
             if (DrugiPrzelacznik != null) if (DrugiPrzelacznik.SwitchNumber == NumerPrzelacznika) return true;
 
             return false;

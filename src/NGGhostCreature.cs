@@ -463,7 +463,7 @@ namespace Cleaner
         }
         #endregion
 
-        protected EObiectRecation graczreakcja = EObiectRecation.BezReakcji;
+        protected EObiectRecation graczreakcja = EObiectRecation.BrakReakcji;
 
 
         /// <summary>
@@ -709,7 +709,7 @@ namespace Cleaner
 
 
             DetectDirection();
-            if (Scene.SceneMode == EGameMode.PlayMode)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
                 // Vertical speed is cleared when Y has not changed since LastPosition. Nothing
                 // shown here updates LastPosition.

@@ -4,9 +4,7 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Media;
 using System.ComponentModel;
-using Cleaner.FileSerializer;
 
 namespace Cleaner
 {
@@ -189,7 +187,7 @@ namespace Cleaner
         private int iloscpociskow = 5;
         private bool gongracza = false;
         private bool przelacznikreakcja = false;
-        protected EObiectRecation graczreakcja = EObiectRecation.Brak;
+        protected EObiectRecation graczreakcja = EObiectRecation.BrakReakcji;
                 
         [Category("Parametry Pocisku"), Description("TRUE- potwor strzela pociskami")]
         public bool BoltEnabled
@@ -983,7 +981,7 @@ namespace Cleaner
             // Collision and effect updates happen only in normal play. If collision left Y
             // unchanged since the start of the frame, the creature is resting, so fall speed is
             // reset.
-            if (Scene.SceneMode == EGameMode.Normal)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
                 HandleCollision(time);
                 if (LastPosition.Y == position.Y) Vl = 0f;
@@ -1628,7 +1626,7 @@ namespace Cleaner
         /// The write order defines the file format and must mirror RetriveData field for field.
         /// ObID and Ver come first so the loader can pick the class and the version branch.
         /// </summary>
-        public void SaveData(FileSerializer.SerializerWriter w)
+        public void SaveData(SerializerWriter w)
         {
             w.Write(ObID);
             w.Write(Ver);

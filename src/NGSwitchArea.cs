@@ -102,7 +102,7 @@ namespace Cleaner
                 ison = value;
                 // Linked switches are notified only during play, never when the value is set in
                 // the editor.
-                if (Scene.SceneMode == EGameMode.Playing)
+                if (Scene.SceneMode == EGameMode.GameMode)
                     ReakcjaNaZmiane();
             }
         }
@@ -204,7 +204,7 @@ namespace Cleaner
                 DrugiPrzelacznik = null;
                 // This throws when level is null, so it must be set before this property is
                 // assigned. In a normal level DemonWorld falls back to NormalWorld.
-                if (level.LevelType == ELevelType.NormalLevel)
+                if (level.LevelType == ELevelType.OneWorld)
                 {
                     if (typswiata == ECurrentWorld.DemonWorld)
                         typswiata = ECurrentWorld.NormalWorld;
@@ -213,7 +213,7 @@ namespace Cleaner
         }
         public override void SwitchChange(ISwitch _Switch)
         {
-            if (TypPrzelacznika == ENGSwitchType.WyzwalaCzasowo
+            if (TypPrzelacznika == ENGSwitchType.Normalny
                     && IloscPrzelacznikow == ENGMultiSwitch.WielePrezlacznikow)
             {
                 // The field is written directly instead of IsOn so no notification goes back,
@@ -224,7 +224,7 @@ namespace Cleaner
         }
         void ReakcjaNaZmiane()
         {
-            if (TypPrzelacznika == ENGSwitchType.WyzwalaCzasowo
+            if (TypPrzelacznika == ENGSwitchType.Normalny
                     && IloscPrzelacznikow == ENGMultiSwitch.WielePrezlacznikow)
             {
                 // The cached link is checked against the current number in case NumerPrzelacznika
@@ -257,14 +257,14 @@ namespace Cleaner
             DrugiPrzelacznik = _Switch;
         }
         /// <summary>
-        /// The search runs only for timed multi-switch mode, and only while no valid cached link
+        /// The search runs only for normal multi-switch mode, and only while no valid cached link
         /// exists, so the list scan does not repeat every frame.
         /// </summary>
         bool OpuscSzukanie()
         {
-            if (IloscPrzelacznikow == ENGMultiSwitch.TylkoJedenPrzelacznik)
+            if (IloscPrzelacznikow == ENGMultiSwitch.JedenPrzelacznik)
                 return true;
-            if (TypPrzelacznika != ENGSwitchType.WyzwalaCzasowo)
+            if (TypPrzelacznika != ENGSwitchType.Normalny)
                 return true;
             if (DrugiPrzelacznik != null)
             {
@@ -426,7 +426,7 @@ namespace Cleaner
                 // Periodic toggling switches never react to contact. The player only counts when
                 // ReakcjaNa is Player; bolts and creatures are checked whatever ReakcjaNa holds.
                 if (TypPrzelacznika != ENGSwitchType.CzasowePrzelaczenie)
-                     if(ReakcjaNa == ENGSwitchObiect.Player)
+                     if(ReakcjaNa == ENGSwitchObiect.Gracz)
                 {
                     tmp = PlayerCollision(_Collider);
                     if (tmp == false)
@@ -702,7 +702,7 @@ namespace Cleaner
             // skipped.
             level = GameSerializer.LoadLevel;
             OrginalIsOn = r.ReadBool();
-            // Assignment goes through the property, so if the scene is in Playing mode this can
+            // Assignment goes through the property, so if the scene is in GameMode this can
             // notify a linked switch.
             IsOn = OrginalIsOn;
             ReakcjaNa = (ENGSwitchObiect)r.ReadInt();

@@ -39,7 +39,7 @@ namespace Cleaner
         private float zasieg = 4;
         private float predkosc = 2;
 
-        protected EObiectRecation graczreakcja = EObiectRecation.NotImportant;
+        protected EObiectRecation graczreakcja = EObiectRecation.BrakReakcji;
 
         //wartosci wewnetrzne
         protected ISwitch Przelacznik;
@@ -409,7 +409,7 @@ namespace Cleaner
         {
             get { return typswiata; }
             set { typswiata = value; this.Przelacznik = null; 
-                if (this.level.LevelType == ECurrentWorld.NormalWorld && typswiata ==  ECurrentWorld.DemonWorld)
+                if (this.level.LevelType == ELevelType.OneWorld && typswiata ==  ECurrentWorld.DemonWorld)
                     typswiata = ECurrentWorld.NormalWorld;
             }
 
@@ -716,9 +716,9 @@ namespace Cleaner
                     {
 
 
-                        // OnIOff moves only while the switch is on. The other two kinds keep
+                        // OnCiaglePoruszanie moves only while the switch is on. The other two kinds keep
                         // moving and use the switch state as the direction.
-                        if (this.SwitchRodzajDzialania == ENGReakcjanaSwitch.OnIOff)
+                        if (this.SwitchRodzajDzialania == ENGReakcjanaSwitch.OnCiaglePoruszanie)
                             this.IsMove = Przelacznik.IsOn;
                         else if (this.SwitchRodzajDzialania == ENGReakcjanaSwitch.OnJedzOffWruc)
                         {
@@ -779,13 +779,13 @@ namespace Cleaner
             {
                 if (this.BJ.Os == ENGKierunek.OX)
                 {
-                    float nextpoz = this.AktualnaPS.X + (float)this.AbTile.Width * this.BJ.Zasieg * this.BJ.Direction;
+                    float nextpoz = this.AktualnaPS.X + (float)AbTile.Width * this.BJ.Zasieg * this.BJ.Direction;
                     poz.X = nextpoz;
                 }
                 else
                 {
 
-                    float nextpoz = this.AktualnaPS.Y + (float)this.AbTile.Height * this.BJ.Zasieg * this.BJ.Direction;
+                    float nextpoz = this.AktualnaPS.Y + (float)AbTile.Height * this.BJ.Zasieg * this.BJ.Direction;
                     poz.Y = nextpoz;
                 }
             }
@@ -793,13 +793,13 @@ namespace Cleaner
             {
                 if (this.BJ.Os == ENGKierunek.OX)
                 {
-                    float nextpoz = this.AktualnaPS.X - (float)this.AbTile.Width * this.BJ.Zasieg * this.BJ.Direction;
+                    float nextpoz = this.AktualnaPS.X - (float)AbTile.Width * this.BJ.Zasieg * this.BJ.Direction;
                     poz.X = nextpoz;
                 }
                 else
                 {
 
-                    float nextpoz = this.AktualnaPS.Y - (float)this.AbTile.Height * this.BJ.Zasieg * this.BJ.Direction;
+                    float nextpoz = this.AktualnaPS.Y - (float)AbTile.Height * this.BJ.Zasieg * this.BJ.Direction;
                     poz.Y = nextpoz;
                 }
             }
@@ -999,7 +999,7 @@ namespace Cleaner
                         // Forward target: the segment start plus Zasieg tiles along the axis in
                         // Direction. For example, with the start at X=100, tile width 40, Zasieg 4
                         // and Direction 1, the target is X=260.
-                        float nextpoz = this.AktualnaPS.X + (float)this.AbTile.Width * this.BJ.Zasieg * this.BJ.Direction;
+                        float nextpoz = this.AktualnaPS.X + (float)AbTile.Width * this.BJ.Zasieg * this.BJ.Direction;
                         this.position.X += ofset;
 
                         float p = this.position.X + add;
@@ -1049,7 +1049,7 @@ namespace Cleaner
                     else
                     {
                         float add = this.BJ.Direction * pr * time.DemonSlowSpeed;
-                        float nextpoz = this.AktualnaPS.Y + (float)this.AbTile.Height * this.BJ.Zasieg * this.BJ.Direction;
+                        float nextpoz = this.AktualnaPS.Y + (float)AbTile.Height * this.BJ.Zasieg * this.BJ.Direction;
                         this.position.Y += ofset;
                         this.ofset = add;
                         float p = this.position.Y + add;
@@ -1172,7 +1172,7 @@ namespace Cleaner
 
             // When parametr is true the object is queued into the scene after moving.
             if (parametr)
-                this.Scene.AddObject(this);
+                Scene.AddObject(this);
             
         }
 

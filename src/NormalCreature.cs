@@ -3,12 +3,9 @@ using System.ComponentModel;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Media;
 
-using WinRungine.Serializery;
 
 namespace Cleaner
 {
@@ -269,7 +266,7 @@ namespace Cleaner
                     }
               //=======================================================
             }
-            if (Scene.SceneMode == EGameMode.RunMode)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
                 HandleCollision(time);
                 MyExplosion.Update(time, parametr);
@@ -623,7 +620,7 @@ namespace Cleaner
         public void Inicjalize()
         {
             MyExplosion = ExplosionParticle.GetParticle(deathparticle);
-            MyExplosion.SceneLayer = (int) ERenderLayering.Explosive;
+            MyExplosion.SceneLayer = 9;
         }
 
         #endregion
@@ -803,7 +800,7 @@ namespace Cleaner
             RunTime = r.ReadUnitRange();
             StayTime = r.ReadUnitRange();
             // The level is taken from the loader rather than the stream; HandleCollision needs it
-            // for tile lookups in RunMode.
+            // for tile lookups in GameMode.
             level = GameSerializer.LoadLevel;
             CurrentStayTime = StayTime.RandomBetwen();
             CurrentRunTime = RunTime.RandomBetwen();

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Xna.Framework;
-using StoneRid_XNA;
 
 namespace Cleaner
 {

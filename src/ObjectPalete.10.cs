@@ -3,10 +3,8 @@ using System;
 
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Cleaner.Properties;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using StoneRid;
 
 namespace Cleaner
 {

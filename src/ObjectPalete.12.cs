@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using LFRDX;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

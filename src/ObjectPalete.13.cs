@@ -1,4 +1,3 @@
-using Cleaner.Properties;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using System;

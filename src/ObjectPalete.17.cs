@@ -1,21 +1,8 @@
 #region Files
 using System;
 using System.Windows.Forms;
-using Ixrorix.Resources;
-using GameCore.Maths;
-using GameCore.Components;
-using DrawAbles;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
-using Losy.Platform_Componens;
-using Cemetery.Collectibles;
-using Losy.Platform_Componens.PortalArea;
-using Cemetery.Required_Components;
-using Losy.Foe;
-using Losy.Terrain_Componens;
-using Cemetery.Foes;
-using SpriteObject;
-using IxroRix.Battle.Effects;
 #endregion
 
 namespace Cleaner
@@ -411,9 +398,9 @@ namespace Cleaner
         {
             try
             {
-                // A piece is added only when a normal tile is selected, a marker exists and the
+                // A piece is added only when the layer state is selected, a marker exists and the
                 // editor is in marker mode; in any other state the click does nothing.
-                if (EditorControl.SelectedType == ETabletType.NormalTile && EditorControl.MarkerObiect != null
+                if (EditorControl.SelectedType == ESceneState.LayerSelected && EditorControl.MarkerObiect != null
                     && CurrentEditor.MyAction == EEdtorAction.MarkerMode)
                 {
                     CurrentEditor.AddItemToList("Trawa Gurna");
@@ -426,7 +413,7 @@ namespace Cleaner
         {
             try
             {
-                if (EditorControl.SelectedType == ETabletType.NormalTile && EditorControl.MarkerObiect != null
+                if (EditorControl.SelectedType == ESceneState.LayerSelected && EditorControl.MarkerObiect != null
                     && CurrentEditor.MyAction == EEdtorAction.MarkerMode)
                 {
                     CurrentEditor.AddItemToList("Trawa Dolna");
@@ -439,7 +426,7 @@ namespace Cleaner
         {
             try
             {
-                if (EditorControl.SelectedType == ETabletType.NormalTile && EditorControl.MarkerObiect != null
+                if (EditorControl.SelectedType == ESceneState.LayerSelected && EditorControl.MarkerObiect != null
                     && CurrentEditor.MyAction == EEdtorAction.MarkerMode)
                 {
                     CurrentEditor.AddItemToList("Dodatek Lewy");
@@ -452,7 +439,7 @@ namespace Cleaner
         {
             try
             {
-                if (EditorControl.SelectedType == ETabletType.NormalTile && EditorControl.MarkerObiect != null
+                if (EditorControl.SelectedType == ESceneState.LayerSelected && EditorControl.MarkerObiect != null
                     && CurrentEditor.MyAction == EEdtorAction.MarkerMode)
                 {
                     CurrentEditor.AddItemToList("Dodatek Prawy");
@@ -465,7 +452,7 @@ namespace Cleaner
         {
             try
             {
-                if (EditorControl.SelectedType == ETabletType.NormalTile && EditorControl.MarkerObiect != null
+                if (EditorControl.SelectedType == ESceneState.LayerSelected && EditorControl.MarkerObiect != null
                     && CurrentEditor.MyAction == EEdtorAction.MarkerMode)
                 {
                     CurrentEditor.AddItemToList("Dodatek Dolny");
@@ -478,7 +465,7 @@ namespace Cleaner
         {
             try
             {
-                if (EditorControl.SelectedType == ETabletType.NormalTile && EditorControl.MarkerObiect != null
+                if (EditorControl.SelectedType == ESceneState.LayerSelected && EditorControl.MarkerObiect != null
                     && CurrentEditor.MyAction == EEdtorAction.MarkerMode)
                 {
                     CurrentEditor.AddItemToList("Koncowka Lewa");
@@ -491,7 +478,7 @@ namespace Cleaner
         {
             try
             {
-                if (EditorControl.SelectedType == ETabletType.NormalTile && EditorControl.MarkerObiect != null
+                if (EditorControl.SelectedType == ESceneState.LayerSelected && EditorControl.MarkerObiect != null
                     && CurrentEditor.MyAction == EEdtorAction.MarkerMode)
                 {
                     // Only this item calls AddItemToListR; all the other pieces go through

@@ -3,9 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 
 using System.Windows.Forms;
 
-using Cleaner.DataManager;
-using Cleaner.ObiectsManagment;
-using Cleaner.Content;
 
 namespace Cleaner
 {

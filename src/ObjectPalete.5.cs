@@ -1,6 +1,5 @@
 #region Usings
 
-using Cleaner.Properties;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using System.Windows.Forms;

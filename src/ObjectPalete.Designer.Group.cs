@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Cleaner.NextGeneration;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

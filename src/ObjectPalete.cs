@@ -209,7 +209,7 @@ namespace Cleaner
         /// </summary>
         public bool CheckMode()
         {
-            if (EditorControl.SelectedType == ESceneState.StageSelected) return true;
+            if (EditorControl.SelectedType == ESceneState.LayerSelected) return true;
 
             return false;
         }
@@ -251,7 +251,7 @@ namespace Cleaner
             CurrentEditor.SetMarkerMode(false);
             // The selected scene decides the object class: stage gives Additive, background gives
             // BgAdditive. Any other scene state yields null.
-            if (EditorControl.SelectedType == ESceneState.StageSelected)
+            if (EditorControl.SelectedType == ESceneState.LayerSelected)
             {
                 if (PreparekMode(EEdtorAction.MarkerMode))
                 {
@@ -284,7 +284,7 @@ namespace Cleaner
         {
             CurrentEditor.UnsetRandom();
             CurrentEditor.SetMarkerMode(false);
-            if (EditorControl.SelectedType == ESceneState.StageSelected)
+            if (EditorControl.SelectedType == ESceneState.LayerSelected)
             {
                 if (PreparekMode(EEdtorAction.MarkerMode))
                 {
@@ -327,7 +327,7 @@ namespace Cleaner
         {
             CurrentEditor.UnsetRandom();
             CurrentEditor.SetMarkerMode(false);
-            if (EditorControl.SelectedType == ESceneState.StageSelected)
+            if (EditorControl.SelectedType == ESceneState.LayerSelected)
             {
                 if (PreparekMode(EEdtorAction.MarkerMode))
                 {
@@ -937,7 +937,7 @@ namespace Cleaner
         /// </summary>
         public bool AdSetMarkMode()
         {
-            if (EditorControl.SelectedType == ESceneState.StageSelected
+            if (EditorControl.SelectedType == ESceneState.LayerSelected
                 || EditorControl.SelectedType == ESceneState.BgSelected)
             {
                 CurrentEditor.MyAction = EEdtorAction.MarkerMode;

@@ -1373,11 +1373,11 @@ namespace Cleaner {
                 }
             }
 
-            // Every object in the target world with Normal collision that overlaps the player
+            // Every object in the target world with Impassable collision that overlaps the player
             // blocks the switch.
             for (int i = 0; i < level.LevelWorlds[(int)_DetectWorld].ControlObiects.Count; i++) {
-                IObiect NewObiect = level.LevelWorlds[(int)_DetectWorld].ControlObiects[i];
-                if (((IControlObiect)NewObiect).Collision == ECollisionType.Normal) {
+                IObiect NewObiect = (IObiect)level.LevelWorlds[(int)_DetectWorld].ControlObiects[i];
+                if (((IControlObiect)NewObiect).Collision == ECollisionType.Impassable) {
                     if (bound.Intersects(((IControlObiect)NewObiect).BoundingRectangle)) {
                         ret = false;
                     }

@@ -126,7 +126,7 @@ namespace Cleaner
         #endregion
         #region Constructors
         public PlayerHP() { MyTexture = null; }
-        public PlayerHP(string _TextureKey, MemoryMenager _Memory, string _Name,SpriteEffects _Effect,float _Scale)
+        public PlayerHP(string _TextureKey, MemoryMenager _Memory, string _Name,SpriteEffects _Effect,float _Scale = 1f)
         {
             MyTexture = _Memory.Load<GameTexture>(_TextureKey);
             Name = _Name;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
-using GameArchitectureV9;
 
 namespace Cleaner
 {
@@ -269,7 +268,7 @@ namespace Cleaner
         }
 
         public override void CollisionAct(
-            GameArchitectureV9.ECollisionType _Collision,
+            ECollisionType _Collision,
             Microsoft.Xna.Framework.Vector2 _Depth)
         {
 
@@ -313,7 +312,7 @@ namespace Cleaner
 		/// <summary>
 		/// Metoda zapisu obiektu do stream'u
 		/// </summary>
-		public void SaveData(GameArchitectureV8.SerializerWriter w)
+		public void SaveData(SerializerWriter w)
         {
             // The field order here must match RetriveData exactly; the two methods form one
             // format.
@@ -336,7 +335,7 @@ namespace Cleaner
 		///<summary>
 		/// Metoda odczytu obiektu ze streama
 		/// </summary>
-		public void RetriveData(GameArchitectureV8.SerializerReader r)
+		public void RetriveData(SerializerReader r)
         {
             // Skips Ver. ObID is not read here, so the caller is assumed to have consumed it
             // already.

@@ -464,7 +464,7 @@ namespace Cleaner
                     
                     break;
             }
-            if (Scene.SceneMode == EGameMode.PlayMode)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
                 HandleCollision(time);
                 // If collision pushed the creature back to where it was, it is standing on ground,

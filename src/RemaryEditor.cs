@@ -8,11 +8,6 @@ using System.Threading;
 
 namespace Cleaner
 {
-    /// <summary>
-    /// Modes the editor works in; MyAction holds the current one. The member names stay as they are
-    /// because other code refers to them by name.
-    /// </summary>
-    public enum EEdtorAction {Mapa, Obiekty, Latarki }
     public partial class Editor : Form 
     {
         /// <summary>
@@ -39,9 +34,9 @@ namespace Cleaner
         /// </summary>
         public int LevelWidth, LevelHeight;
         /// <summary>
-        /// New levels default to the Box type until a different one is chosen.
+        /// New levels default to the OneWorld type until a different one is chosen.
         /// </summary>
-        public ELevelType LvType=ELevelType.Box;
+        public ELevelType LvType=ELevelType.OneWorld;
         /// <summary>
         /// Random placement is off by default. RandomIndex only matters while this flag is true.
         /// </summary>

@@ -13,6 +13,9 @@ namespace Cleaner
     /// </summary>
     public static class Scene
     {
+        // Ekran wirtualny (MyGame: ResolutionMenager.SetVirulScreen(1280, 720))
+        public const int CONSTWIDTH = 1280;
+        public const int CONSTHEIGHT = 720;
         public static EGameMode SceneMode = EGameMode.GameMode;
         public static ESceneState SceneState = ESceneState.LayerSelected;
         public static bool LevelIsPlayed = false;
@@ -640,7 +643,7 @@ namespace Cleaner
                                             // Particle systems (ID 160) are outlined by their
                                             // particle area. This matches the area used for
                                             // picking in Update.
-                                            if (BgLayers[BgSelected].Component[i][iObiect].ID == 160)
+                                            if (((IObiect)BgLayers[BgSelected].Component[i][iObiect]).ID == 160)
                                             { //Dodaje warunek dla systemu czasteczek zeby wyświetlał im ObiectArea
                                           
                                                     DrawRectangle(((IParalaxParticleSystem)BgLayers[BgSelected].Component[i][iObiect]).ParticleArea, EdBGColor * EdBGColorAlpha, BgSelected);
@@ -652,21 +655,21 @@ namespace Cleaner
                             }
                             if (CurrentObject != null && ShowLayersQuad)
                             {
-                                if (CurrentObject.ID == 160)
+                                if (((IObiect)CurrentObject).ID == 160)
                                     DrawRectangle(((IParalaxParticleSystem)CurrentObject).ParticleArea, Color.Blue, BgSelected);
                                 else
                                     DrawRectangle(CurrentObject.RectArea, Color.Blue, BgSelected);
                             }
                             if (SelectedObject != null && ShowLayersQuad)
                             {
-                                if (SelectedObject.ID == 160)
+                                if (((IObiect)SelectedObject).ID == 160)
                                     DrawRectangle(((IParalaxParticleSystem)SelectedObject).ParticleArea, Color.White, BgSelected);
                                 else
                                     DrawRectangle(SelectedObject.RectArea, Color.White, BgSelected);
                             }
                             if (MarkerObiect != null && ShowLayersQuad)
                             {
-                                if (MarkerObiect.ID == 160)
+                                if (((IObiect)MarkerObiect).ID == 160)
                                     DrawRectangle(((IParalaxParticleSystem)MarkerObiect).ParticleArea, Color.Red, BgSelected);
                                 else
                                     DrawRectangle(MarkerObiect.RectArea, Color.Red, BgSelected);
@@ -691,7 +694,7 @@ namespace Cleaner
                             if (SelectedLayer == 10 && MarkerObiect != null && SceneState == ESceneState.LayerSelected)
                             {
                                 MarkerObiect.SceneLayer = SelectedLayer;
-                                MarkerObiect.Update(time);
+                                ((IUpdatable)MarkerObiect).Update(time, true);
                                 MarkerObiect.Draw(time);
                             }
                             Camera.World = Camera.WorldCopy;
@@ -929,7 +932,7 @@ namespace Cleaner
                                         // area of IParalaxParticleSystem instead of RectArea, so a
                                         // particle system can be picked anywhere its particles
                                         // spread.
-                                        if (BgLayers[BgSelected].Component[iLayer][i].ID == 160)
+                                        if (((IObiect)BgLayers[BgSelected].Component[iLayer][i]).ID == 160)
                                         { //Dodaje warunek dla systemu czasteczek zeby kiedy w trybie parallaxa mozna bylo zaznaczac 
                                           //jego element i poruszac wsrod nich w palecie bez problemu.
                                             if (mouserect.Intersects(((IParalaxParticleSystem)BgLayers[BgSelected].Component[iLayer][i]).ParticleArea))
@@ -969,7 +972,7 @@ namespace Cleaner
                                     {
                                         // Same ID 160 rule as for the click, so hovering and
                                         // clicking pick the same object.
-                                        if (BgLayers[BgSelected].Component[iLayer][i].ID == 160)
+                                        if (((IObiect)BgLayers[BgSelected].Component[iLayer][i]).ID == 160)
                                         {
                                             if (mouserect.Intersects(((IParalaxParticleSystem)BgLayers[BgSelected].Component[iLayer][i]).ParticleArea))
                                             {
@@ -996,15 +999,15 @@ namespace Cleaner
                 CanAddObiect = false;
                 if (MarkerLight != null && SceneState == ESceneState.LightSelected)
                 {
-                    MarkerLight.Update(time);
+                    MarkerLight.Update(time, true);
                 }
                 if (MarkerObiect != null && SceneState == ESceneState.BgSelected)
                 {
-                    MarkerObiect.Update(time);
+                    ((IUpdatable)MarkerObiect).Update(time, true);
                 }
                 if (MarkerObiect != null && SceneState == ESceneState.LayerSelected)
                 {
-                    MarkerObiect.Update(time);
+                    ((IUpdatable)MarkerObiect).Update(time, true);
                 }
 
 
@@ -1021,7 +1024,7 @@ namespace Cleaner
                 ConsoleMessages.RemoveAt(0);
             }
             if (ConsoleMessages.Count > 0)
-                ConsoleMessages[0].Update(time);
+                ConsoleMessages[0].Update(time, true);
             #endregion
         }
         /// <summary>

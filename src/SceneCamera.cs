@@ -112,7 +112,7 @@ namespace Cleaner
         #region Metody dziedziczone
         public void SetPosition(Vector2 position, bool _Reset = false, float _val = 0.2f)
         {
-            if (Scene.SceneMode == ESceneMode.SceneLevel)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
                 // Nearby targets are eased toward at a fraction _val of the distance per call. A
                 // jump of 1500 or more, or a reset, snaps straight to the target. For example, a
@@ -150,7 +150,7 @@ namespace Cleaner
         /// </summary>
         public void SetHidePosition(Vector2 position)
         {
-            if (Scene.SceneMode == ESceneMode.SceneLevel)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
                 OffsetX = (int)Math.Floor(position.X - HalfWidth);
                 OffsetY = (int)Math.Floor(position.Y - HalfHeight);
@@ -180,7 +180,7 @@ namespace Cleaner
         /// </summary>
         public void DetectMouseRect(int size, float speed)
         {
-            if (Scene.SceneMode == ESceneMode.SceneLevel)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
                 Vector2 position = GameMouse.Position; // koordynat mojej myszy
                 // left

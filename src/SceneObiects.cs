@@ -401,7 +401,7 @@ namespace Cleaner
                 PureTileObiects = new IPureTile[UnitX, UnitY];
                 for (int i = 0; i < pureTilelist.Count; i++)
                 {
-                    AddObiect(pureTilelist[i]);
+                    AddObiect((IObiect)pureTilelist[i]);
                 } 
             }
             List<ITile> tilelist;
@@ -411,7 +411,7 @@ namespace Cleaner
                 TileObiects = new ITile[UnitX, UnitY];
                 for (int i = 0; i < tilelist.Count; i++)
                 {
-                    AddObiect(tilelist[i]);
+                    AddObiect((IObiect)tilelist[i]);
                 } 
             }
             if(IsScreenParticleCreated)

@@ -329,7 +329,7 @@ namespace Cleaner
                 level.SecretAreaCount++;
 
                 //Get sound for this stefe
-                if (MySound != ESoundType.None)
+                if (MySound != ESoundType.BrakDzwieku)
                 {
                     // Setting MySound to None skips the sound. This is only possible before a save
                     // and load, because RetriveData replaces the sound.

@@ -278,7 +278,7 @@ namespace Cleaner
 
         public override void Draw(MyGameTime time)
         {
-            if (Scene.SceneMode == EGameMode.Playing)
+            if (Scene.SceneMode == EGameMode.GameMode)
             {
                 // During play the tile is drawn only after the delay, and its colour is scaled by
                 // Alpha, so it fades in and out. Outside play mode it is drawn fully opaque so the

@@ -314,7 +314,7 @@ namespace Cleaner
                     {
                         try
                         {
-                            if (MySound != ESoundType.Brak)
+                            if (MySound != ESoundType.BrakDzwieku)
                                 if (Scene.LevelIsPlayed && Scene.PlayedLevel != null)
                                     GameSounds.Play3DCue(GameSounds.GetSound(MySound), new Vector3(Position, 0), new Vector3(Scene.PlayedLevel.MyPlayer.Position, 0), EAudioEffect.Effect3DDistance);
                             SoundPlayed = true;

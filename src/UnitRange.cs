@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using GameArchitectureV9;
 
 namespace Cleaner
 {

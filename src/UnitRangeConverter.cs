@@ -7,7 +7,6 @@ using System.ComponentModel.Design.Serialization;
 using System.Reflection;
 using System.Globalization;
 using System.Windows.Forms;
-using GameArchitectureV9;
 
 namespace Cleaner
 {

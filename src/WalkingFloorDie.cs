@@ -88,9 +88,9 @@ namespace Cleaner
                 // Changing the world resets MyID, so the next HandleCollision searches again for
                 // the switch in the new world.
                 MyID = -1;
-                // Tutorial levels have no DemonWorld, so that choice falls back to NormalWorld;
+                // OneWorld levels have no DemonWorld, so that choice falls back to NormalWorld;
                 // level must be set before this setter runs.
-                if (level.LevelType == ELevelTypes.Tutorial && worldtype == ECurrentWorld.DemonWorld)
+                if (level.LevelType == ELevelType.OneWorld && worldtype == ECurrentWorld.DemonWorld)
                 {
                     worldtype = ECurrentWorld.NormalWorld;
                 }

@@ -1,0 +1,9 @@
+namespace Cleaner
+{
+    /// <summary>
+    /// Pocisk
+    /// </summary>
+    public interface IBolt : ICollidableObiect, IDrawAbleComponent, IDrawAbleObject, IAreaObject, IObiectColor, ICollision, IUpdatable
+    {
+    }
+}

@@ -1,0 +1,324 @@
+// Stand-in for XNA Framework 4.0 (Microsoft.Xna.Framework): Game, its window, timing and the graphics device manager,
+// joined to a real WinForms Form and driven from the WinForms message loop.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Windows.Forms;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+
+namespace Microsoft.Xna.Framework
+{
+    public class GameTime
+    {
+        public GameTime(TimeSpan totalGameTime, TimeSpan elapsedGameTime, bool isRunningSlowly)
+        {
+            TotalGameTime = totalGameTime;
+            ElapsedGameTime = elapsedGameTime;
+            IsRunningSlowly = isRunningSlowly;
+        }
+
+        public TimeSpan TotalGameTime { get; private set; }
+        public TimeSpan ElapsedGameTime { get; private set; }
+        public bool IsRunningSlowly { get; private set; }
+    }
+
+    public class GameServiceContainer : IServiceProvider
+    {
+        private readonly Dictionary<Type, object> services = new Dictionary<Type, object>();
+
+        internal void AddService(Type type, object provider)
+        {
+            services[type] = provider;
+        }
+
+        public object GetService(Type serviceType)
+        {
+            object provider;
+            return services.TryGetValue(serviceType, out provider) ? provider : null;
+        }
+    }
+
+    public abstract class GameWindow
+    {
+        public abstract IntPtr Handle { get; }
+        public abstract string Title { set; }
+    }
+
+    internal sealed class FormGameWindow : GameWindow
+    {
+        internal readonly Form Form;
+
+        internal FormGameWindow(Form form)
+        {
+            Form = form;
+        }
+
+        public override IntPtr Handle { get { return Form.Handle; } }
+        public override string Title { set { Form.Text = value; } }
+    }
+
+    /// <summary>
+    /// The window is a real Form. Run() calls Initialize (whose base calls LoadContent), shows the form and
+    /// runs Update and BeginDraw/Draw/EndDraw from a WinForms timer on the message loop until Exit() or the
+    /// form closes. IsActive follows the form's activation.
+    /// </summary>
+    public class Game : IDisposable
+    {
+        /// <summary>1/60 s, the step of the fixed time step.</summary>
+        private static readonly TimeSpan TargetElapsedTime = TimeSpan.FromTicks(166667);
+        private const int MaxCatchUpSteps = 5;
+
+        private readonly Form form;
+        private readonly FormGameWindow window;
+        private readonly Timer timer = new Timer();
+        private readonly Stopwatch clock = new Stopwatch();
+        private GraphicsDeviceManager graphicsManager;
+        private long lastTicks;
+        private long accumulatedTicks;
+        private TimeSpan totalGameTime;
+        private bool inTick;
+        private bool exiting;
+        private bool disposed;
+
+        public Game()
+        {
+            form = new Form();
+            form.FormBorderStyle = FormBorderStyle.FixedSingle;
+            form.MaximizeBox = false;
+            form.StartPosition = FormStartPosition.CenterScreen;
+            form.ClientSize = new System.Drawing.Size(800, 480);
+            form.Activated += delegate { IsActive = true; OnActivated(this, EventArgs.Empty); };
+            form.Deactivate += delegate { IsActive = false; InputState.ReleaseAll(); OnDeactivated(this, EventArgs.Empty); };
+            form.FormClosed += delegate { timer.Stop(); };
+            window = new FormGameWindow(form);
+            IntPtr handle = form.Handle;     // creates the window now, so Control.FromHandle finds the form
+            InputState.Install();
+            Mouse.WindowHandle = handle;
+            Services = new GameServiceContainer();
+            Content = new ContentManager(Services, "");
+            IsFixedTimeStep = true;
+            timer.Tick += delegate { Tick(); };
+        }
+
+        public ContentManager Content { get; private set; }
+        public GameServiceContainer Services { get; private set; }
+        public GameWindow Window { get { return window; } }
+        public bool IsActive { get; private set; }
+        public bool IsFixedTimeStep { get; set; }
+
+        public GraphicsDevice GraphicsDevice
+        {
+            get { return graphicsManager == null ? null : graphicsManager.GraphicsDevice; }
+        }
+
+        internal Form Form { get { return form; } }
+
+        public event EventHandler<EventArgs> Activated;
+        public event EventHandler<EventArgs> Deactivated;
+
+        private void OnActivated(object sender, EventArgs e)
+        {
+            if (Activated != null) Activated(sender, e);
+        }
+
+        private void OnDeactivated(object sender, EventArgs e)
+        {
+            if (Deactivated != null) Deactivated(sender, e);
+        }
+
+        internal void AttachGraphics(GraphicsDeviceManager manager)
+        {
+            graphicsManager = manager;
+            Services.AddService(typeof(GraphicsDeviceManager), manager);
+        }
+
+        public void Run()
+        {
+            if (graphicsManager != null)
+                graphicsManager.ApplyChanges();
+            Initialize();
+            if (exiting)
+                return;
+            clock.Start();
+            lastTicks = clock.Elapsed.Ticks;
+            timer.Interval = 1;
+            timer.Start();
+            Application.Run(form);
+            timer.Stop();
+        }
+
+        public void Exit()
+        {
+            exiting = true;
+            timer.Stop();
+            form.Close();
+        }
+
+        protected virtual void Initialize()
+        {
+            LoadContent();
+        }
+
+        protected virtual void LoadContent()
+        {
+        }
+
+        protected virtual void Update(GameTime gameTime)
+        {
+        }
+
+        protected virtual bool BeginDraw()
+        {
+            return true;
+        }
+
+        protected virtual void Draw(GameTime gameTime)
+        {
+        }
+
+        protected virtual void EndDraw()
+        {
+            if (GraphicsDevice != null)
+                GraphicsDevice.Present();
+        }
+
+        /// <summary>
+        /// One pass of the loop. Fixed step: as many Updates of 1/60 s as the time passed allows (at most
+        /// MaxCatchUpSteps, the rest is dropped and IsRunningSlowly is set), then one draw. Variable step: one
+        /// Update with the real time passed, paced at 1/60 s while vertical sync is on. The timer is then set
+        /// for the next step.
+        /// </summary>
+        private void Tick()
+        {
+            if (inTick || exiting || disposed)
+                return;
+            inTick = true;
+            try
+            {
+                long now = clock.Elapsed.Ticks;
+                accumulatedTicks += now - lastTicks;
+                lastTicks = now;
+                long step = TargetElapsedTime.Ticks;
+                bool paced = IsFixedTimeStep || graphicsManager == null || graphicsManager.VerticalSync;
+                if (paced && accumulatedTicks < step)
+                {
+                    Schedule(step - accumulatedTicks);
+                    return;
+                }
+
+                GameTime time;
+                if (IsFixedTimeStep)
+                {
+                    int steps = 0;
+                    bool slow = accumulatedTicks >= 2 * step;
+                    time = null;
+                    while (accumulatedTicks >= step && steps < MaxCatchUpSteps && !exiting)
+                    {
+                        accumulatedTicks -= step;
+                        totalGameTime += TargetElapsedTime;
+                        time = new GameTime(totalGameTime, TargetElapsedTime, slow);
+                        Update(time);
+                        steps++;
+                    }
+                    if (accumulatedTicks >= step)
+                        accumulatedTicks = 0;
+                }
+                else
+                {
+                    TimeSpan elapsed = TimeSpan.FromTicks(accumulatedTicks);
+                    accumulatedTicks = 0;
+                    totalGameTime += elapsed;
+                    time = new GameTime(totalGameTime, elapsed, false);
+                    Update(time);
+                }
+
+                if (!exiting && time != null && BeginDraw())
+                {
+                    Draw(time);
+                    EndDraw();
+                }
+                InputState.EndFrame();
+                if (!exiting)
+                    Schedule(paced ? step - accumulatedTicks : 0);
+            }
+            finally
+            {
+                inTick = false;
+            }
+        }
+
+        private void Schedule(long ticks)
+        {
+            int ms = (int)Math.Ceiling(ticks / (double)TimeSpan.TicksPerMillisecond);
+            timer.Interval = ms < 1 ? 1 : ms;
+        }
+
+        public void Dispose()
+        {
+            if (disposed)
+                return;
+            disposed = true;
+            timer.Stop();
+            timer.Dispose();
+            Content.Dispose();
+            form.Dispose();
+        }
+    }
+
+    public class GraphicsDeviceManager
+    {
+        private readonly Game game;
+        private readonly GraphicsDevice device;
+
+        public GraphicsDeviceManager(Game game)
+        {
+            this.game = game;
+            PreferredBackBufferWidth = 800;
+            PreferredBackBufferHeight = 480;
+            VerticalSync = true;
+            PresentationParameters pp = new PresentationParameters();
+            pp.BackBufferWidth = PreferredBackBufferWidth;
+            pp.BackBufferHeight = PreferredBackBufferHeight;
+            pp.DeviceWindowHandle = game.Window.Handle;
+            pp.PresentationInterval = PresentInterval.One;
+            device = new GraphicsDevice(pp);
+            game.AttachGraphics(this);
+        }
+
+        public GraphicsDevice GraphicsDevice { get { return device; } }
+        public int PreferredBackBufferWidth { get; set; }
+        public int PreferredBackBufferHeight { get; set; }
+        public bool IsFullScreen { private get; set; }
+        public bool SynchronizeWithVerticalRetrace { set { VerticalSync = value; } }
+        internal bool VerticalSync { get; private set; }
+
+        /// <summary>
+        /// Puts the device back on the game window with the preferred back buffer size, and sizes the window:
+        /// full screen makes it a borderless window over the whole screen, windowed gives it that client size.
+        /// </summary>
+        public void ApplyChanges()
+        {
+            PresentationParameters pp = device.PresentationParameters.Clone();
+            pp.BackBufferWidth = PreferredBackBufferWidth;
+            pp.BackBufferHeight = PreferredBackBufferHeight;
+            pp.DeviceWindowHandle = game.Window.Handle;
+            pp.IsFullScreen = IsFullScreen;
+            pp.PresentationInterval = VerticalSync ? PresentInterval.One : PresentInterval.Immediate;
+            device.Reset(pp);
+
+            Form form = game.Form;
+            if (IsFullScreen)
+            {
+                form.FormBorderStyle = FormBorderStyle.None;
+                form.Bounds = Screen.FromControl(form).Bounds;
+            }
+            else
+            {
+                form.FormBorderStyle = FormBorderStyle.FixedSingle;
+                form.ClientSize = new System.Drawing.Size(PreferredBackBufferWidth, PreferredBackBufferHeight);
+            }
+        }
+    }
+}
