@@ -99,6 +99,7 @@ namespace Microsoft.Xna.Framework
             Services = new GameServiceContainer();
             Content = new ContentManager(Services, "");
             IsFixedTimeStep = true;
+            timer.Interval = 1;     // as often as the timer goes: about every 15 ms
             timer.Tick += delegate { Tick(); };
         }
 
@@ -143,7 +144,6 @@ namespace Microsoft.Xna.Framework
                 return;
             clock.Start();
             lastTicks = clock.Elapsed.Ticks;
-            timer.Interval = 1;
             timer.Start();
             Application.Run(form);
             timer.Stop();
@@ -185,10 +185,9 @@ namespace Microsoft.Xna.Framework
         }
 
         /// <summary>
-        /// One pass of the loop. Fixed step: as many Updates of 1/60 s as the time passed allows (at most
-        /// MaxCatchUpSteps, the rest is dropped and IsRunningSlowly is set), then one draw. Variable step: one
-        /// Update with the real time passed, paced at 1/60 s while vertical sync is on. The timer is then set
-        /// for the next step.
+        /// One pass of the loop. Fixed step: as many Updates of 1/60 s as the time passed allows (none: no pass;
+        /// at most MaxCatchUpSteps, the rest is dropped; IsRunningSlowly is set when more than one is due), then
+        /// one draw. Variable step: one Update with the real time passed, then one draw.
         /// </summary>
         private void Tick()
         {
@@ -201,26 +200,19 @@ namespace Microsoft.Xna.Framework
                 accumulatedTicks += now - lastTicks;
                 lastTicks = now;
                 long step = TargetElapsedTime.Ticks;
-                bool paced = IsFixedTimeStep || graphicsManager == null || graphicsManager.VerticalSync;
-                if (paced && accumulatedTicks < step)
-                {
-                    Schedule(step - accumulatedTicks);
+                if (IsFixedTimeStep && accumulatedTicks < step)
                     return;
-                }
 
-                GameTime time;
+                GameTime time = null;
                 if (IsFixedTimeStep)
                 {
-                    int steps = 0;
                     bool slow = accumulatedTicks >= 2 * step;
-                    time = null;
-                    while (accumulatedTicks >= step && steps < MaxCatchUpSteps && !exiting)
+                    for (int steps = 0; accumulatedTicks >= step && steps < MaxCatchUpSteps && !exiting; steps++)
                     {
                         accumulatedTicks -= step;
                         totalGameTime += TargetElapsedTime;
                         time = new GameTime(totalGameTime, TargetElapsedTime, slow);
                         Update(time);
-                        steps++;
                     }
                     if (accumulatedTicks >= step)
                         accumulatedTicks = 0;
@@ -234,14 +226,12 @@ namespace Microsoft.Xna.Framework
                     Update(time);
                 }
 
-                if (!exiting && time != null && BeginDraw())
+                if (!exiting && BeginDraw())
                 {
                     Draw(time);
                     EndDraw();
                 }
                 InputState.EndFrame();
-                if (!exiting)
-                    Schedule(paced ? step - accumulatedTicks : 0);
             }
             finally
             {
@@ -249,18 +239,11 @@ namespace Microsoft.Xna.Framework
             }
         }
 
-        private void Schedule(long ticks)
-        {
-            int ms = (int)Math.Ceiling(ticks / (double)TimeSpan.TicksPerMillisecond);
-            timer.Interval = ms < 1 ? 1 : ms;
-        }
-
         public void Dispose()
         {
             if (disposed)
                 return;
             disposed = true;
-            timer.Stop();
             timer.Dispose();
             Content.Dispose();
             form.Dispose();
@@ -277,7 +260,7 @@ namespace Microsoft.Xna.Framework
             this.game = game;
             PreferredBackBufferWidth = 800;
             PreferredBackBufferHeight = 480;
-            VerticalSync = true;
+            SynchronizeWithVerticalRetrace = true;
             PresentationParameters pp = new PresentationParameters();
             pp.BackBufferWidth = PreferredBackBufferWidth;
             pp.BackBufferHeight = PreferredBackBufferHeight;
@@ -291,8 +274,7 @@ namespace Microsoft.Xna.Framework
         public int PreferredBackBufferWidth { get; set; }
         public int PreferredBackBufferHeight { get; set; }
         public bool IsFullScreen { private get; set; }
-        public bool SynchronizeWithVerticalRetrace { set { VerticalSync = value; } }
-        internal bool VerticalSync { get; private set; }
+        public bool SynchronizeWithVerticalRetrace { private get; set; }
 
         /// <summary>
         /// Puts the device back on the game window with the preferred back buffer size, and sizes the window:
@@ -300,14 +282,6 @@ namespace Microsoft.Xna.Framework
         /// </summary>
         public void ApplyChanges()
         {
-            PresentationParameters pp = device.PresentationParameters.Clone();
-            pp.BackBufferWidth = PreferredBackBufferWidth;
-            pp.BackBufferHeight = PreferredBackBufferHeight;
-            pp.DeviceWindowHandle = game.Window.Handle;
-            pp.IsFullScreen = IsFullScreen;
-            pp.PresentationInterval = VerticalSync ? PresentInterval.One : PresentInterval.Immediate;
-            device.Reset(pp);
-
             Form form = game.Form;
             if (IsFullScreen)
             {
@@ -319,6 +293,14 @@ namespace Microsoft.Xna.Framework
                 form.FormBorderStyle = FormBorderStyle.FixedSingle;
                 form.ClientSize = new System.Drawing.Size(PreferredBackBufferWidth, PreferredBackBufferHeight);
             }
+
+            PresentationParameters pp = device.PresentationParameters.Clone();
+            pp.BackBufferWidth = PreferredBackBufferWidth;
+            pp.BackBufferHeight = PreferredBackBufferHeight;
+            pp.DeviceWindowHandle = game.Window.Handle;
+            pp.IsFullScreen = IsFullScreen;
+            pp.PresentationInterval = SynchronizeWithVerticalRetrace ? PresentInterval.One : PresentInterval.Immediate;
+            device.Reset(pp);
         }
     }
 }

@@ -180,8 +180,9 @@ namespace Microsoft.Xna.Framework.Input
 
     /// <summary>
     /// Watches the messages of the application's windows (a message filter) for keys, mouse buttons and the
-    /// wheel. A key or button pressed and released between two frames still reads as down until the end of
-    /// the frame that follows the press (Game calls EndFrame), so short synthetic clicks are not lost.
+    /// wheel. A press stays readable until the end of the first frame (Game calls EndFrame) in which the state
+    /// was read, even if the key or button went up before, so short synthetic presses are not lost; a key-up
+    /// with no key-down before it (Print Screen sends only that) counts as such a press.
     /// </summary>
     internal static class InputState
     {
@@ -190,6 +191,7 @@ namespace Microsoft.Xna.Framework.Input
         private static readonly ulong[] keysDown = new ulong[4];
         private static readonly ulong[] keysLatched = new ulong[4];
         private static int buttonsDown, buttonsLatched;
+        private static bool keyboardRead, mouseRead;
         private static bool installed;
 
         internal static int Wheel { get; private set; }
@@ -204,6 +206,7 @@ namespace Microsoft.Xna.Framework.Input
 
         internal static KeyboardState Keyboard()
         {
+            keyboardRead = true;
             ulong[] bits = new ulong[4];
             for (int i = 0; i < 4; i++)
                 bits[i] = keysDown[i] | keysLatched[i];
@@ -212,13 +215,17 @@ namespace Microsoft.Xna.Framework.Input
 
         internal static int MouseButtons()
         {
+            mouseRead = true;
             return buttonsDown | buttonsLatched;
         }
 
         internal static void EndFrame()
         {
-            Array.Clear(keysLatched, 0, 4);
-            buttonsLatched = 0;
+            if (keyboardRead)
+                Array.Clear(keysLatched, 0, 4);
+            if (mouseRead)
+                buttonsLatched = 0;
+            keyboardRead = mouseRead = false;
         }
 
         internal static void ReleaseAll()
@@ -232,13 +239,17 @@ namespace Microsoft.Xna.Framework.Input
             if (code <= 0 || code > 255)
                 return;
             ulong bit = 1UL << (code & 63);
-            if (down)
-            {
-                keysDown[code >> 6] |= bit;
+            if (down || !IsDown(code))
                 keysLatched[code >> 6] |= bit;
-            }
+            if (down)
+                keysDown[code >> 6] |= bit;
             else
                 keysDown[code >> 6] &= ~bit;
+        }
+
+        private static bool IsDown(int code)
+        {
+            return (keysDown[code >> 6] & (1UL << (code & 63))) != 0;
         }
 
         private static void SetButton(int bit, bool down)
@@ -252,19 +263,21 @@ namespace Microsoft.Xna.Framework.Input
                 buttonsDown &= ~bit;
         }
 
-        /// <summary>Shift, Control and Alt come as one code each; the scan code and extended bit tell left from right.</summary>
-        private static int KeyCode(long wParam, long lParam)
+        /// <summary>
+        /// Shift, Control and Alt come as one code each. Right Shift is told by its scan code (0x36 on Windows; Mono
+        /// puts the X key code there, 0x3E); Control and Alt count as the left ones.
+        /// </summary>
+        private static void Key(long wParam, long lParam, bool down)
         {
             int code = (int)(wParam & 0xFF);
             int scan = (int)((lParam >> 16) & 0xFF);
-            bool extended = ((lParam >> 24) & 1) != 0;
-            switch (code)
-            {
-                case 0x10: return scan == 0x36 ? 161 : 160;
-                case 0x11: return extended ? 163 : 162;
-                case 0x12: return extended ? 165 : 164;
-                default: return code;
-            }
+            if (code == 0x10)
+                code = scan == 0x36 || scan == 0x3E ? 161 : 160;
+            else if (code == 0x11)
+                code = 162;
+            else if (code == 0x12)
+                code = 164;
+            SetKey(code, down);
         }
 
         private sealed class Filter : IMessageFilter
@@ -274,8 +287,8 @@ namespace Microsoft.Xna.Framework.Input
                 long w = m.WParam.ToInt64(), l = m.LParam.ToInt64();
                 switch (m.Msg)
                 {
-                    case 0x100: case 0x104: SetKey(KeyCode(w, l), true); break;    // WM_KEYDOWN, WM_SYSKEYDOWN
-                    case 0x101: case 0x105: SetKey(KeyCode(w, l), false); break;   // WM_KEYUP, WM_SYSKEYUP
+                    case 0x100: case 0x104: Key(w, l, true); break;     // WM_KEYDOWN, WM_SYSKEYDOWN
+                    case 0x101: case 0x105: Key(w, l, false); break;    // WM_KEYUP, WM_SYSKEYUP
                     case 0x201: case 0x203: SetButton(MouseLeft, true); break;
                     case 0x202: SetButton(MouseLeft, false); break;
                     case 0x204: case 0x206: SetButton(MouseRight, true); break;
