@@ -431,6 +431,15 @@ namespace Cleaner
 
                 ThisGameMenu.Update(time);
                 GameServices.ReloadScreen.Update(time, true);
+                //F12 - otwiera edytor plansz: wraca do testowanego levelu, a bez niego edytuje obiekty menu
+                if (GameKeyboard.IsKeyDown(Keys.F12))
+                {
+                    if (GameControl.MenuMode == EMenuMode.LevelDesign)
+                        EditorControl.EditedElement = EEditedElement.Level;
+                    else if (EditorControl.EditedObiects == null)
+                        EditorControl.EditedObiects = ThisGameMenu.MyObiects;
+                    ResolutionMenager.SwitchToEditor(GameServices.GameEditor, GameServices.GameEditor.Screen.Handle, GameServices.GameEditor.Screen.Width, GameServices.GameEditor.Screen.Height);
+                }
 
 
                 // The old keyboard state is stored after the menu update, so key-press edges seen

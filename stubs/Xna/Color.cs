@@ -55,11 +55,6 @@ namespace Microsoft.Xna.Framework
             return v <= 0f ? 0 : v >= 255f ? 255 : (int)(v + 0.5f);
         }
 
-        public override string ToString()
-        {
-            return "{R:" + r + " G:" + g + " B:" + b + " A:" + a + "}";
-        }
-
         private static Color Named(uint argb)
         {
             return new Color((int)(argb >> 16) & 0xFF, (int)(argb >> 8) & 0xFF, (int)argb & 0xFF, (int)(argb >> 24));

@@ -1,7 +1,6 @@
 // Stand-in for XNA Framework 4.0 (Microsoft.Xna.Framework): Game, its window, timing and the graphics device manager,
 // joined to a real WinForms Form and driven from the WinForms message loop.
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
 using Microsoft.Xna.Framework.Content;
@@ -24,19 +23,12 @@ namespace Microsoft.Xna.Framework
         public bool IsRunningSlowly { get; private set; }
     }
 
+    /// <summary>Holds no services: nothing here asks for one.</summary>
     public class GameServiceContainer : IServiceProvider
     {
-        private readonly Dictionary<Type, object> services = new Dictionary<Type, object>();
-
-        internal void AddService(Type type, object provider)
-        {
-            services[type] = provider;
-        }
-
         public object GetService(Type serviceType)
         {
-            object provider;
-            return services.TryGetValue(serviceType, out provider) ? provider : null;
+            return null;
         }
     }
 
@@ -62,7 +54,8 @@ namespace Microsoft.Xna.Framework
     /// <summary>
     /// The window is a real Form. Run() calls Initialize (whose base calls LoadContent), shows the form and
     /// runs Update and BeginDraw/Draw/EndDraw from a WinForms timer on the message loop until Exit() or the
-    /// form closes. IsActive follows the form's activation.
+    /// form closes. IsActive tells whether the application is the active one: one of its forms (the game window
+    /// or another, such as an editor form) is the active window.
     /// </summary>
     public class Game : IDisposable
     {
@@ -89,8 +82,8 @@ namespace Microsoft.Xna.Framework
             form.MaximizeBox = false;
             form.StartPosition = FormStartPosition.CenterScreen;
             form.ClientSize = new System.Drawing.Size(800, 480);
-            form.Activated += delegate { IsActive = true; OnActivated(this, EventArgs.Empty); };
-            form.Deactivate += delegate { IsActive = false; InputState.ReleaseAll(); OnDeactivated(this, EventArgs.Empty); };
+            form.Activated += delegate { UpdateActive(); };
+            form.Deactivate += delegate { UpdateActive(); };
             form.FormClosed += delegate { timer.Stop(); };
             window = new FormGameWindow(form);
             IntPtr handle = form.Handle;     // creates the window now, so Control.FromHandle finds the form
@@ -119,20 +112,27 @@ namespace Microsoft.Xna.Framework
         public event EventHandler<EventArgs> Activated;
         public event EventHandler<EventArgs> Deactivated;
 
-        private void OnActivated(object sender, EventArgs e)
+        /// <summary>Checked when the game window's activation changes and on every pass of the loop.</summary>
+        private void UpdateActive()
         {
-            if (Activated != null) Activated(sender, e);
-        }
-
-        private void OnDeactivated(object sender, EventArgs e)
-        {
-            if (Deactivated != null) Deactivated(sender, e);
+            bool active = System.Windows.Forms.Form.ActiveForm != null;
+            if (active == IsActive)
+                return;
+            IsActive = active;
+            if (active)
+            {
+                if (Activated != null) Activated(this, EventArgs.Empty);
+            }
+            else
+            {
+                InputState.ReleaseAll();
+                if (Deactivated != null) Deactivated(this, EventArgs.Empty);
+            }
         }
 
         internal void AttachGraphics(GraphicsDeviceManager manager)
         {
             graphicsManager = manager;
-            Services.AddService(typeof(GraphicsDeviceManager), manager);
         }
 
         public void Run()
@@ -196,6 +196,7 @@ namespace Microsoft.Xna.Framework
             inTick = true;
             try
             {
+                UpdateActive();
                 long now = clock.Elapsed.Ticks;
                 accumulatedTicks += now - lastTicks;
                 lastTicks = now;

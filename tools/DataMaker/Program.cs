@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Text;
 using System.Text.RegularExpressions;
+using Microsoft.Xna.Framework;
 
 namespace Cleaner
 {
@@ -15,6 +18,170 @@ namespace Cleaner
         {
             Directory.CreateDirectory("Data");
             MakeLibray("src", "Data/");
+            StartGame();
+            Directory.CreateDirectory("Data/profiles");
+            Directory.CreateDirectory("Data/Profiles");
+            Directory.CreateDirectory("Data/Levels");
+            Directory.CreateDirectory("Data/Scene");
+            MakeAchievements("Data/profiles/Achievements.drv");
+            MakeDialogs("Data/Profiles/Dialogue.dgi");
+            MakeDiary("Data/Profiles/Diary.dia");
+            MakeLevel("Data/Levels/" + LevelName + ".lvl");
+            MakeMountain("Data/Scene/mountain.drv");
+        }
+
+        // The shipped level and the keys that tie it to the map, the achievements, the dialogs and the diary.
+        const string LevelName = "level_1";
+        const string HelperDialog = "helper_1";
+        const string StoryKey = "story_1";
+
+        /// <summary>
+        /// Starts the game up to the end of LoadContent (as Program.Main does), so that the game's objects can be
+        /// made: they load their textures through GameServices and its memory managers.
+        /// </summary>
+        static void StartGame()
+        {
+            MyGame game = new MyGame();
+            typeof(MyGame).GetMethod("Initialize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(game, null);
+        }
+
+        /// <summary>
+        /// Achievements read by GameProfile: the level's own one, as the achievement editor adds it.
+        /// </summary>
+        static void MakeAchievements(string file)
+        {
+            Achievement a = new Achievement();
+            a.Key = LevelName;
+            a.Title.Append("Forest");
+            a.Description.Append("Finish the forest level.");
+            a.MyType = EAchievementType.Normal;
+            Dictionary<string, Achievement> achievements = new Dictionary<string, Achievement>();
+            achievements.Add(a.Key, a);
+            GameSerializer.Serialize<Dictionary<string, Achievement>>(file, achievements);
+        }
+
+        /// <summary>
+        /// Dialogs read by DialogSystem: the helper's dialog, then reloaded so that the helper can take its key.
+        /// </summary>
+        static void MakeDialogs(string file)
+        {
+            DialogList dialog = new DialogList(HelperDialog);
+            dialog.AddDialogText("Hello, stone. The door ahead needs the golden key.", EDialogEmiter.NPC);
+            dialog.AddDialogText("I have it already.", EDialogEmiter.Player);
+            Dictionary<string, DialogList> dialogs = new Dictionary<string, DialogList>();
+            dialogs.Add(dialog.DialogKey, dialog);
+            GameSerializer.Serialize<Dictionary<string, DialogList>>(file, dialogs);
+            DialogSystem.Initialize(file);
+        }
+
+        /// <summary>
+        /// Diary read by DiarySystem: the entry that finishing the level unlocks.
+        /// </summary>
+        static void MakeDiary(string file)
+        {
+            Dictionary<string, DiaryItem> diary = new Dictionary<string, DiaryItem>();
+            diary.Add(StoryKey, new DiaryItem(StoryKey, "The forest", "I crossed the forest and found the way to the mountain."));
+            GameSerializer.Serialize<Dictionary<string, DiaryItem>>(file, diary);
+        }
+
+        /// <summary>
+        /// A small two-world level, made as the editor makes it: a new Level, objects built as the palette builds
+        /// them, the counts the editor's save checks want, then GameSerializer.Serialize&lt;Level&gt;.
+        /// Ground at y 640; the player starts at x 200 with the level's end on his left and the rest on his right.
+        /// </summary>
+        static void MakeLevel(string file)
+        {
+            Level level = new Level(1600, 800, ELevelType.TwoWorld);
+            EditorControl.EditedLevel = level;
+            EditorControl.EditedObiects = level.MyObiects;
+            EditorControl.EditedElement = EEditedElement.Level;
+            level.LevelName = LevelName;
+            level.LevelAchievement = LevelName;
+            level.StoryKey = StoryKey;
+            level.SplashScreenTexture = "Forest_Bg.bg_1";
+
+            for (int world = 0; world < 2; world++)
+            {
+                SceneObiects objects = level.LevelWorlds[world];
+                objects.OBackground = new BackGround(world == 0 ? "Forest_Bg.bg_1" : "Forest_Bg.bg_2", "Tlo", GameServices.StaticMemory, Color.White);
+                for (int x = 20; x < 1600; x += 40)
+                    objects.AddObiect(new Tile("Autumn_Tiles.tile_groundb_1", GameServices.StaticMemory, "Ziemia", Microsoft.Xna.Framework.Graphics.SpriteEffects.None, ECollisionType.Impassable, Color.White) { Position = new Vector2(x, 660) });
+            }
+            level.MyPlayer.Position = new Vector2(200, 600);
+            level.MyPlayer.ChangeParametrs();
+
+            SceneObiects o = level.LevelWorlds[0];
+            o.AddObiect(new EndLevel("Forest_Objects.exit", GameServices.StaticMemory, "Koniec Levelu", new Vector2(60, 608)));
+            o.AddObiect(new ToxinSmall("Forest_Objects.toxin_small", GameServices.StaticMemory, "Mala Toksyna", new Vector2(300, 608)));
+            o.AddObiect(new Gem("Forest_Objects.gems", GameServices.StaticMemory, "Krzysztalek", new Vector2(380, 608)));
+            o.AddObiect(new Toxin("Forest_Objects.toxin", GameServices.StaticMemory, "Toxyna", new Vector2(460, 608)));
+            o.AddObiect(new GameKey("Forest_Objects.key_1", GameServices.StaticMemory, "Zloty klucz", new Vector2(540, 608)));
+            o.AddObiect(new CheckPoint("Forest_Objects.checkpoint", GameServices.StaticMemory, "Check Point", new Vector2(620, 608)));
+            GameSwitch lever = new GameSwitch("Forest_Objects.lever_1", GameServices.StaticMemory, "Przelaczkik - dzwignia", new Vector2(720, 608));
+            lever.SwitchNumber = 1;
+            o.AddObiect(lever);
+            FloorAuto floor = new FloorAuto("Forest_Objects.elevator_2x1", GameServices.StaticMemory, "Podloga Switch z trawa 2x1", new Vector2(720, 480));
+            floor.SwitchNumber = 1;
+            floor.MoveOx = false;
+            floor.DirectionY = -1;
+            floor.RangeY = 3;
+            floor.Velocity = new Vector2(0, 1);
+            o.AddObiect(floor);
+            HelperMonster helper = new HelperMonster("Winter_Animations.herikras_", GameServices.StaticMemory, "Heriklas", new Vector2(820, 608), level);
+            helper.DialogKey = HelperDialog;
+            o.AddObiect(helper);
+            o.AddObiect(new Door("Forest_Objects.door_1", GameServices.StaticMemory, "Drzwi", new Vector2(920, 608)));
+            SecretArea secret = new SecretArea("Effects.pixel", GameServices.StaticMemory, "Sekret", new Vector2(1020, 600));
+            secret.AreaWidth = 80;
+            secret.AreaHeight = 80;
+            o.AddObiect(secret);
+            level.SecretAreas = 1;
+            o.AddObiect(new PureCreature("Forest_Animations.rogaty_", GameServices.StaticMemory, "Rogaty diabelek", new Vector2(1150, 608), level));
+            Teleport teleport = new Teleport("Forest_Objects.portal_anim", GameServices.StaticMemory, "Portal", new Vector2(1400, 608));
+            teleport.TeleportPosition = new Vector2(200, 600);
+            o.AddObiect(teleport);
+
+            // What the editor's toxin and gem checks count: a big toxin is 30 small ones, and each gem is a point.
+            level.ToxinCount = 30 + 1;
+            level.MedalPointsCount = 1;
+            level.BronzeMedal = 1;
+            level.SilverMedal = 1;
+            level.GoldMedal = 1;
+            GameSerializer.Serialize<Level>(file, level);
+        }
+
+        /// <summary>
+        /// The level map as the editor's "save objects" writes it: the mountain background, a visible LevelButton
+        /// for the level and a BonusButton that opens once the level has a medal. The map's camera starts at its
+        /// bottom left (LevelChoice.DetectPositionLevel), so the buttons stand on that screen: the level button
+        /// shows at (640, 360) and the bonus button at (840, 360) of the window.
+        /// </summary>
+        static void MakeMountain(string file)
+        {
+            SceneCamera camera = new SceneCamera(new Rectangle(0, 0, 2560, 2000), ResolutionMenager.VirtualWidth, ResolutionMenager.VirtualHeight, 200);
+            SceneObiects map = new SceneObiects(camera, false, false, true, true, true);
+            map.OBackground = new BackGround("Mountain.mountainbg", "Gora: tylne tlo", GameServices.StaticMemory, Color.White);
+
+            LevelButton button = new LevelButton();
+            button.Position = new Vector2(640, 1640);
+            button.ObiectColor = Color.White;
+            button.Visible = true;
+            button.LevelName = LevelName;
+            button.DisplayedName = "Forest";
+            button.MyAchievement = LevelName;
+            button.SplashScreenTexture = "Forest_Bg.bg_1";
+            map.AddObiect(button);
+
+            BonusButton bonus = new BonusButton();
+            bonus.Position = new Vector2(840, 1640);
+            bonus.ObiectColor = Color.White;
+            bonus.LevelName = LevelName;
+            bonus.DisplayedName = "Forest again";
+            bonus.RequiredAchievement = LevelName;
+            bonus.RequiredMedal = EMedals.Bronze;
+            bonus.SplashScreenTexture = "Forest_Bg.bg_1";
+            map.AddObiect(bonus);
+            GameSerializer.Serialize<SceneObiects>(file, map);
         }
 
         /// <summary>
@@ -36,6 +203,12 @@ namespace Cleaner
                     keys[folder].Add(m.Groups[2].Value);
                 }
             }
+            // A creature is given a key prefix ("Forest_Animations.rogaty_") and loads its animations by suffix.
+            foreach (KeyValuePair<string, SortedSet<string>> folder in keys)
+                if (folder.Key.EndsWith("_Animations"))
+                    foreach (string name in new List<string>(folder.Value))
+                        if (name.EndsWith("_"))
+                            folder.Value.UnionWith(new string[] { name + "run", name + "stand", name + "dead" });
 
             TextureSystemMenager system = new TextureSystemMenager();
             system.CreateNewLibray();
