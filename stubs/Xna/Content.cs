@@ -19,7 +19,8 @@ namespace Microsoft.Xna.Framework.Content
         public string RootDirectory { get; set; }
 
         /// <summary>
-        /// Texture2D: a blank (all zero) 1x1 texture; SpriteFont: a fixed-cell font; SoundEffect: a silent sound;
+        /// Texture2D: a blank (all zero) texture as large as the largest entry of Data/Libray.drv (1280x720), so a
+        /// frame of any entry lies inside it (the editor makes its icons from the frames' pixels); SpriteFont: a fixed-cell font; SoundEffect: a silent sound;
         /// Effect: an effect whose parameters keep their values.
         /// </summary>
         public T Load<T>(string assetName)
@@ -29,7 +30,7 @@ namespace Microsoft.Xna.Framework.Content
             {
                 Type type = typeof(T);
                 if (type == typeof(Texture2D))
-                    asset = new Texture2D(null, 1, 1);
+                    asset = new Texture2D(1280, 720);
                 else if (type == typeof(SpriteFont))
                     asset = new SpriteFont();
                 else if (type == typeof(SoundEffect))

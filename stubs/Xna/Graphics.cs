@@ -219,7 +219,7 @@ namespace Microsoft.Xna.Framework.Graphics
     /// </summary>
     public class Texture2D : Texture
     {
-        private readonly Color[] pixels;
+        private Color[] pixels;     // null: a blank texture whose pixels are made on the first SetData
 
         public Texture2D(GraphicsDevice graphicsDevice, int width, int height)
             : this(graphicsDevice, width, height, false, SurfaceFormat.Color)
@@ -234,6 +234,14 @@ namespace Microsoft.Xna.Framework.Graphics
             Height = height;
             Format = format;
             pixels = new Color[width * height];
+        }
+
+        /// <summary>A blank texture of that size; it holds no pixels until they are set (content placeholders).</summary>
+        internal Texture2D(int width, int height)
+        {
+            Width = width;
+            Height = height;
+            Format = SurfaceFormat.Color;
         }
 
         public int Width { get; private set; }
@@ -257,8 +265,17 @@ namespace Microsoft.Xna.Framework.Graphics
             if (data == null)
                 throw new ArgumentNullException("data");
             long bytes = (long)data.Length * Marshal.SizeOf(typeof(T));
-            if (bytes != (long)pixels.Length * 4)
+            if (bytes != (long)Width * Height * 4)
                 throw new ArgumentException("The size of the data does not match the size of the texture.", "data");
+            if (pixels == null)
+            {
+                if (!toTexture)
+                {
+                    Array.Clear(data, 0, data.Length);
+                    return;
+                }
+                pixels = new Color[Width * Height];
+            }
             GCHandle from = GCHandle.Alloc(data, GCHandleType.Pinned);
             GCHandle to = GCHandle.Alloc(pixels, GCHandleType.Pinned);
             try
@@ -317,7 +334,7 @@ namespace Microsoft.Xna.Framework.Graphics
                     {
                         for (int x = 0; x < Width; x++)
                         {
-                            Color c = pixels[y * Width + x];
+                            Color c = pixels == null ? default(Color) : pixels[y * Width + x];
                             row[x] = (c.A << 24) | (c.R << 16) | (c.G << 8) | c.B;
                         }
                         Marshal.Copy(row, 0, new IntPtr(locked.Scan0.ToInt64() + (long)y * locked.Stride), row.Length);

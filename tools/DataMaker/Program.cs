@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Text;
 using System.Text.RegularExpressions;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 
 namespace Cleaner
 {
@@ -99,22 +99,48 @@ namespace Cleaner
             level.LevelAchievement = LevelName;
             level.StoryKey = StoryKey;
             level.SplashScreenTexture = "Forest_Bg.bg_1";
-
-            for (int world = 0; world < 2; world++)
-            {
-                SceneObiects objects = level.LevelWorlds[world];
-                objects.OBackground = new BackGround(world == 0 ? "Forest_Bg.bg_1" : "Forest_Bg.bg_2", "Tlo", GameServices.StaticMemory, Color.White);
-                for (int x = 20; x < 1600; x += 40)
-                    objects.AddObiect(new Tile("Autumn_Tiles.tile_groundb_1", GameServices.StaticMemory, "Ziemia", Microsoft.Xna.Framework.Graphics.SpriteEffects.None, ECollisionType.Impassable, Color.White) { Position = new Vector2(x, 660) });
-            }
+            level.SecretAreas = 1;
+            MakeWorld(level.LevelWorlds[0], "Forest_Bg.bg_1");
+            MakeWorld(level.LevelWorlds[1], "Forest_Bg.bg_2");
             level.MyPlayer.Position = new Vector2(200, 600);
             level.MyPlayer.ChangeParametrs();
+            PlaceObjects(level, level.LevelWorlds[0]);
+            // Big toxins are taken by the demon form only, so this one stands in the demon world.
+            level.LevelWorlds[1].AddObiect(new Toxin("Forest_Objects.toxin", GameServices.StaticMemory, "Toxyna", new Vector2(460, 608)));
 
-            SceneObiects o = level.LevelWorlds[0];
+            // What the editor's toxin and gem checks count: a big toxin is 30 small ones, and each gem is a point.
+            level.ToxinCount = 30 + 1;
+            level.MedalPointsCount = 1;
+            level.BronzeMedal = 1;
+            level.SilverMedal = 1;
+            level.GoldMedal = 1;
+            GameSerializer.Serialize<Level>(file, level);
+        }
+
+        /// <summary>
+        /// A world's background and a row of ground tiles along its whole width.
+        /// </summary>
+        static void MakeWorld(SceneObiects world, string background)
+        {
+            world.OBackground = new BackGround(background, "Tlo", GameServices.StaticMemory, Color.White);
+            for (int x = 20; x < world.World.Width; x += 40)
+            {
+                Tile ground = new Tile("Autumn_Tiles.tile_groundb_1", GameServices.StaticMemory, "Ziemia", SpriteEffects.None, ECollisionType.Impassable, Color.White);
+                ground.Position = new Vector2(x, 660);
+                world.AddObiect(ground);
+            }
+        }
+
+        /// <summary>
+        /// The normal world's objects, standing on the ground from left to right: end of the level, small toxin,
+        /// gem, key, checkpoint, lever and the platform it moves, helper, door, secret, monster and a portal back
+        /// to the start.
+        /// </summary>
+        static void PlaceObjects(Level level, SceneObiects o)
+        {
             o.AddObiect(new EndLevel("Forest_Objects.exit", GameServices.StaticMemory, "Koniec Levelu", new Vector2(60, 608)));
             o.AddObiect(new ToxinSmall("Forest_Objects.toxin_small", GameServices.StaticMemory, "Mala Toksyna", new Vector2(300, 608)));
             o.AddObiect(new Gem("Forest_Objects.gems", GameServices.StaticMemory, "Krzysztalek", new Vector2(380, 608)));
-            o.AddObiect(new Toxin("Forest_Objects.toxin", GameServices.StaticMemory, "Toxyna", new Vector2(460, 608)));
             o.AddObiect(new GameKey("Forest_Objects.key_1", GameServices.StaticMemory, "Zloty klucz", new Vector2(540, 608)));
             o.AddObiect(new CheckPoint("Forest_Objects.checkpoint", GameServices.StaticMemory, "Check Point", new Vector2(620, 608)));
             GameSwitch lever = new GameSwitch("Forest_Objects.lever_1", GameServices.StaticMemory, "Przelaczkik - dzwignia", new Vector2(720, 608));
@@ -135,19 +161,10 @@ namespace Cleaner
             secret.AreaWidth = 80;
             secret.AreaHeight = 80;
             o.AddObiect(secret);
-            level.SecretAreas = 1;
             o.AddObiect(new PureCreature("Forest_Animations.rogaty_", GameServices.StaticMemory, "Rogaty diabelek", new Vector2(1150, 608), level));
             Teleport teleport = new Teleport("Forest_Objects.portal_anim", GameServices.StaticMemory, "Portal", new Vector2(1400, 608));
             teleport.TeleportPosition = new Vector2(200, 600);
             o.AddObiect(teleport);
-
-            // What the editor's toxin and gem checks count: a big toxin is 30 small ones, and each gem is a point.
-            level.ToxinCount = 30 + 1;
-            level.MedalPointsCount = 1;
-            level.BronzeMedal = 1;
-            level.SilverMedal = 1;
-            level.GoldMedal = 1;
-            GameSerializer.Serialize<Level>(file, level);
         }
 
         /// <summary>
