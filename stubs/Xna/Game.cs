@@ -287,11 +287,13 @@ namespace Microsoft.Xna.Framework
             if (IsFullScreen)
             {
                 form.FormBorderStyle = FormBorderStyle.None;
+                form.MinimumSize = Screen.FromControl(form).Bounds.Size;     // Mono keeps the fixed border's size otherwise
                 form.Bounds = Screen.FromControl(form).Bounds;
             }
             else
             {
                 form.FormBorderStyle = FormBorderStyle.FixedSingle;
+                form.MinimumSize = System.Drawing.Size.Empty;
                 form.ClientSize = new System.Drawing.Size(PreferredBackBufferWidth, PreferredBackBufferHeight);
             }
 

@@ -16,6 +16,8 @@ namespace Cleaner.Tests
         private static MyGame game;
         public static string Root;
         public static string UserFolder;
+        /// <summary>The screen that LoadContent left the game on.</summary>
+        public static EMenuMode MenuModeAtStart;
 
         public static MyGame Game
         {
@@ -35,6 +37,7 @@ namespace Cleaner.Tests
                     Directory.CreateDirectory(UserFolder);
                     game = new MyGame();
                     typeof(MyGame).GetMethod("Initialize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(game, null);
+                    MenuModeAtStart = GameControl.MenuMode;
                 }
                 return game;
             }

@@ -13,7 +13,7 @@ namespace Cleaner.Tests
             Assert.True(File.Exists(GameFiles.MyGameFiles + "set.stt"));
             for (int i = 0; i < 3; i++)
                 Assert.True(File.Exists(GameFiles.MyProfilePatch + "profile_" + i + ".drv"));
-            Assert.Equal(EMenuMode.StartupScreen, GameControl.MenuMode);
+            Assert.Equal(EMenuMode.StartupScreen, GameStart.MenuModeAtStart);
         }
     }
 }

@@ -242,9 +242,11 @@ namespace Cleaner
                     FileID file = new FileID();
                     file.MipMapName = name;
                     file.ImageType = "png";
-                    file.FramesX = 1;
+                    // The player respawns on the last frame of his death animation, which a one-frame one never reaches.
+                    file.FramesX = folder.Key == "Player" && name.StartsWith("dead") ? 2 : 1;
                     file.FramesY = 1;
-                    file.Width = file.FrameWidth = file.CollisionWidth = width;
+                    file.Width = file.FramesX * width;
+                    file.FrameWidth = file.CollisionWidth = width;
                     file.Height = file.FrameHeight = file.CollisionHeight = height;
                     id.FileName.Add(name, file);
                 }
