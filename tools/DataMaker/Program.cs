@@ -10,7 +10,7 @@ namespace Cleaner
 {
     /// <summary>
     /// Writes the files of Data/ that the game needs and the first commit does not ship, with the game's own
-    /// classes. Run from the project root: mono tools/DataMaker/bin/Debug/net48/DataMaker.exe
+    /// classes. Run from the project root, on a display: xvfb-run -a mono tools/DataMaker/bin/Debug/net48/DataMaker.exe
     /// </summary>
     internal static class DataMaker
     {
@@ -202,7 +202,8 @@ namespace Cleaner
         }
 
         /// <summary>
-        /// Texture library: every "Folder.Name" key that the sources name, each a blank placeholder of one frame.
+        /// Texture library: every "Folder.Name" key that the sources name, each a blank placeholder of one frame
+        /// (the player's death animations have two).
         /// </summary>
         static void MakeLibray(string sources, string patch)
         {
