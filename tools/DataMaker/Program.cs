@@ -227,6 +227,22 @@ namespace Cleaner
                     foreach (string name in new List<string>(folder.Value))
                         if (name.EndsWith("_"))
                             folder.Value.UnionWith(new string[] { name + "run", name + "stand", name + "dead" });
+            // The palette's random pieces are numbered from 1: LoadRandom*("Folder.prefix_", N) loads prefix_1 .. prefix_N;
+            // ghosts also load a "fire" animation, and the bubble (Banka) a "blow" one.
+            Regex random = new Regex("LoadRandom\\w*\\(@?\"([A-Za-z_]+)\\.([A-Za-z0-9_]+)\",\\s*(?:[^,]+,\\s*)?(\\d+)");
+            Regex ghost = new Regex("LoadNGGhostCreature\\(@?\"([A-Za-z_]+)\\.([A-Za-z0-9_]+)\"");
+            Regex bubble = new Regex("\"([A-Za-z_]+)\\.([A-Za-z0-9_]+)\", _Element, typeof\\(Banka\\)");
+            foreach (string file in Directory.GetFiles(sources, "ObjectPalete*.cs"))
+            {
+                string text = File.ReadAllText(file);
+                foreach (Match m in random.Matches(text))
+                    for (int i = 1; i <= int.Parse(m.Groups[3].Value); i++)
+                        keys[m.Groups[1].Value].Add(m.Groups[2].Value + i);
+                foreach (Match m in ghost.Matches(text))
+                    keys[m.Groups[1].Value].Add(m.Groups[2].Value + "fire");
+                foreach (Match m in bubble.Matches(text))
+                    keys[m.Groups[1].Value].Add(m.Groups[2].Value + "blow");
+            }
 
             TextureSystemMenager system = new TextureSystemMenager();
             system.CreateNewLibray();
