@@ -42,12 +42,5 @@ namespace Cleaner.Tests
                 return game;
             }
         }
-
-        /// <summary>Runs one update of the game, as the game loop does.</summary>
-        public static void Update()
-        {
-            typeof(MyGame).GetMethod("Update", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Game, new object[] { new Microsoft.Xna.Framework.GameTime(TimeSpan.Zero, TimeSpan.FromTicks(MyGame.UPDATE_TIME_NORMAL), false) });
-        }
     }
 }
