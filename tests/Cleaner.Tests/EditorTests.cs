@@ -147,34 +147,9 @@ namespace Cleaner.Tests
             return L.Concat(O.ControlObiects).ToList();
         }
 
-        static TimeSpan Clock;
-
-        /// <summary>
-        /// One step of MyGame.MyUpdate, as the game loop runs it, with the keys pressed in it. No window manager
-        /// runs under the tests, so no window is ever the active one: the game is made active for the step as the
-        /// window manager makes it, a key comes as the window messages its press sends, through the application's
-        /// message filters, and the step ends as the loop ends it (the XNA stand-in's input frame).
-        /// </summary>
         static void GameFrame(params Keys[] Down)
         {
-            PropertyInfo Active = typeof(Game).GetProperty("IsActive");
-            Active.GetSetMethod(true).Invoke(GameStart.Game, new object[] { true });
-            foreach (Keys K in Down)
-            {
-                Message M = Message.Create(GameServices.GameWindow.Handle, 0x100, (IntPtr)(int)K, IntPtr.Zero);
-                Application.FilterMessage(ref M);
-            }
-            Clock += TimeSpan.FromSeconds(1 / 60.0);
-            MyGameTime Time = new MyGameTime();
-            Time.SetTime(Clock, TimeSpan.FromSeconds(1 / 60.0), false);
-            GameStart.Game.MyUpdate(Time);
-            foreach (Keys K in Down)
-            {
-                Message M = Message.Create(GameServices.GameWindow.Handle, 0x101, (IntPtr)(int)K, IntPtr.Zero);
-                Application.FilterMessage(ref M);
-            }
-            typeof(Keys).Assembly.GetType("Microsoft.Xna.Framework.Input.InputState").GetMethod("EndFrame", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            Active.GetSetMethod(true).Invoke(GameStart.Game, new object[] { false });
+            GameStart.Frame(1 / 60.0, Down);
         }
 
         [Fact]

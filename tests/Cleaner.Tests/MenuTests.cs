@@ -28,20 +28,9 @@ namespace Cleaner.Tests
 
         static GameMenu Menu { get { return GameServices.MyGameMenu; } }
 
-        /// <summary>
-        /// One step of MyGame.MyUpdate past its check that the window is active (no window is active under
-        /// the tests): keyboard and mouse, the menu screen of GameControl.MenuMode and the screen transition.
-        /// </summary>
         internal static void Frame(double Seconds = 1 / 60.0)
         {
-            MyGameTime Time = new MyGameTime();
-            Time.SetTime(TimeSpan.Zero, TimeSpan.FromSeconds(Seconds), false);
-            GameKeyboard.UpdateNewkeyboard();
-            GameMouse.Update(Time);
-            Scene.Clear();
-            GameServices.MyGameMenu.Update(Time);
-            GameServices.ReloadScreen.Update(Time, true);
-            GameKeyboard.UpdateOldkeyboard();
+            GameStart.Frame(Seconds);
         }
 
         /// <summary>Runs frames until the menu shows Mode (at most Max of them) and its transition is over.</summary>

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft.Xna.Framework;
 using Xunit;
 using Keys = Microsoft.Xna.Framework.Input.Keys;
-using KeyboardState = Microsoft.Xna.Framework.Input.KeyboardState;
 
 namespace Cleaner.Tests
 {
@@ -16,39 +15,16 @@ namespace Cleaner.Tests
     public class PlayTests
     {
         const int Slot = 1;
-        static TimeSpan Clock;
 
         /// <summary>
-        /// One step of MyGame.MyUpdate past its check that the window is active, then the draw (the loading
-        /// screen starts loading once drawn). Keys are down in this step only (a step with them up follows); no key
-        /// reaches the tests otherwise, so they are put into GameKeyboard's state as its update puts them.
+        /// One step of the game loop, then the draw (the loading screen starts loading once drawn). Keys are down
+        /// in this step only (a step with them up follows).
         /// </summary>
         static void Frame(params Keys[] Down)
         {
-            TimeSpan Step = TimeSpan.FromSeconds(1 / 60.0);
-            Clock += Step;
-            MyGameTime Time = new MyGameTime();
-            Time.SetTime(Clock, Step, false);
-            GameKeyboard.UpdateNewkeyboard();
-            if (Down.Length > 0)
-                typeof(GameKeyboard).GetProperty("NewKeyboard").SetValue(null, Keyboard(Down));
-            GameMouse.Update(Time);
-            Scene.Clear();
-            GameServices.MyGameMenu.Update(Time);
-            GameServices.ReloadScreen.Update(Time, true);
-            GameKeyboard.UpdateOldkeyboard();
-            Scene.Update(Time);
-            Scene.Draw(Time);
+            Scene.Draw(GameStart.Frame(1 / 60.0, Down));
             if (Down.Length > 0)
                 Frame();
-        }
-
-        static KeyboardState Keyboard(Keys[] Down)
-        {
-            ulong[] Bits = new ulong[4];
-            foreach (Keys K in Down)
-                Bits[(int)K >> 6] |= 1UL << ((int)K & 63);
-            return (KeyboardState)Activator.CreateInstance(typeof(KeyboardState), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { Bits }, null);
         }
 
         static void FramesUntil(Func<bool> Done, int Max = 600)
