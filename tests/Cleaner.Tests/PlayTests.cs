@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Xna.Framework;
 using Xunit;
@@ -49,13 +48,9 @@ namespace Cleaner.Tests
             P.FirstRun = false;
             ProfileMenager.Profiles[Slot] = P;
             ProfileMenager.CurrentProfile = P;
-            Cursor.Position = GameServices.GameWindow.PointToScreen(new System.Drawing.Point(640, 0));
-            Scene.SceneMode = EGameMode.GameMode;
             Scene.YOUNGMODE = false;
             Scene.HARDMODE = Hard;
-            GameServices.ReloadScreen.IsActive = false;
-            GameServices.ReloadScreen.CanReload = true;
-            GameControl.MenuMode = EMenuMode.LevelChoice;
+            MenuTests.OnScreen(EMenuMode.LevelChoice);
             return P;
         }
 
@@ -88,12 +83,6 @@ namespace Cleaner.Tests
             Frame();
         }
 
-        /// <summary>Calls a button's private click handler, as a click on the button does.</summary>
-        static void Click(object Owner, string Handler)
-        {
-            Owner.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Owner, new object[] { null });
-        }
-
         static GameProfile Saved()
         {
             return GameSerializer.Deserialize<GameProfile>(ProfileMenager.ProfilePatch + "profile_" + Slot + ".drv", GameServices.StaticMemory);
@@ -114,7 +103,7 @@ namespace Cleaner.Tests
             Map.MyCamera.SetHidePosition(new Vector2(100, 2300));
             Cursor.Position = GameServices.GameWindow.PointToScreen(new System.Drawing.Point(640, 360));
             Frame();
-            Click(Button, "MyEvents_MouseLeftClick");
+            MenuTests.Click(Button, "MyEvents_MouseLeftClick", null);
             FramesUntil(EMenuMode.Level);
             Assert.Equal("level_1", GameServices.CurrentLevel.LevelName);
             Assert.Equal("level_1", GameServices.CurrentLevel.LevelAchievement);
@@ -216,7 +205,7 @@ namespace Cleaner.Tests
             FramesUntil(EMenuMode.LevelChoice);
             Diary Book = GameServices.MyGameMenu.MyDiary;
             Book.Text.Clear();
-            Click(GameServices.MyGameMenu.Mountain, "Dziennik_ButtonLeftClick");
+            MenuTests.Click(GameServices.MyGameMenu.Mountain, "Dziennik_ButtonLeftClick", null);
             FramesUntil(EMenuMode.Diary);
             Assert.False(ProfileMenager.CurrentProfile.NowyWpis);
             Assert.True(Book.Text.Size.X > 0);
