@@ -20,7 +20,7 @@ namespace Cleaner
             string nazwaCreatura = ((IObiect)_creature).Name;
             MonsterName = nazwaCreatura;
             ListaPotworor.Add(_creature);
-            // A world value that is neither Normal nor DemonWorld is still listed and counted in
+            // A world value that is neither NormalWorld nor DemonWorld is still listed and counted in
             // Ilos but in neither world count, so NormalWorld + DemonWorld can be less than Ilos.
             if (_typ == ECurrentWorld.NormalWorld) NormalWorld++;
             if (_typ == ECurrentWorld.DemonWorld) DemonWorld++;

@@ -31,8 +31,7 @@ namespace Cleaner
         {
             try
             {
-                if (GameFiles.FileExist(FilePatch))
-                    MyGroup = GameSerializer.Deserialize<UserGameGroup>(FilePatch, GameServices.StaticMemory);
+                MyGroup = GameSerializer.Deserialize<UserGameGroup>(FilePatch, GameServices.StaticMemory);
             }
             catch
             {

@@ -6,6 +6,12 @@ using Microsoft.Xna.Framework;
 
 namespace Cleaner
 {
+    /// <summary>
+    /// The controls are declared here and made in ObjectPalete.Designer.Init.cs. Each combo starts on index 0
+    /// before its handler is attached, so the first refresh already has a list; the combo items follow the
+    /// keys of the Refresh/Create switches (theme digit, then subgroup digit), and the palette names those of
+    /// comboBox1_SelectedIndexChanged and SelectPalete.
+    /// </summary>
     public partial class ObjectPalete : System.Windows.Forms.Form
     {
         #region Obiect Function

@@ -331,7 +331,7 @@ namespace Cleaner
                 //Get sound for this stefe
                 if (MySound != ESoundType.BrakDzwieku)
                 {
-                    // Setting MySound to None skips the sound. This is only possible before a save
+                    // Setting MySound to BrakDzwieku skips the sound. This is only possible before a save
                     // and load, because RetriveData replaces the sound.
                     GameSounds.PlayCue(GameSounds.GetSound(MySound));
                 }

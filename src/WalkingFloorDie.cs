@@ -604,7 +604,7 @@ namespace Cleaner
             wd.StartupPoint = wd.Position;
             wd.AutoMode = AutoMode;
             // Setting WorldType runs the setter, which resets the clone's MyID and applies the
-            // Tutorial fallback.
+            // OneWorld fallback.
             wd.WorldType = level.WorldType;
 
             wd.AutoZabijanie = AutoZabijanie;
@@ -686,7 +686,7 @@ namespace Cleaner
             if (version >= 2)
             {
                 // The backing field is set directly here, skipping the setter; level is not yet
-                // assigned, and the Tutorial fallback does not run.
+                // assigned, and the OneWorld fallback does not run.
                 worldtype = (ECurrentWorld)r.ReadInt();
             }
 

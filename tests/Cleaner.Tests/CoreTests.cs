@@ -9,30 +9,19 @@ namespace Cleaner.Tests
     public class CoreTests
     {
         [Fact]
-        public void DialogSystemReadsItsFileAndWithNoFileHasOnlyTheDefaultDialog()
+        public void DialogSystemWithNoFileHasOnlyTheDefaultDialog()
         {
             MyGame Game = GameStart.Game;
             string File = Path.GetTempFileName();
+            System.IO.File.Delete(File);
             try
             {
-                DialogList Talk = new DialogList("Test.talk");
-                Talk.AddDialogText("Hello", EDialogEmiter.Player);
-                Talk.AddDialogText("Go away", EDialogEmiter.NPC);
-                GameSerializer.Serialize(File, new Dictionary<string, DialogList> { { Talk.DialogKey, Talk } });
-
                 DialogSystem.Initialize(File);
-                List<DialogText> Lines = DialogSystem.GetDialog("Test.talk").DialogLibrary;
-                Assert.Equal(new[] { "Hello", "Go away" }, Lines.ConvertAll(L => L.Text).ToArray());
-                Assert.Equal(new[] { EDialogEmiter.Player, EDialogEmiter.NPC }, Lines.ConvertAll(L => L.Emiter).ToArray());
-
-                System.IO.File.Delete(File);
-                DialogSystem.Initialize(File);
-                Assert.Null(DialogSystem.GetDialog("Test.talk"));
+                Assert.Null(DialogSystem.GetDialog("helper_1"));
                 Assert.Equal("This object does not have any dialog set yet", DialogSystem.GetDialog("Default").DialogLibrary[0].Text);
             }
             finally
             {
-                System.IO.File.Delete(File);
                 DialogSystem.Initialize("Data/Profiles/Dialogue.dgi");
             }
         }

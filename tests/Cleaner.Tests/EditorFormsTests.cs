@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Xna.Framework;
 using Xunit;
@@ -21,6 +22,13 @@ namespace Cleaner.Tests
         static void Click(Form F, string Name)
         {
             Find<Button>(F, Name).PerformClick();
+        }
+
+        /// <summary>The form that an item of the editor's menu opens.</summary>
+        static T Open<T>(string Item) where T : Form
+        {
+            EditorTests.Menu(Item);
+            return GameServices.GameEditor.OwnedForms.OfType<T>().Last();
         }
 
         /// <summary>
@@ -48,9 +56,8 @@ namespace Cleaner.Tests
             MyGame Game = GameStart.Game;
             InTempFolder(() =>
             {
-                using (DialogEditor F = new DialogEditor(GameServices.GameEditor))
+                using (DialogEditor F = Open<DialogEditor>("dialodEditorToolStripMenuItem"))
                 {
-                    F.Show();
                     Find<TextBox>(F, "DialogKey").Text = "Test.rozmowa";
                     Click(F, "DodajDialog");
                     Find<TextBox>(F, "LineText").Text = "Czesc";
@@ -77,9 +84,8 @@ namespace Cleaner.Tests
             MyGame Game = GameStart.Game;
             InTempFolder(() =>
             {
-                using (DiaryEditor F = new DiaryEditor(GameServices.GameEditor))
+                using (DiaryEditor F = Open<DiaryEditor>("diaryEditorToolStripMenuItem"))
                 {
-                    F.Show();
                     Find<TextBox>(F, "ItemKey").Text = "Test.wpis";
                     Find<TextBox>(F, "ItemTitle").Text = "Tytul";
                     Find<TextBox>(F, "ItemText").Text = "Tresc wpisu";
@@ -102,9 +108,8 @@ namespace Cleaner.Tests
             byte[] Saved = File.ReadAllBytes(GameFiles.MyGameFiles + "set.stt");
             try
             {
-                using (GameKeys F = new GameKeys(GameServices.GameEditor))
+                using (GameKeys F = Open<GameKeys>("toolStripMenuItem1"))
                 {
-                    F.Show();
                     for (int i = 0; i < Boxes.Length; i++)
                         Find<ComboBox>(F, Boxes[i]).SelectedItem = New[i];
                     Click(F, "Zapisz");
@@ -125,15 +130,13 @@ namespace Cleaner.Tests
         public void MyObjectsAreSavedAndReadBackAsAMarker()
         {
             MyGame Game = GameStart.Game;
-            Editor E = GameServices.GameEditor;
             ControlArea Ob = new ControlArea("Interface.interface_gem", GameServices.StaticMemory, "Skrzynia", new Vector2(120, 80));
             try
             {
                 InTempFolder(() =>
                 {
-                    using (ObiectHelper F = new ObiectHelper(E))
+                    using (ObiectHelper F = Open<ObiectHelper>("wlasneObiektyToolStripMenuItem"))
                     {
-                        F.Show();
                         Find<TextBox>(F, "Nazwa").Text = "Skrzynie";
                         Click(F, "DodajKategorie");
                         TreeView T = Find<TreeView>(F, "ObTree");
@@ -143,7 +146,7 @@ namespace Cleaner.Tests
                         Click(F, "DodajObiekt");
                         Click(F, "Zapisz");
                     }
-                    using (ObiectHelper F = new ObiectHelper(E))
+                    using (ObiectHelper F = Open<ObiectHelper>("wlasneObiektyToolStripMenuItem"))
                     {
                         Assert.NotNull(Find<TreeView>(F, "ObTree").Nodes["Skrzynie"].Nodes["Mala"]);
                         F.SetMarker(F.MyGroup.CategoryLibray["Skrzynie"].ItemsLibray["Mala"]);
@@ -168,9 +171,8 @@ namespace Cleaner.Tests
             string OldName = Old.ProfileName;
             try
             {
-                using (ProfileInspector F = new ProfileInspector(GameServices.GameEditor))
+                using (ProfileInspector F = Open<ProfileInspector>("profileInspectorToolStripMenuItem"))
                 {
-                    F.Show();
                     Find<ListBox>(F, "ProfileList").SelectedIndex = 2;
                     ((GameProfile)Find<PropertyGrid>(F, "ProfileGrid").SelectedObject).ProfileName = "Inspektor";
                     Click(F, "Zapisz");

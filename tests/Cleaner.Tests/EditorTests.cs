@@ -61,11 +61,20 @@ namespace Cleaner.Tests
             return (T)Target.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Target);
         }
 
-        /// <summary>Runs a handler of a menu item or button of the form, as its click does.</summary>
-        static void Click(object Target, string Handler)
+        /// <summary>Clicks an item of the editor's menu.</summary>
+        internal static void Menu(string Item)
         {
-            Target.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null)
-                .Invoke(Target, new object[] { null, EventArgs.Empty });
+            Field<ToolStripMenuItem>(E, Item).PerformClick();
+        }
+
+        /// <summary>
+        /// Raises an event of a control or timer (Click, Scroll, MouseUp, Tick...) as the user's action or the clock
+        /// raises it, so it reaches the handlers that the designer file hooks up.
+        /// </summary>
+        static void Raise(object Target, string Event, EventArgs Args)
+        {
+            Target.GetType().GetMethod("On" + Event, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { Args.GetType() }, null)
+                .Invoke(Target, new object[] { Args });
         }
 
         /// <summary>
@@ -120,7 +129,7 @@ namespace Cleaner.Tests
                 Find<Button>(F, "button1").PerformClick();
             });
             Level Before = EditorControl.EditedLevel;
-            Click(E, "nowyLevelToolStripMenuItem_Click");
+            Menu("nowyLevelToolStripMenuItem");
             Assert.NotSame(Before, EditorControl.EditedLevel);
             return EditorControl.EditedLevel;
         }
@@ -182,7 +191,7 @@ namespace Cleaner.Tests
         {
             Field<SaveFileDialog>(E, "SaveDialog").FileName = Path;
             Answer(Checks.Concat(new Action<Form>[] { Accept }).ToArray());
-            Click(E, "zapiszLevelToolStripMenuItem_Click");
+            Menu("zapiszLevelToolStripMenuItem");
         }
 
         /// <summary>Plik - Wczytaj level from the file.</summary>
@@ -190,7 +199,7 @@ namespace Cleaner.Tests
         {
             Field<OpenFileDialog>(E, "OpenDialog").FileName = Path;
             Answer(Accept);
-            Click(E, "wczytajLevelToolStripMenuItem_Click");
+            Menu("wczytajLevelToolStripMenuItem");
             return EditorControl.EditedLevel;
         }
 
@@ -208,7 +217,7 @@ namespace Cleaner.Tests
             DyniaMonster M = L.MyObiects.Creatures.OfType<DyniaMonster>().Single();
 
             E.ObiectGrid.SelectedObject = M;
-            Click(E, "objectRecorderToolStripMenuItem_Click");
+            Menu("objectRecorderToolStripMenuItem");
             ObiectRecorder R = E.OwnedForms.OfType<ObiectRecorder>().Last();
             Find<Button>(R, "RcLoad").PerformClick();
             Find<TextBox>(R, "RcVelocityX").Text = "2";
@@ -241,10 +250,16 @@ namespace Cleaner.Tests
         }
 
         [Fact]
-        public void AchievementEditorSavesLinkedAchievementsChecksThemTestsThemAndTheGameReadsThem()
+        public void AchievementEditorShowsTheShippedOneSavesLinkedAchievementsChecksThemTestsThemAndTheGameReadsThem()
         {
-            Click(E, "edytorAchievementowToolStripMenuItem_Click");
+            Menu("edytorAchievementowToolStripMenuItem");
             AchievementEditor A = E.OwnedForms.OfType<AchievementEditor>().Last();
+            // The shipped file opened, its entry picked in the list.
+            Field<OpenFileDialog>(A, "OpenDialog").FileName = Path.Combine(GameStart.Root, "Data/profiles/Achievements.drv");
+            Answer(Accept);
+            Press(A, "AOpenFile");
+            Find<ListBox>(A, "AEditList").SelectedItem = "level_1";
+            Assert.Equal(new[] { "level_1", "Forest", "none" }, new[] { "AKey", "ATitle", "IconLabel" }.Select(c => Find<Control>(A, c).Text));
             foreach (string[] Ach in new[] { new[] { "start", "", "las" }, new[] { "las", "start", "" } })
             {
                 Press(A, "NewAchie");
@@ -300,7 +315,7 @@ namespace Cleaner.Tests
         /// <summary>A key pressed on the editor's screen.</summary>
         static void Key(System.Windows.Forms.Keys K)
         {
-            typeof(Editor).GetMethod("Screen_PreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(E, new object[] { E.Screen, new PreviewKeyDownEventArgs(K) });
+            Raise(E.Screen, "PreviewKeyDown", new PreviewKeyDownEventArgs(K));
         }
 
         /// <summary>
@@ -313,8 +328,7 @@ namespace Cleaner.Tests
             Cursor.Position = E.Screen.PointToScreen(P);
             GameFrame();
             if (Event != null)
-                typeof(Editor).GetMethod("Screen_Mouse" + Event, BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(E, new object[] { E.Screen, new MouseEventArgs(MouseButtons.Left, 1, P.X, P.Y, 0) });
+                Raise(E.Screen, "Mouse" + Event, new MouseEventArgs(MouseButtons.Left, 1, P.X, P.Y, 0));
         }
 
         [Fact]
@@ -323,8 +337,11 @@ namespace Cleaner.Tests
             Level L = NewLevel(1280, true);
             Find<RadioButton>(E, "RadioLeft").Checked = true;
             Find<ComboBox>(E, "ComboType").SelectedIndex = 1;
-            ObjectPalete P = new ObjectPalete(E);
-            P.AdCreateObiect("Kamienny plot 1");
+            Menu("paletaObiektówToolStripMenuItem");
+            ObjectPalete P = E.OwnedForms.OfType<ObjectPalete>().Last();
+            ListView Items = Find<ListView>(P, "AdList");
+            Items.Items.Cast<ListViewItem>().Single(i => i.Text == "Kamienny plot 1").Selected = true;
+            Raise(Items, "MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             E.AddMarkerObiect(200, 200, false);
             P.Close();
             Key(System.Windows.Forms.Keys.Escape);
@@ -346,7 +363,7 @@ namespace Cleaner.Tests
 
             Key(System.Windows.Forms.Keys.Delete);
             Assert.Empty(Additives(L.MyObiects));
-            Click(E, "cofnijUsuniecieToolStripMenuItem_Click");
+            Menu("cofnijUsuniecieToolStripMenuItem");
             Assert.Same(Fence, Additives(L.MyObiects).Single());
 
             // F puts the player at the mouse, R goes to the other world and back.
@@ -445,7 +462,7 @@ namespace Cleaner.Tests
         public void LayerManagerColourAlphaShaderMinimapAndTwoWorldCopyWorkOnTheLevel()
         {
             Level L = NewLevel(2560, false);
-            Click(E, "menagerWarstwToolStripMenuItem_Click");
+            Menu("menagerWarstwToolStripMenuItem");
             EditorLayerMenager M = E.OwnedForms.OfType<EditorLayerMenager>().Last();
             Find<CheckedListBox>(M, "LayerList").SelectedIndex = 2;
             Find<RadioButton>(M, "ModeLight").Checked = true;
@@ -470,21 +487,20 @@ namespace Cleaner.Tests
             Press(E, "ObColored");
             Find<PictureBox>(E, "ObColor").BackColor = System.Drawing.Color.FromArgb(255, 0, 0);
             Answer(Accept);
-            Click(E, "ObColor_Click");
+            Raise(Find<PictureBox>(E, "ObColor"), "Click", EventArgs.Empty);
             Find<TrackBar>(E, "ObAlpha").Value = 128;
-            Click(E, "ObAlpha_Scroll");
+            Raise(Find<TrackBar>(E, "ObAlpha"), "Scroll", EventArgs.Empty);
             Press(E, "ObColored");
             Assert.Equal(new[] { 128, 0, 0, 128 }, new int[] { Fence.ObiectColor.R, Fence.ObiectColor.G, Fence.ObiectColor.B, Fence.ObiectColor.A });
 
             Press(E, "GbShader");
             Find<TrackBar>(E, "Shh").Value = 30;
-            Click(E, "Shh_Scroll");
+            Raise(Find<TrackBar>(E, "Shh"), "Scroll", EventArgs.Empty);
             Assert.True(L.MyObiects.BgShader && Scene.BgShaderEnabled);
             Assert.Equal(30, L.MyObiects.Lumination);
 
             GameFrame();
-            typeof(Editor).GetMethod("MiniMap_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(E, new object[] { E, new MouseEventArgs(MouseButtons.Left, 1, Find<PictureBox>(E, "MiniMap").Width / 2, 0, 0) });
+            Raise(Find<PictureBox>(E, "MiniMap"), "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, Find<PictureBox>(E, "MiniMap").Width / 2, 0, 0));
             GameFrame();
             Assert.True(Camera.CameraPosition.X > 0);
 
@@ -507,7 +523,7 @@ namespace Cleaner.Tests
             try
             {
                 E.CurrentAutoSaveTime = Editor.AutoSaveTime - 1;
-                Click(E, "Updater_Tick");
+                Raise(Field<Timer>(E, "Updater"), "Tick", EventArgs.Empty);
                 E.AutoSaveThread.Join();
                 Level Back = GameSerializer.Deserialize<Level>("Data/Editor/AutoSave/autosave_test.lvl", GameServices.StaticMemory);
                 Assert.Equal("Tlo", Back.MyObiects.OBackground.Name);
@@ -534,7 +550,7 @@ namespace Cleaner.Tests
             string File1 = TempFile("mountain.drv");
             Field<SaveFileDialog>(E, "SaveDialog").FileName = File1;
             Answer(Accept);
-            Click(E, "zapiszObiektyToolStripMenuItem_Click");
+            Menu("zapiszObiektyToolStripMenuItem");
             SceneObiects Map = GameSerializer.Deserialize<SceneObiects>(File1, GameServices.StaticMemory);
             Assert.Equal("Gora: tylne tlo", Map.OBackground.Name);
             Assert.Equal("level_1", ControlObjects(Map).OfType<LevelButton>().Single().LevelName);
@@ -553,11 +569,11 @@ namespace Cleaner.Tests
 
             // The light layer, a light from the lights palette, placed, selected and coloured in the colour dialog.
             EditorControl.SelectedType = ESceneState.LightSelected;
-            Click(E, "button3_Click");
+            Press(E, "button3");
             EditorLights Lights = E.OwnedForms.OfType<EditorLights>().Last();
             ListView List = Find<ListView>(Lights, "LightList");
             List.Items.Cast<ListViewItem>().Single(i => i.Text == "Kometa").Selected = true;
-            typeof(EditorLights).GetMethod("LightList_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Lights, new object[] { List, null });
+            Raise(List, "MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.Equal("Kometa", ((IObiect)EditorControl.MarkerLight).Name);
             E.AddMarkerObiect(0, 0, true);
             List<ILight> Placed = new List<ILight>();
@@ -565,7 +581,7 @@ namespace Cleaner.Tests
             Key(System.Windows.Forms.Keys.Escape);
             EditorControl.SelectedLigt = Placed.Single();
             Find<CheckBox>(Lights, "CurrentLight").Checked = true;
-            Click(Lights, "LightColor_Click");
+            Raise(Find<Control>(Lights, "LightColor"), "Click", EventArgs.Empty);
             Find<NumericUpDown>(EditorControl.ColorWindow, "ValueG").Value = 0;
             Find<Button>(EditorControl.ColorWindow, "ButOk").PerformClick();
             Assert.Equal(Color.FromNonPremultiplied(255, 0, 255, Find<TrackBar>(Lights, "LightAlpha").Value), Placed.Single().LightColor);
@@ -576,15 +592,15 @@ namespace Cleaner.Tests
             IDrawAbleComponent Fence = (IDrawAbleComponent)Additives(L.MyObiects).Single();
             EditorControl.SelectedObiect = Fence;
             E.ObiectGrid.SelectedObject = Fence;
-            Click(E, "additiveMenagerToolStripMenuItem_Click");
+            Menu("additiveMenagerToolStripMenuItem");
             AdditivesMenager A = E.OwnedForms.OfType<AdditivesMenager>().Last();
-            Click(A, "BoColor_Click");
+            Raise(Find<Control>(A, "BoColor"), "Click", EventArgs.Empty);
             Find<NumericUpDown>(EditorControl.ColorWindow, "ValueB").Value = 0;
             Find<Button>(EditorControl.ColorWindow, "ButOk").PerformClick();
             Find<TrackBar>(A, "BoAlpha").Value = 100;
-            Click(A, "BoAlpha_Scroll");
+            Raise(Find<TrackBar>(A, "BoAlpha"), "Scroll", EventArgs.Empty);
             Find<TrackBar>(A, "LightScale").Value = 250;
-            Click(A, "LightScale_Scroll");
+            Raise(Find<TrackBar>(A, "LightScale"), "Scroll", EventArgs.Empty);
             A.Close();
             Assert.Equal(Color.FromNonPremultiplied(255, 255, 0, 100), Fence.ObiectColor);
             Assert.Equal(2.5f, ((IAdditive)Fence).Scale);
@@ -644,12 +660,12 @@ namespace Cleaner.Tests
             E.AddMarkerObiect(100, 100, false);
             E.AddMarkerObiect(300, 100, false);
             P.Close();
-            Click(E, "monsterInspectorToolStripMenuItem_Click");
+            Menu("monsterInspectorToolStripMenuItem");
             MonsterInspector M = E.OwnedForms.OfType<MonsterInspector>().Last();
             ListView Groups = Find<ListView>(M, "AdList");
             Assert.Single(Groups.Items);
             Groups.Items[0].Selected = Groups.Items[0].Focused = true;
-            typeof(MonsterInspector).GetMethod("AdList_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(M, new object[] { Groups, null });
+            Raise(Groups, "MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Find<ComboBox>(M, "CList").SelectedItem = GrupaPotworow.SoundToString(ESoundType.horned_devil);
             M.Close();
             Assert.All(L.MyObiects.Creatures, c => Assert.Equal(ESoundType.horned_devil, ((PureCreature)c).DzwiekGiniecia));
@@ -734,7 +750,7 @@ namespace Cleaner.Tests
             P.EfCreateObiect(Find<ListView>(P, "EfList").Items[0].Text);
             string Code = null;
             Answer(F => { Code = ((EditorMessage)F).Message.Text; F.Close(); });
-            Click(E, "PaGenerate_Click");
+            Press(E, "PaGenerate");
             Assert.Contains("new ", Code);
             P.Close();
         }
@@ -768,13 +784,13 @@ namespace Cleaner.Tests
             string File1 = TempFile("level.lvl");
             Field<SaveFileDialog>(E, "SaveDialog").FileName = File1;
             Answer(Yes, Yes, Accept);
-            Click(E, "zapiszLevelToolStripMenuItem_Click");
+            Menu("zapiszLevelToolStripMenuItem");
             Assert.Equal(30 + 1, L.ToxinCount);
             Assert.Equal(1, L.MedalPointsCount);
 
             Field<OpenFileDialog>(E, "OpenDialog").FileName = File1;
             Answer(Accept);
-            Click(E, "wczytajLevelToolStripMenuItem_Click");
+            Menu("wczytajLevelToolStripMenuItem");
             Level Back = EditorControl.EditedLevel;
             Assert.NotSame(L, Back);
             Assert.Equal(31, Back.ToxinCount);

@@ -55,26 +55,67 @@ namespace Cleaner.Tests
         /// </summary>
         public static MyGameTime Frame(double Seconds, params Keys[] Down)
         {
+            return Frame(Seconds, false, Down);
+        }
+
+        /// <summary>A step as Frame(Seconds, Down), with the left mouse button pressed in it when LeftButton is set.</summary>
+        public static MyGameTime Frame(double Seconds, bool LeftButton, params Keys[] Down)
+        {
             PropertyInfo Active = typeof(Microsoft.Xna.Framework.Game).GetProperty("IsActive");
             Active.GetSetMethod(true).Invoke(Game, new object[] { true });
             foreach (Keys K in Down)
-            {
-                Message M = Message.Create(GameServices.GameWindow.Handle, 0x100, (IntPtr)(int)K, IntPtr.Zero);
-                Application.FilterMessage(ref M);
-            }
+                Send(0x100, (int)K);
+            if (LeftButton)
+                Send(0x201, 1);
             TimeSpan Step = TimeSpan.FromSeconds(Seconds);
             Clock += Step;
             MyGameTime Time = new MyGameTime();
             Time.SetTime(Clock, Step, false);
             Game.MyUpdate(Time);
+            Scene.Draw(Time);
             foreach (Keys K in Down)
-            {
-                Message M = Message.Create(GameServices.GameWindow.Handle, 0x101, (IntPtr)(int)K, IntPtr.Zero);
-                Application.FilterMessage(ref M);
-            }
+                Send(0x101, (int)K);
+            if (LeftButton)
+                Send(0x202, 0);
             typeof(Keys).Assembly.GetType("Microsoft.Xna.Framework.Input.InputState").GetMethod("EndFrame", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             Active.GetSetMethod(true).Invoke(Game, new object[] { false });
             return Time;
+        }
+
+        /// <summary>A window message of the game window, through the application's message filters.</summary>
+        static void Send(int Msg, int WParam)
+        {
+            Message M = Message.Create(GameServices.GameWindow.Handle, Msg, (IntPtr)WParam, IntPtr.Zero);
+            Application.FilterMessage(ref M);
+        }
+
+        /// <summary>
+        /// The cursor on the middle of a button of the game; a button of the world (the map's) is seen through the camera.
+        /// With no window manager the window is where Mono puts it, partly off the screen: it goes to the top left.
+        /// </summary>
+        public static void MouseOn(IAreaObject Button, bool OfTheWorld = false)
+        {
+            GameServices.GameWindow.Location = System.Drawing.Point.Empty;
+            Microsoft.Xna.Framework.Point At = Button.RectArea.Center;
+            if (OfTheWorld)
+            {
+                At.X -= Camera.WorldX;
+                At.Y -= Camera.WorldY;
+            }
+            Cursor.Position = GameServices.GameWindow.PointToScreen(new System.Drawing.Point(
+                (int)Math.Ceiling(At.X * (float)ResolutionMenager.ScreenWidth / ResolutionMenager.VirtualWidth),
+                (int)Math.Ceiling(At.Y * (float)ResolutionMenager.ScreenHeight / ResolutionMenager.VirtualHeight)));
+        }
+
+        /// <summary>
+        /// The user's left click on a button of the game: the cursor on it, a step with the mouse button pressed,
+        /// then the step in which it is up again, where MouseEvents fires the click.
+        /// </summary>
+        public static void Click(IAreaObject Button, bool OfTheWorld = false)
+        {
+            MouseOn(Button, OfTheWorld);
+            Frame(1 / 60.0, true);
+            Frame(1 / 60.0);
         }
     }
 }

@@ -3,12 +3,13 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using Keys = Microsoft.Xna.Framework.Input.Keys;
 
 namespace Cleaner.Tests
 {
     /// <summary>
     /// The menu screens (logo, profiles, statistics, intro, credits, quit, screenshot) driven as MyGame.MyUpdate
-    /// drives them, with the buttons' click handlers called as a click on them calls them.
+    /// drives them, with the buttons clicked and the keys pressed as the user does.
     /// </summary>
     public class MenuTests : IDisposable
     {
@@ -56,10 +57,23 @@ namespace Cleaner.Tests
             GameControl.MenuMode = Mode;
         }
 
-        /// <summary>Calls a button's private click handler, as a click on the button does.</summary>
-        internal static void Click(object Owner, string Handler, object Button)
+        /// <summary>A private button of a screen or dialog of the game.</summary>
+        internal static IAreaObject Button(object Dialog, string Name)
         {
-            Owner.GetType().GetMethod(Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Owner, new[] { Button });
+            return (IAreaObject)Dialog.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Dialog);
+        }
+
+        /// <summary>Each key pressed and let go in a step of its own; a Shift given before a key is held with it.</summary>
+        static void Type(params Keys[] Presses)
+        {
+            for (int i = 0; i < Presses.Length; i++)
+            {
+                if (Presses[i] == Keys.LeftShift)
+                    GameStart.Frame(1 / 60.0, Presses[i], Presses[++i]);
+                else
+                    GameStart.Frame(1 / 60.0, Presses[i]);
+                Frame();
+            }
         }
 
         /// <summary>Puts a new profile (empty for a null name) in a slot and saves it.</summary>
@@ -99,21 +113,22 @@ namespace Cleaner.Tests
             Slot(0, "Ann");
             Slot(1, null);
             CreateProfileForm Form = Menu.CreateProfile;
-            Click(Menu, "GameMenu_ButtonLeftClickCreate", Menu.CreateButtons[1]);
+            GameStart.Click(Menu.CreateButtons[1]);
             Assert.True(Form.IsOvnedNow);
             Assert.False(Menu.MyForm.IsActive);
 
-            foreach (string Refused in new[] { " aNN ", "   " })
+            foreach (Keys[] Refused in new[] { new[] { Keys.A, Keys.LeftShift, Keys.N, Keys.N }, new[] { Keys.Space, Keys.Space } })
             {
-                Form.CharBuffer.Text = Refused;
-                Click(Form, "ButOk_ButtonLeftClick", null);
+                Type(Refused);
+                GameStart.Click(Button(Form, "ButOk"));
                 Assert.True(Form.IsOvnedNow);
                 Assert.Equal("", Form.CharBuffer.Text);
                 Assert.True(ProfileMenager.Profiles[1].IsEmpty);
             }
 
-            Form.CharBuffer.Text = " Bob 2 ";
-            Click(Form, "ButOk_ButtonLeftClick", null);
+            Type(Keys.Space, Keys.LeftShift, Keys.B, Keys.O, Keys.B, Keys.Space, Keys.D2, Keys.X, Keys.Back);
+            Assert.Equal(" Bob 2", Form.CharBuffer.Text);
+            GameStart.Click(Button(Form, "ButOk"));
             Assert.False(Form.IsOvnedNow);
             Assert.True(Menu.MyForm.IsActive);
             GameProfile Saved = Read("profile_1.drv");
@@ -127,9 +142,9 @@ namespace Cleaner.Tests
         {
             OnScreen(EMenuMode.Menu);
             Slot(2, "Cid");
-            Click(Menu, "GameMenu_ButtonLeftClickDelete", Menu.DeleteButtons[2]);
+            GameStart.Click(Menu.DeleteButtons[2]);
             Assert.True(Menu.DeleteProfile.IsOvnedNow);
-            Click(Menu.DeleteProfile, "ButOk_ButtonLeftClick", null);
+            GameStart.Click(Button(Menu.DeleteProfile, "ButOk"));
 
             Assert.False(Menu.DeleteProfile.IsOvnedNow);
             Assert.True(Menu.MyForm.IsActive);
@@ -143,14 +158,14 @@ namespace Cleaner.Tests
         {
             OnScreen(EMenuMode.Menu);
             Slot(0, "Dan");
-            Click(Menu, "GameMenu_ButtonLeftClickPlaye", Menu.PlayerButtons[0]);
+            GameStart.Click(Menu.PlayerButtons[0]);
             Assert.Same(ProfileMenager.Profiles[0], ProfileMenager.CurrentProfile);
             Assert.False(Read("profile_0.drv").FirstRun);
             FramesUntil(EMenuMode.GameIntro, 100);
             FramesUntil(EMenuMode.LevelChoice, 5000);
 
             OnScreen(EMenuMode.Menu);
-            Click(Menu, "GameMenu_ButtonLeftClickPlaye", Menu.PlayerButtons[0]);
+            GameStart.Click(Menu.PlayerButtons[0]);
             FramesUntil(EMenuMode.LevelChoice, 100);
         }
 
@@ -161,12 +176,11 @@ namespace Cleaner.Tests
             Slot(1, "Eve");
             ProfileStatistic Panel = Menu.Statistic;
             float Hidden = Panel.StartupPosition.Y;
+            GameStart.MouseOn(Menu.PlayerButtons[1]);
             for (int i = 0; i < 30; i++)
-            {
-                Click(Menu, "GameMenu_ButtonMouseMove", Menu.PlayerButtons[1]);
                 Frame();
-            }
             Assert.True(Panel.Position.Y > 0);
+            OnScreen(EMenuMode.Menu);
             for (int i = 0; i < 30; i++)
                 Frame();
             Assert.True(Panel.Position.Y <= Hidden);
@@ -176,7 +190,7 @@ namespace Cleaner.Tests
         public void CreditsAndIntroScrollAndComeBackToTheMenu()
         {
             OnScreen(EMenuMode.Menu);
-            Click(Menu.MyOptions, "BtCredits_ButtonLeftClick", Menu.MyOptions.BtCredits);
+            GameStart.Click(Menu.MyOptions.BtCredits);
             FramesUntil(EMenuMode.GameCredits, 100);
             float Start = Menu.Credits.MyText.Position.Y;
             Frame();
@@ -184,7 +198,7 @@ namespace Cleaner.Tests
             FramesUntil(EMenuMode.Menu, 3000);
 
             Menu.Intro.ProfileIntro = false;
-            Click(Menu.MyOptions, "BtIntro_ButtonLeftClick", Menu.MyOptions.BtIntro);
+            GameStart.Click(Menu.MyOptions.BtIntro);
             FramesUntil(EMenuMode.GameIntro, 100);
             FramesUntil(EMenuMode.Menu, 5000);
         }
@@ -196,7 +210,7 @@ namespace Cleaner.Tests
             bool Closing = false;
             FormClosingEventHandler Keep = (s, e) => { Closing = true; e.Cancel = true; };
             GameServices.GameWindow.FormClosing += Keep;
-            try { Click(Menu.MyOptions, "BtQuit_ButtonLeftClick", Menu.MyOptions.BtQuit); }
+            try { GameStart.Click(Menu.MyOptions.BtQuit); }
             finally { GameServices.GameWindow.FormClosing -= Keep; }
             Assert.True(Closing);
         }
@@ -206,7 +220,8 @@ namespace Cleaner.Tests
         {
             if (Directory.Exists(GameFiles.MyScreenShots))
                 Directory.Delete(GameFiles.MyScreenShots, true);
-            Scene.PrintScreen();
+            OnScreen(EMenuMode.Menu);
+            GameStart.Frame(1 / 60.0, Keys.PrintScreen);
             string[] Shots = Directory.GetFiles(GameFiles.MyScreenShots, "Screenshot_*.png");
             Assert.Single(Shots);
             using (System.Drawing.Image Png = System.Drawing.Image.FromFile(Shots[0]))

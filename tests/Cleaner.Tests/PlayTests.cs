@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 using Microsoft.Xna.Framework;
 using Xunit;
 using Keys = Microsoft.Xna.Framework.Input.Keys;
@@ -9,19 +8,17 @@ namespace Cleaner.Tests
 {
     /// <summary>
     /// The level map, playing the shipped level (Data/Levels/level_1.lvl, made by tools/DataMaker) and leaving or
-    /// finishing it, driven as MyGame.MyUpdate drives the game; the player is moved onto the objects he touches.
+    /// finishing it, driven as MyGame.MyUpdate drives the game; after a run and a jump on the keys, the player is
+    /// moved onto the objects he touches.
     /// </summary>
     public class PlayTests
     {
         const int Slot = 1;
 
-        /// <summary>
-        /// One step of the game loop, then the draw (the loading screen starts loading once drawn). Keys are down
-        /// in this step only (a step with them up follows).
-        /// </summary>
+        /// <summary>One step of the game loop. Keys are down in this step only (a step with them up follows).</summary>
         static void Frame(params Keys[] Down)
         {
-            Scene.Draw(GameStart.Frame(1 / 60.0, Down));
+            GameStart.Frame(1 / 60.0, Down);
             if (Down.Length > 0)
                 Frame();
         }
@@ -89,7 +86,7 @@ namespace Cleaner.Tests
         }
 
         [Fact]
-        public void MapButtonLoadsTheShippedLevelAndBackSavesTheProfile()
+        public void MapDifficultyAndLevelButtonLoadTheShippedLevelAndBackSavesTheProfile()
         {
             GameProfile P = OnMap();
             LevelChoice Map = GameServices.MyGameMenu.Mountain;
@@ -99,14 +96,16 @@ namespace Cleaner.Tests
             Assert.True(GameServices.TextureSystem.TextureExist(Button.SplashScreenTexture));
             Assert.Equal(Button.MyAchievement, Bonus.RequiredAchievement);
 
-            // The map's camera starts at its bottom left, where the button is under the mouse at (640, 360).
+            GameStart.Click(MenuTests.Button(Map, "HardModeButton"));
+            Assert.True(Scene.HARDMODE);
+            // The map's camera starts at its bottom left, where the button is.
             Map.MyCamera.SetHidePosition(new Vector2(100, 2300));
-            Cursor.Position = GameServices.GameWindow.PointToScreen(new System.Drawing.Point(640, 360));
             Frame();
-            MenuTests.Click(Button, "MyEvents_MouseLeftClick", null);
+            GameStart.Click(Button, true);
             FramesUntil(EMenuMode.Level);
             Assert.Equal("level_1", GameServices.CurrentLevel.LevelName);
             Assert.Equal("level_1", GameServices.CurrentLevel.LevelAchievement);
+            Assert.True(GameServices.CurrentLevel.AutoDie);
 
             P = OnMap();
             P.NeedSaveThis = true;
@@ -122,6 +121,15 @@ namespace Cleaner.Tests
             Level L = Play();
             Player P = L.MyPlayer;
             SceneObiects W = L.LevelWorlds[0];
+            // The settings' Right key runs him right, their Jump key takes him off the ground.
+            FramesUntil(() => P.IsOnGround);
+            float X = P.Position.X;
+            for (int i = 0; i < 10; i++)
+                Frame(GameServices.Settings.Right_1);
+            Assert.True(P.Position.X > X + 10);
+            float Y = P.Position.Y;
+            Frame(GameServices.Settings.Jump);
+            Assert.True(P.Position.Y < Y);
             Touch(L, Find<ToxinSmall>(W));
             Touch(L, Find<Gem>(W));
             Assert.Equal(1, L.ToxinColected);
@@ -168,16 +176,16 @@ namespace Cleaner.Tests
         }
 
         [Fact]
-        public void PauseResumesOnEscapeAndLeavesToTheMapOnEnterWithTheRunInTheTotals()
+        public void PauseResumesOnCancelAndLeavesToTheMapOnOkWithTheRunInTheTotals()
         {
             Level L = Play();
             Touch(L, Find<Gem>(L.LevelWorlds[0]));
             Frame(Keys.Escape);
             Assert.False(L.MyForm.IsActive);
-            Frame(Keys.Escape);
+            GameStart.Click(MenuTests.Button(L, "ButtonCancel"));
             Assert.True(L.MyForm.IsActive);
             Frame(Keys.Escape);
-            Frame(Keys.Enter);
+            GameStart.Click(MenuTests.Button(L, "ButtonOk"));
             FramesUntil(EMenuMode.LevelChoice);
             GameProfile P = ProfileMenager.CurrentProfile;
             Assert.Equal(1, P.TotalGemColected);
@@ -205,7 +213,7 @@ namespace Cleaner.Tests
             FramesUntil(EMenuMode.LevelChoice);
             Diary Book = GameServices.MyGameMenu.MyDiary;
             Book.Text.Clear();
-            MenuTests.Click(GameServices.MyGameMenu.Mountain, "Dziennik_ButtonLeftClick", null);
+            GameStart.Click(MenuTests.Button(GameServices.MyGameMenu.Mountain, "Dziennik"));
             FramesUntil(EMenuMode.Diary);
             Assert.False(ProfileMenager.CurrentProfile.NowyWpis);
             Assert.True(Book.Text.Size.X > 0);

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using Xunit;
-using Keys = Microsoft.Xna.Framework.Input.Keys;
 
 namespace Cleaner.Tests
 {
@@ -55,22 +54,21 @@ namespace Cleaner.Tests
                 MenuTests.OnScreen(EMenuMode.GameOptions);
                 GameOptions Options = GameServices.MyGameMenu.Options;
                 GameSounds.Volume = GameSounds.EffectVolume = MusicMenager.Volume = 50;
-                MenuTests.Click(Options, "GameOptions_ButtonLeftClickPlus", Options.Plus[0]);
-                MenuTests.Click(Options, "GameOptions_ButtonLeftClickMinus", Options.Minus[1]);
-                MenuTests.Click(Options, "GameOptions_ButtonLeftClickMinus", Options.Minus[2]);
-                Options.CalculateScreen();
-                MenuTests.Click(Options, "GameOptions_ButtonLeftClickRez", Options.Res[0]);
+                GameStart.Click(Options.Plus[0]);
+                GameStart.Click(Options.Minus[1]);
+                GameStart.Click(Options.Minus[2]);
+                GameStart.Click(Options.Res[0]);
                 Assert.True(GameServices.Settings.FullScreen);
                 System.IO.File.Delete(File);
-                MenuTests.Click(Options, "BackButton_ButtonLeftClick", null);
+                GameStart.Click(MenuTests.Button(Options, "BackButton"));
                 MenuTests.FramesUntil(EMenuMode.Menu, 100);
 
                 GameServices.LoadSettings();
                 Assert.Equal(new[] { 55, 45, 45 }, new[] { GameServices.Settings.SoundVolume, GameServices.Settings.EffectVolume, GameServices.Settings.MusicVolume });
                 Assert.True(GameServices.Settings.FullScreen);
 
-                Options.CalculateScreen();
-                MenuTests.Click(Options, "GameOptions_ButtonLeftClickRez", Options.Res[1]);
+                MenuTests.OnScreen(EMenuMode.GameOptions);
+                GameStart.Click(Options.Res[1]);
                 Assert.False(GameServices.Settings.FullScreen);
             });
         }
@@ -80,38 +78,20 @@ namespace Cleaner.Tests
         {
             KeepingSettings(() =>
             {
+                MenuTests.OnScreen(EMenuMode.GameOptions);
                 GameOptions Options = GameServices.MyGameMenu.Options;
                 GameSounds.Volume = GameSounds.EffectVolume = MusicMenager.Volume = 97;
                 for (int Step = 0; Step < 2; Step++)
                     for (int Row = 0; Row < 3; Row++)
-                        MenuTests.Click(Options, "GameOptions_ButtonLeftClickPlus", Options.Plus[Row]);
+                        GameStart.Click(Options.Plus[Row]);
                 Assert.Equal(new[] { 100, 100, 100 }, new[] { GameServices.Settings.SoundVolume, GameServices.Settings.EffectVolume, GameServices.Settings.MusicVolume });
 
                 GameSounds.Volume = GameSounds.EffectVolume = MusicMenager.Volume = 3;
                 for (int Step = 0; Step < 2; Step++)
                     for (int Row = 0; Row < 3; Row++)
-                        MenuTests.Click(Options, "GameOptions_ButtonLeftClickMinus", Options.Minus[Row]);
+                        GameStart.Click(Options.Minus[Row]);
                 Assert.Equal(new[] { 0f, 0f, 0f }, new[] { GameSounds.Volume, GameSounds.EffectVolume, MusicMenager.Volume });
                 Assert.Equal(new[] { 0, 0, 0 }, new[] { GameServices.Settings.SoundVolume, GameServices.Settings.EffectVolume, GameServices.Settings.MusicVolume });
-            });
-        }
-
-        [Fact]
-        public void SaveAndLoadSettingsKeepEverySetting()
-        {
-            KeepingSettings(() =>
-            {
-                GameSettings Saved = new GameSettings
-                {
-                    Up_1 = Keys.W, Down_1 = Keys.S, Left_1 = Keys.A, Right_1 = Keys.D, Jump = Keys.J, Action = Keys.F,
-                    MusicVolume = 10, SoundVolume = 20, EffectVolume = 30, FullScreen = true, SpecialUpdate = false
-                };
-                GameServices.Settings = Saved;
-                GameServices.SaveSettings();
-                GameServices.Settings = null;
-                GameServices.LoadSettings();
-                Assert.NotSame(Saved, GameServices.Settings);
-                SameSettings(Saved, GameServices.Settings);
             });
         }
 

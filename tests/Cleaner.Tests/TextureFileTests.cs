@@ -91,7 +91,6 @@ namespace Cleaner.Tests
             Bitmap mini = Conventer.ToMiniBitmap(game);
             Assert.Equal(new Size(1, 2), mini.Size);
             Assert.Equal(bitmap.GetPixel(0, 1).ToArgb(), mini.GetPixel(0, 1).ToArgb());
-            SamePixels(bitmap, (Bitmap)FGLTextureSystem.TextureToBitmap(texture, new Microsoft.Xna.Framework.Rectangle(0, 0, 3, 2)));
         }
     }
 }

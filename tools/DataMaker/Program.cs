@@ -55,6 +55,7 @@ namespace Cleaner
             a.Title.Append("Forest");
             a.Description.Append("Finish the forest level.");
             a.MyType = EAchievementType.Normal;
+            a.Icon = "none";
             Dictionary<string, Achievement> achievements = new Dictionary<string, Achievement>();
             achievements.Add(a.Key, a);
             GameSerializer.Serialize<Dictionary<string, Achievement>>(file, achievements);
