@@ -98,9 +98,12 @@ namespace Cleaner.Tests
 
             GameStart.Click(MenuTests.Button(Map, "HardModeButton"));
             Assert.True(Scene.HARDMODE);
-            // The map's camera starts at its bottom left, where the button is.
+            // The map's camera starts at its bottom left, where the buttons are.
             Map.MyCamera.SetHidePosition(new Vector2(100, 2300));
             Frame();
+            // The bonus stays shut until the level is finished with a medal.
+            GameStart.Click(Bonus, true);
+            Assert.False(GameServices.ReloadScreen.IsActive);
             GameStart.Click(Button, true);
             FramesUntil(EMenuMode.Level);
             Assert.Equal("level_1", GameServices.CurrentLevel.LevelName);
