@@ -342,7 +342,8 @@ namespace Cleaner.Tests
             ListView Items = Find<ListView>(P, "AdList");
             Items.Items.Cast<ListViewItem>().Single(i => i.Text == "Kamienny plot 1").Selected = true;
             Raise(Items, "MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-            E.AddMarkerObiect(200, 200, false);
+            Mouse(new Vector2(210, 210), "Down");
+            Mouse(new Vector2(210, 210), "Up");
             P.Close();
             Key(System.Windows.Forms.Keys.Escape);
             Assert.Null(EditorControl.MarkerObiect);

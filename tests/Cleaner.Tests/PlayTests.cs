@@ -113,7 +113,7 @@ namespace Cleaner.Tests
             P = OnMap();
             P.NeedSaveThis = true;
             P.TotalDeaths = 5;
-            Frame(Keys.Escape);
+            GameStart.Click(MenuTests.Button(Map, "BackButton"));
             FramesUntil(EMenuMode.Menu);
             Assert.Equal(5, Saved().TotalDeaths);
         }

@@ -51,7 +51,9 @@ namespace Cleaner.Tests
         {
             KeepingSettings(() =>
             {
-                MenuTests.OnScreen(EMenuMode.GameOptions);
+                MenuTests.OnScreen(EMenuMode.Menu);
+                GameStart.Click(GameServices.MyGameMenu.MyOptions.BtOptions);
+                MenuTests.FramesUntil(EMenuMode.GameOptions, 100);
                 GameOptions Options = GameServices.MyGameMenu.Options;
                 GameSounds.Volume = GameSounds.EffectVolume = MusicMenager.Volume = 50;
                 GameStart.Click(Options.Plus[0]);
