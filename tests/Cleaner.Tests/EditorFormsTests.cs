@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Xna.Framework;
 using Xunit;
@@ -22,13 +21,6 @@ namespace Cleaner.Tests
         static void Click(Form F, string Name)
         {
             Find<Button>(F, Name).PerformClick();
-        }
-
-        /// <summary>The form that an item of the editor's menu opens.</summary>
-        static T Open<T>(string Item) where T : Form
-        {
-            EditorTests.Menu(Item);
-            return GameServices.GameEditor.OwnedForms.OfType<T>().Last();
         }
 
         /// <summary>
@@ -56,7 +48,7 @@ namespace Cleaner.Tests
             MyGame Game = GameStart.Game;
             InTempFolder(() =>
             {
-                using (DialogEditor F = Open<DialogEditor>("dialodEditorToolStripMenuItem"))
+                using (DialogEditor F = EditorTests.Open<DialogEditor>("dialodEditorToolStripMenuItem"))
                 {
                     Find<TextBox>(F, "DialogKey").Text = "Test.rozmowa";
                     Click(F, "DodajDialog");
@@ -84,7 +76,7 @@ namespace Cleaner.Tests
             MyGame Game = GameStart.Game;
             InTempFolder(() =>
             {
-                using (DiaryEditor F = Open<DiaryEditor>("diaryEditorToolStripMenuItem"))
+                using (DiaryEditor F = EditorTests.Open<DiaryEditor>("diaryEditorToolStripMenuItem"))
                 {
                     Find<TextBox>(F, "ItemKey").Text = "Test.wpis";
                     Find<TextBox>(F, "ItemTitle").Text = "Tytul";
@@ -108,7 +100,7 @@ namespace Cleaner.Tests
             byte[] Saved = File.ReadAllBytes(GameFiles.MyGameFiles + "set.stt");
             try
             {
-                using (GameKeys F = Open<GameKeys>("toolStripMenuItem1"))
+                using (GameKeys F = EditorTests.Open<GameKeys>("toolStripMenuItem1"))
                 {
                     for (int i = 0; i < Boxes.Length; i++)
                         Find<ComboBox>(F, Boxes[i]).SelectedItem = New[i];
@@ -135,7 +127,7 @@ namespace Cleaner.Tests
             {
                 InTempFolder(() =>
                 {
-                    using (ObiectHelper F = Open<ObiectHelper>("wlasneObiektyToolStripMenuItem"))
+                    using (ObiectHelper F = EditorTests.Open<ObiectHelper>("wlasneObiektyToolStripMenuItem"))
                     {
                         Find<TextBox>(F, "Nazwa").Text = "Skrzynie";
                         Click(F, "DodajKategorie");
@@ -146,7 +138,7 @@ namespace Cleaner.Tests
                         Click(F, "DodajObiekt");
                         Click(F, "Zapisz");
                     }
-                    using (ObiectHelper F = Open<ObiectHelper>("wlasneObiektyToolStripMenuItem"))
+                    using (ObiectHelper F = EditorTests.Open<ObiectHelper>("wlasneObiektyToolStripMenuItem"))
                     {
                         Assert.NotNull(Find<TreeView>(F, "ObTree").Nodes["Skrzynie"].Nodes["Mala"]);
                         F.SetMarker(F.MyGroup.CategoryLibray["Skrzynie"].ItemsLibray["Mala"]);
@@ -171,7 +163,7 @@ namespace Cleaner.Tests
             string OldName = Old.ProfileName;
             try
             {
-                using (ProfileInspector F = Open<ProfileInspector>("profileInspectorToolStripMenuItem"))
+                using (ProfileInspector F = EditorTests.Open<ProfileInspector>("profileInspectorToolStripMenuItem"))
                 {
                     Find<ListBox>(F, "ProfileList").SelectedIndex = 2;
                     ((GameProfile)Find<PropertyGrid>(F, "ProfileGrid").SelectedObject).ProfileName = "Inspektor";

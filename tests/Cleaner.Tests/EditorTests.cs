@@ -56,15 +56,17 @@ namespace Cleaner.Tests
             B.PerformClick();
         }
 
-        static T Field<T>(object Target, string Name)
-        {
-            return (T)Target.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Target);
-        }
-
         /// <summary>Clicks an item of the editor's menu.</summary>
         internal static void Menu(string Item)
         {
-            Field<ToolStripMenuItem>(E, Item).PerformClick();
+            GameStart.Field<ToolStripMenuItem>(E, Item).PerformClick();
+        }
+
+        /// <summary>The form that an item of the editor's menu opens.</summary>
+        internal static T Open<T>(string Item) where T : Form
+        {
+            Menu(Item);
+            return E.OwnedForms.OfType<T>().Last();
         }
 
         /// <summary>
@@ -189,7 +191,7 @@ namespace Cleaner.Tests
         /// <summary>Plik - Zapisz level to the file, answering the count checks (none when the counts are right).</summary>
         static void SaveLevel(string Path, params Action<Form>[] Checks)
         {
-            Field<SaveFileDialog>(E, "SaveDialog").FileName = Path;
+            GameStart.Field<SaveFileDialog>(E, "SaveDialog").FileName = Path;
             Answer(Checks.Concat(new Action<Form>[] { Accept }).ToArray());
             Menu("zapiszLevelToolStripMenuItem");
         }
@@ -197,7 +199,7 @@ namespace Cleaner.Tests
         /// <summary>Plik - Wczytaj level from the file.</summary>
         static Level LoadLevel(string Path)
         {
-            Field<OpenFileDialog>(E, "OpenDialog").FileName = Path;
+            GameStart.Field<OpenFileDialog>(E, "OpenDialog").FileName = Path;
             Answer(Accept);
             Menu("wczytajLevelToolStripMenuItem");
             return EditorControl.EditedLevel;
@@ -217,8 +219,7 @@ namespace Cleaner.Tests
             DyniaMonster M = L.MyObiects.Creatures.OfType<DyniaMonster>().Single();
 
             E.ObiectGrid.SelectedObject = M;
-            Menu("objectRecorderToolStripMenuItem");
-            ObiectRecorder R = E.OwnedForms.OfType<ObiectRecorder>().Last();
+            ObiectRecorder R = Open<ObiectRecorder>("objectRecorderToolStripMenuItem");
             Find<Button>(R, "RcLoad").PerformClick();
             Find<TextBox>(R, "RcVelocityX").Text = "2";
             Find<Button>(R, "RcRec").PerformClick();
@@ -252,10 +253,9 @@ namespace Cleaner.Tests
         [Fact]
         public void AchievementEditorShowsTheShippedOneSavesLinkedAchievementsChecksThemTestsThemAndTheGameReadsThem()
         {
-            Menu("edytorAchievementowToolStripMenuItem");
-            AchievementEditor A = E.OwnedForms.OfType<AchievementEditor>().Last();
+            AchievementEditor A = Open<AchievementEditor>("edytorAchievementowToolStripMenuItem");
             // The shipped file opened, its entry picked in the list.
-            Field<OpenFileDialog>(A, "OpenDialog").FileName = Path.Combine(GameStart.Root, "Data/profiles/Achievements.drv");
+            GameStart.Field<OpenFileDialog>(A, "OpenDialog").FileName = Path.Combine(GameStart.Root, "Data/profiles/Achievements.drv");
             Answer(Accept);
             Press(A, "AOpenFile");
             Find<ListBox>(A, "AEditList").SelectedItem = "level_1";
@@ -276,7 +276,7 @@ namespace Cleaner.Tests
             Assert.DoesNotContain("Typ bledu", Find<RichTextBox>(A, "ErrorList").Text);
 
             string Folder = Path.GetDirectoryName(TempFile("Achievements.drv")) + "/";
-            Field<SaveFileDialog>(A, "SaveDialog").FileName = Folder + "Achievements.drv";
+            GameStart.Field<SaveFileDialog>(A, "SaveDialog").FileName = Folder + "Achievements.drv";
             Answer(Accept);
             Press(A, "ASaveFile");
 
@@ -337,8 +337,7 @@ namespace Cleaner.Tests
             Level L = NewLevel(1280, true);
             Find<RadioButton>(E, "RadioLeft").Checked = true;
             Find<ComboBox>(E, "ComboType").SelectedIndex = 1;
-            Menu("paletaObiektówToolStripMenuItem");
-            ObjectPalete P = E.OwnedForms.OfType<ObjectPalete>().Last();
+            ObjectPalete P = Open<ObjectPalete>("paletaObiektówToolStripMenuItem");
             ListView Items = Find<ListView>(P, "AdList");
             Items.Items.Cast<ListViewItem>().Single(i => i.Text == "Kamienny plot 1").Selected = true;
             Raise(Items, "MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
@@ -463,8 +462,7 @@ namespace Cleaner.Tests
         public void LayerManagerColourAlphaShaderMinimapAndTwoWorldCopyWorkOnTheLevel()
         {
             Level L = NewLevel(2560, false);
-            Menu("menagerWarstwToolStripMenuItem");
-            EditorLayerMenager M = E.OwnedForms.OfType<EditorLayerMenager>().Last();
+            EditorLayerMenager M = Open<EditorLayerMenager>("menagerWarstwToolStripMenuItem");
             Find<CheckedListBox>(M, "LayerList").SelectedIndex = 2;
             Find<RadioButton>(M, "ModeLight").Checked = true;
             Assert.Equal(ESceneState.LightSelected, EditorControl.SelectedType);
@@ -524,7 +522,7 @@ namespace Cleaner.Tests
             try
             {
                 E.CurrentAutoSaveTime = Editor.AutoSaveTime - 1;
-                Raise(Field<Timer>(E, "Updater"), "Tick", EventArgs.Empty);
+                Raise(GameStart.Field<Timer>(E, "Updater"), "Tick", EventArgs.Empty);
                 E.AutoSaveThread.Join();
                 Level Back = GameSerializer.Deserialize<Level>("Data/Editor/AutoSave/autosave_test.lvl", GameServices.StaticMemory);
                 Assert.Equal("Tlo", Back.MyObiects.OBackground.Name);
@@ -549,7 +547,7 @@ namespace Cleaner.Tests
             E.AddMarkerObiect(0, 0, false);
 
             string File1 = TempFile("mountain.drv");
-            Field<SaveFileDialog>(E, "SaveDialog").FileName = File1;
+            GameStart.Field<SaveFileDialog>(E, "SaveDialog").FileName = File1;
             Answer(Accept);
             Menu("zapiszObiektyToolStripMenuItem");
             SceneObiects Map = GameSerializer.Deserialize<SceneObiects>(File1, GameServices.StaticMemory);
@@ -593,8 +591,7 @@ namespace Cleaner.Tests
             IDrawAbleComponent Fence = (IDrawAbleComponent)Additives(L.MyObiects).Single();
             EditorControl.SelectedObiect = Fence;
             E.ObiectGrid.SelectedObject = Fence;
-            Menu("additiveMenagerToolStripMenuItem");
-            AdditivesMenager A = E.OwnedForms.OfType<AdditivesMenager>().Last();
+            AdditivesMenager A = Open<AdditivesMenager>("additiveMenagerToolStripMenuItem");
             Raise(Find<Control>(A, "BoColor"), "Click", EventArgs.Empty);
             Find<NumericUpDown>(EditorControl.ColorWindow, "ValueB").Value = 0;
             Find<Button>(EditorControl.ColorWindow, "ButOk").PerformClick();
@@ -661,8 +658,7 @@ namespace Cleaner.Tests
             E.AddMarkerObiect(100, 100, false);
             E.AddMarkerObiect(300, 100, false);
             P.Close();
-            Menu("monsterInspectorToolStripMenuItem");
-            MonsterInspector M = E.OwnedForms.OfType<MonsterInspector>().Last();
+            MonsterInspector M = Open<MonsterInspector>("monsterInspectorToolStripMenuItem");
             ListView Groups = Find<ListView>(M, "AdList");
             Assert.Single(Groups.Items);
             Groups.Items[0].Selected = Groups.Items[0].Focused = true;
@@ -710,10 +706,10 @@ namespace Cleaner.Tests
             Assert.Equal(new[] { new Vector2(400 + 32, 600 - 32), new Vector2(440 + 32, 600 - 32) }, Additives(L.MyObiects).Select(a => ((IDrawAbleComponent)a).Position).OrderBy(v => v.X));
             Press(E, "button33");
             string Etu = TempFile("presets.etu");
-            Field<SaveFileDialog>(E, "SaveDialog").FileName = Etu;
+            GameStart.Field<SaveFileDialog>(E, "SaveDialog").FileName = Etu;
             Answer(Accept);
             Press(E, "button35");
-            Field<OpenFileDialog>(E, "OpenDialog").FileName = Etu;
+            GameStart.Field<OpenFileDialog>(E, "OpenDialog").FileName = Etu;
             Answer(Accept);
             Press(E, "button36");
             Assert.Equal(new[] { "Trawa Gurna" }, Find<ListView>(E, "LiNo").Items.Cast<ListViewItem>().Select(i => i.Text));
@@ -738,7 +734,7 @@ namespace Cleaner.Tests
             foreach (var Import in new[] { ("import.png", "button20"), ("import.fgl", "button20"), ("import.pngv", "button22") })
             {
                 int Before = GameServices.TextureSystem.EditorTextures.Count;
-                Field<OpenFileDialog>(E, "OpenDialog").FileName = Path.Combine(Temp, Import.Item1);
+                GameStart.Field<OpenFileDialog>(E, "OpenDialog").FileName = Path.Combine(Temp, Import.Item1);
                 Answer(Accept);
                 Press(E, Import.Item2);
                 Assert.Equal(Before + 1, Find<ListBox>(E, "LtList").Items.Count);
@@ -783,13 +779,13 @@ namespace Cleaner.Tests
 
             // Zapisz level: both counts are wrong, the user lets the editor mend them, then picks the file.
             string File1 = TempFile("level.lvl");
-            Field<SaveFileDialog>(E, "SaveDialog").FileName = File1;
+            GameStart.Field<SaveFileDialog>(E, "SaveDialog").FileName = File1;
             Answer(Yes, Yes, Accept);
             Menu("zapiszLevelToolStripMenuItem");
             Assert.Equal(30 + 1, L.ToxinCount);
             Assert.Equal(1, L.MedalPointsCount);
 
-            Field<OpenFileDialog>(E, "OpenDialog").FileName = File1;
+            GameStart.Field<OpenFileDialog>(E, "OpenDialog").FileName = File1;
             Answer(Accept);
             Menu("wczytajLevelToolStripMenuItem");
             Level Back = EditorControl.EditedLevel;

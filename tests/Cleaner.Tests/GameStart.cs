@@ -51,7 +51,7 @@ namespace Cleaner.Tests
         /// One step of MyGame.MyUpdate, as the game loop runs it, with the keys pressed in it. No window manager
         /// runs under the tests, so no window is ever the active one: the game is made active for the step as the
         /// window manager makes it, a key comes as the window messages its press sends, through the application's
-        /// message filters, and the step ends as the loop ends it (the XNA stand-in's input frame).
+        /// message filters, the scene is drawn, and the step ends as the loop ends it (the XNA stand-in's input frame).
         /// </summary>
         public static MyGameTime Frame(double Seconds, params Keys[] Down)
         {
@@ -80,6 +80,12 @@ namespace Cleaner.Tests
             typeof(Keys).Assembly.GetType("Microsoft.Xna.Framework.Input.InputState").GetMethod("EndFrame", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             Active.GetSetMethod(true).Invoke(Game, new object[] { false });
             return Time;
+        }
+
+        /// <summary>A field of an object of the game, private ones too (a form's controls, a screen's buttons).</summary>
+        public static T Field<T>(object Target, string Name)
+        {
+            return (T)Target.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Target);
         }
 
         /// <summary>A window message of the game window, through the application's message filters.</summary>

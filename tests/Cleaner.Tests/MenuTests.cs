@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Keys = Microsoft.Xna.Framework.Input.Keys;
@@ -55,12 +54,6 @@ namespace Cleaner.Tests
             GameServices.ReloadScreen.IsActive = false;
             GameServices.ReloadScreen.CanReload = true;
             GameControl.MenuMode = Mode;
-        }
-
-        /// <summary>A private button of a screen or dialog of the game.</summary>
-        internal static IAreaObject Button(object Dialog, string Name)
-        {
-            return (IAreaObject)Dialog.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Dialog);
         }
 
         /// <summary>Each key pressed and let go in a step of its own; a Shift given before a key is held with it.</summary>
@@ -120,7 +113,7 @@ namespace Cleaner.Tests
             foreach (Keys[] Refused in new[] { new[] { Keys.A, Keys.LeftShift, Keys.N, Keys.N }, new[] { Keys.Space, Keys.Space } })
             {
                 Type(Refused);
-                GameStart.Click(Button(Form, "ButOk"));
+                GameStart.Click(GameStart.Field<IAreaObject>(Form, "ButOk"));
                 Assert.True(Form.IsOvnedNow);
                 Assert.Equal("", Form.CharBuffer.Text);
                 Assert.True(ProfileMenager.Profiles[1].IsEmpty);
@@ -128,7 +121,7 @@ namespace Cleaner.Tests
 
             Type(Keys.Space, Keys.LeftShift, Keys.B, Keys.O, Keys.B, Keys.Space, Keys.D2, Keys.X, Keys.Back);
             Assert.Equal(" Bob 2", Form.CharBuffer.Text);
-            GameStart.Click(Button(Form, "ButOk"));
+            GameStart.Click(GameStart.Field<IAreaObject>(Form, "ButOk"));
             Assert.False(Form.IsOvnedNow);
             Assert.True(Menu.MyForm.IsActive);
             GameProfile Saved = Read("profile_1.drv");
@@ -144,7 +137,7 @@ namespace Cleaner.Tests
             Slot(2, "Cid");
             GameStart.Click(Menu.DeleteButtons[2]);
             Assert.True(Menu.DeleteProfile.IsOvnedNow);
-            GameStart.Click(Button(Menu.DeleteProfile, "ButOk"));
+            GameStart.Click(GameStart.Field<IAreaObject>(Menu.DeleteProfile, "ButOk"));
 
             Assert.False(Menu.DeleteProfile.IsOvnedNow);
             Assert.True(Menu.MyForm.IsActive);

@@ -96,7 +96,7 @@ namespace Cleaner.Tests
             Assert.True(GameServices.TextureSystem.TextureExist(Button.SplashScreenTexture));
             Assert.Equal(Button.MyAchievement, Bonus.RequiredAchievement);
 
-            GameStart.Click(MenuTests.Button(Map, "HardModeButton"));
+            GameStart.Click(GameStart.Field<IAreaObject>(Map, "HardModeButton"));
             Assert.True(Scene.HARDMODE);
             // The map's camera starts at its bottom left, where the buttons are.
             Map.MyCamera.SetHidePosition(new Vector2(100, 2300));
@@ -113,7 +113,7 @@ namespace Cleaner.Tests
             P = OnMap();
             P.NeedSaveThis = true;
             P.TotalDeaths = 5;
-            GameStart.Click(MenuTests.Button(Map, "BackButton"));
+            GameStart.Click(GameStart.Field<IAreaObject>(Map, "BackButton"));
             FramesUntil(EMenuMode.Menu);
             Assert.Equal(5, Saved().TotalDeaths);
         }
@@ -185,10 +185,10 @@ namespace Cleaner.Tests
             Touch(L, Find<Gem>(L.LevelWorlds[0]));
             Frame(Keys.Escape);
             Assert.False(L.MyForm.IsActive);
-            GameStart.Click(MenuTests.Button(L, "ButtonCancel"));
+            GameStart.Click(GameStart.Field<IAreaObject>(L, "ButtonCancel"));
             Assert.True(L.MyForm.IsActive);
             Frame(Keys.Escape);
-            GameStart.Click(MenuTests.Button(L, "ButtonOk"));
+            GameStart.Click(GameStart.Field<IAreaObject>(L, "ButtonOk"));
             FramesUntil(EMenuMode.LevelChoice);
             GameProfile P = ProfileMenager.CurrentProfile;
             Assert.Equal(1, P.TotalGemColected);
@@ -216,7 +216,7 @@ namespace Cleaner.Tests
             FramesUntil(EMenuMode.LevelChoice);
             Diary Book = GameServices.MyGameMenu.MyDiary;
             Book.Text.Clear();
-            GameStart.Click(MenuTests.Button(GameServices.MyGameMenu.Mountain, "Dziennik"));
+            GameStart.Click(GameStart.Field<IAreaObject>(GameServices.MyGameMenu.Mountain, "Dziennik"));
             FramesUntil(EMenuMode.Diary);
             Assert.False(ProfileMenager.CurrentProfile.NowyWpis);
             Assert.True(Book.Text.Size.X > 0);

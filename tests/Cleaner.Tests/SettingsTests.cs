@@ -62,7 +62,7 @@ namespace Cleaner.Tests
                 GameStart.Click(Options.Res[0]);
                 Assert.True(GameServices.Settings.FullScreen);
                 System.IO.File.Delete(File);
-                GameStart.Click(MenuTests.Button(Options, "BackButton"));
+                GameStart.Click(GameStart.Field<IAreaObject>(Options, "BackButton"));
                 MenuTests.FramesUntil(EMenuMode.Menu, 100);
 
                 GameServices.LoadSettings();
