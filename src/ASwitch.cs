@@ -117,6 +117,8 @@ namespace Cleaner
                 // The texture centre is treated as the object's origin, so Position marks the
                 // sprite centre. Example: Position (100,50), Center (16,16), LocalBound.X 4 gives
                 // left 88.
+                if (this.mytexture == null)
+                    return Rectangle.Empty;
                 int left = (int)(this.Position.X - this.mytexture.Center.X + LocalBound.X);
                 int top = (int)(this.Position.Y - this.mytexture.Center.Y + LocalBound.Y);
                 // Width and height come only from LocalBound, so the rectangle stays empty until a
