@@ -343,7 +343,7 @@ namespace Cleaner
 
                 // MyValue is an upper limit: for example with MyValue 120, a _Value of 100 earns
                 // it and 130 does not.
-                if (DetectRequirements(_Profile, _Value) && MyValue <= _Value)
+                if (DetectRequirements(_Profile, _Value) && _Value <= MyValue)
                 {
 
                     IsEarned = true;
