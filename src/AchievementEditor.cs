@@ -82,9 +82,11 @@ namespace Cleaner
                 A.Key = AKey.Text;
                 A.Title.Append(ATitle.Text);
                 A.Description.Append(ADescription.Text);
-                // int.Parse throws if AValue is not a whole number that fits in an int, for
+                // The method returns null if AValue is not a whole number that fits in an int, for
                 // example "abc" or "99999999999".
-                A.MyValue = int.Parse(AValue.Text);
+                int Value;
+                if (!int.TryParse(AValue.Text, out Value)) { return null; }
+                A.MyValue = Value;
                 // When nothing is selected the index is -1, and MyType keeps the value given by
                 // the Achievement constructor.
                 switch (AType.SelectedIndex)
