@@ -279,6 +279,7 @@ namespace Cleaner
                 if (Nodes[1].FindLeaf(item, ref tree)) return true;
                 if (Nodes[2].FindLeaf(item, ref tree)) return true;
                 if (Nodes[3].FindLeaf(item, ref tree)) return true;
+                tree = this;
                 return true;
             }
             return false;
