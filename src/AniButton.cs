@@ -140,8 +140,8 @@ namespace Cleaner{
                         // picks column CurrenFrame from row 0.
                         GameServices.Sprite.Draw(MyTexture.Texture, Position - Camera.World, new Rectangle(MyTexture.FrameWidth * CurrenFrame, 0, MyTexture.FrameWidth, MyTexture.FrameHeight), ObiectColor, 0, MyTexture.Center, Scale, SpriteEffects.None, 0);
 
-                        // The label is placed at the unshifted position even for virtual buttons.
-                        GameServices.Sprite.DrawString(GameKeyboard.Font[0], Name, GetTextPosition(), Color.Gray, 0, GetTextCenter(), 1, SpriteEffects.None, 0);
+                        // The label is shifted by the camera like the sprite for virtual buttons.
+                        GameServices.Sprite.DrawString(GameKeyboard.Font[0], Name, GetTextPosition() - Camera.World, Color.Gray, 0, GetTextCenter(), 1, SpriteEffects.None, 0);
                     }
                     else
                     {
@@ -160,7 +160,7 @@ namespace Cleaner{
                         // black instead of gray.
                         GameServices.Sprite.Draw(MyTexture.Texture, Position - Camera.World, new Rectangle(MyTexture.FrameWidth * CurrenFrame, 0, MyTexture.FrameWidth, MyTexture.FrameHeight), new Color(80, 80, 80), 0, MyTexture.Center, Scale, SpriteEffects.None, 0);
 
-                        GameServices.Sprite.DrawString(GameKeyboard.Font[0], Name, GetTextPosition(), Color.Black, 0, GetTextCenter(), 1, SpriteEffects.None, 0);
+                        GameServices.Sprite.DrawString(GameKeyboard.Font[0], Name, GetTextPosition() - Camera.World, Color.Black, 0, GetTextCenter(), 1, SpriteEffects.None, 0);
                     }
                     else
                     {
@@ -240,9 +240,12 @@ namespace Cleaner{
             kopia.IsVisible = IsVisible;
             kopia.IsVirtual = IsVirtual;
 
-            // A fresh MouseEvents is created with no handlers attached, so the copy raises none of
-            // the click events. Frame and timer start from zero.
+            // A fresh MouseEvents is created and the copy's own handlers are attached to it.
+            // Frame and timer start from zero.
             kopia.MyMouseEvents = new MouseEvents();
+            kopia.MyMouseEvents.MouseClick += new DMouseClick(kopia.MyMouseEvents_MouseClick);
+            kopia.MyMouseEvents.MouseLeftClick += new DMouseLeftClick(kopia.MyMouseEvents_MouseLeftClick);
+            kopia.MyMouseEvents.MouseRightClick += new DMouseRightClick(kopia.MyMouseEvents_MouseRightClick);
 
             return kopia;
         }
