@@ -137,6 +137,7 @@ namespace Cleaner
             NextIndex = NextAnimation.FramesCount - 1;
             IsFinished = false;
             IsFinished_1 = false;
+            OstatniaKlatka = false;
             Restart = false;
             IsPlayFirst = false;
             IsFinishedLoop = false;
