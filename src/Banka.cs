@@ -848,6 +848,7 @@ namespace Cleaner
             clone.NormalJumpPower = NormalJumpPower;
             clone.DemonJumpPower = DemonJumpPower;
             clone.PlywajacaBanka = PlywajacaBanka;
+            clone.GraczReakcja = GraczReakcja;
 
             // Initialize runs last so that the first random lifetime comes from the copied
             // CzasPokazania.
