@@ -78,11 +78,11 @@ namespace Cleaner
                             float alpha = 4 * normalizedLifetime * (1 - normalizedLifetime);
                             Color color = (Color)(ObiectColor * alpha);
                             float scale = Particles[i].Scale;
-                            GameServices.Sprite.Draw(MyTexture.Texture, Particles[i].Position - Camera.World + Offest, null, color, Particles[i].Rotation, MyTexture.Center, scale, SpriteEffects.None, 0);
+                            GameServices.Sprite.Draw(MyTexture.Texture, Particles[i].Position - Camera.World, null, color, Particles[i].Rotation, MyTexture.Center, scale, SpriteEffects.None, 0);
                         }
                         else
                         {
-                            GameServices.Sprite.Draw(MyTexture.Texture, Particles[i].Position - Camera.World + Offest, null, ObiectColor, Particles[i].Rotation, MyTexture.Center, Particles[i].Scale, SpriteEffects.None, 0);
+                            GameServices.Sprite.Draw(MyTexture.Texture, Particles[i].Position - Camera.World, null, ObiectColor, Particles[i].Rotation, MyTexture.Center, Particles[i].Scale, SpriteEffects.None, 0);
                         }
                     }
                 }
