@@ -401,6 +401,8 @@ namespace Cleaner
             MyEvents.MouseLeftClick += new DMouseLeftClick(MyEvents_MouseLeftClick);
             MyTexture = GameServices.StaticMemory.Load<GameTexture>("Mountain.bonusbutton");
             visible = false;
+            Position = _Position;
+            IsAlive = true;
         }
 
         #region ICLONEABLE,IGAMESERIALIZABLE
