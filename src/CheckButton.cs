@@ -274,6 +274,9 @@ namespace Cleaner
             button.IsVisible = this.IsVisible;
             button.IsVirtual = this.IsVirtual;
             button.MyMouseEvents = new MouseEvents();
+            button.MyMouseEvents.MouseClick += new DMouseClick(button.MyMouseEvents_MouseClick);
+            button.MyMouseEvents.MouseLeftClick += new DMouseLeftClick(button.MyMouseEvents_MouseLeftClick);
+            button.MyMouseEvents.MouseRightClick += new DMouseRightClick(button.MyMouseEvents_MouseRightClick);
             return button;
         }
         #endregion
