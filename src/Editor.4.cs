@@ -99,12 +99,8 @@ namespace Cleaner
                 // The slider takes the magnitude, and the sign is carried by the checkbox below.
                 this.Shs.Value = Math.Abs(val);
                 this.Shh.Value = (int)EditorControl.EditedLevel.MyObiects.Lumination;
-                // A negative value ticks the checkbox. A value of zero or more leaves the box in
-                // whatever state it already had.
-                if (val < 0)
-                {
-                    this.Shso.Checked = true;
-                }
+                // A negative value ticks the checkbox. A value of zero or more clears it.
+                this.Shso.Checked = val < 0;
                 if (this.Shso.Checked)
                 {
                     ShsValue.Text = ((-1) * this.Shs.Value).ToString();
@@ -121,10 +117,7 @@ namespace Cleaner
                 // The objects branch follows the same magnitude-and-sign rule as the level branch.
                 this.Shs.Value = Math.Abs(val);
                 this.Shh.Value = (int)EditorControl.EditedObiects.Lumination;
-                if (val < 0)
-                {
-                    this.Shso.Checked = true;
-                }
+                this.Shso.Checked = val < 0;
                 if (this.Shso.Checked)
                 {
                     ShsValue.Text = ((-1) * this.Shs.Value).ToString();
