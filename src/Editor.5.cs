@@ -21,13 +21,15 @@ namespace Cleaner {
             OpenDialog.FilterIndex = 1;
             EditorControl.LockGame = true;
 
-            // The current level's effect is disposed before the dialog opens, so this also happens
-            // when the user cancels. The old level keeps its disposed effect in that case.
-            if (EditorControl.EditedLevel != null) {
-                EditorControl.EditedLevel.DisposeEffect();
-            }
+            try {
             if (OpenDialog.ShowDialog() == DialogResult.OK) {
                 Level NewLevel = GameSerializer.Deserialize<Level>(OpenDialog.FileName, GameServices.StaticMemory);
+
+                // The current level's effect is disposed only once the new level has loaded, so a
+                // cancelled dialog or a failed load leaves the current level usable.
+                if (EditorControl.EditedLevel != null) {
+                    EditorControl.EditedLevel.DisposeEffect();
+                }
 
                 // The level, its object set and the edited-element mode are switched together. The
                 // rest of the editor reads EditedObiects, which must be the same instance as
@@ -45,8 +47,9 @@ namespace Cleaner {
                 SetShader();
                 RefreshOptions();
             }
-
-            EditorControl.LockGame = false;
+            } finally {
+                EditorControl.LockGame = false;
+            }
             // Bars and minimap are recalculated even after a cancelled dialog, so they always
             // match whatever level is current.
             CaculateBars();
