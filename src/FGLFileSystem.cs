@@ -58,7 +58,8 @@ namespace Cleaner
             using (FileStream file = new FileStream(_FilePatch, FileMode.Open))
             {
                Image image =  Image.FromStream(file);
-                Bitmap bitmap = (Bitmap)image;
+                Bitmap bitmap = new Bitmap(image);
+                image.Dispose();
                 return bitmap;
             }
         }
