@@ -144,8 +144,9 @@ namespace Cleaner
             fa.ObiectColor = ObiectColor;
             fa.Rotation = Rotation;
             // The accumulated angle is copied, so the clone starts at the same orientation and
-            // keeps the same texture instance; SpecialFrames is not copied.
+            // keeps the same texture instance; SpecialFrames is copied too.
             fa.rotation = rotation;
+            fa.SpecialFrames = SpecialFrames;
             fa.IsMovAble = IsMovAble;
             fa.index = index;
 
