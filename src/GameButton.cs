@@ -354,8 +354,8 @@ namespace Cleaner
         /// <returns>Nowo utworzony obiekt z egzmeplarza orginalnego</returns>
         public object Clone()
         {
-            // The clone gets a fresh MouseEvents with no handlers attached and copies none of the
-            // ButtonClick subscribers, so clicks on it raise nothing until handlers are wired up
+            // The clone gets a fresh MouseEvents wired to its own handlers and copies none of the
+            // ButtonClick subscribers, so clicks on it raise nothing until subscribers are added
             // again.
             GameButton baton = new GameButton();
 
@@ -372,6 +372,9 @@ namespace Cleaner
             // CheckMode, IsChecked, SetPriorytet and MyEffect are not copied and start at their
             // defaults on the clone.
             baton.MyMouseEvents = new MouseEvents();
+            baton.MyMouseEvents.MouseClick += new DMouseClick(baton.MyMouseEvents_MouseClick);
+            baton.MyMouseEvents.MouseLeftClick += new DMouseLeftClick(baton.MyMouseEvents_MouseLeftClick);
+            baton.MyMouseEvents.MouseRightClick += new DMouseRightClick(baton.MyMouseEvents_MouseRightClick);
 
             return baton;
         }
