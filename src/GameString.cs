@@ -205,6 +205,8 @@ namespace Cleaner
             Message.Clear();
             // Reuses the same StringBuilder, so changing the text creates no new buffer.
             Message.Append(_Message);
+            if (IsArray)
+                MyArra = _Message.Split('\n');
         }
         /// <summary>
         /// wyczysc
@@ -213,6 +215,8 @@ namespace Cleaner
         {
             Message.Clear();
             Message.Append("");
+            if (IsArray)
+                MyArra = "".Split('\n');
         }
         #endregion
         // tworzy obiekt
