@@ -43,5 +43,20 @@ namespace Cleaner.Tests
             Assert.Contains(border, grid.GetNearby(At(75, 75, 1)));
             Assert.Empty(grid.GetNearby(At(175, 175, 1)));
         }
+
+        [Fact]
+        public void AnObjectOverTheSceneEdgeIsInTheEdgeCellsOnly()
+        {
+            Spmenager grid = new Spmenager();
+            grid.Setup(200, 220, 50);
+            GameObject left = At(5, 75, 10);
+            GameObject low = At(25, 210, 5);
+            grid.RegisterObject(left);
+            grid.RegisterObject(low);
+
+            Assert.Contains(left, grid.GetNearby(At(25, 75, 1)));
+            Assert.DoesNotContain(left, grid.GetNearby(At(175, 25, 1)));
+            Assert.Contains(low, grid.GetNearby(At(25, 175, 1)));
+        }
     }
 }

@@ -15,8 +15,8 @@ namespace GeographicGridRegistrationSystem.GGRS
 
         public void Setup(int scenewidth, int sceneheight, int cellsize)
         {
-            // Integer division, so any leftover strip narrower than one cell gets no bucket;
-            // positions there or outside the scene produce ids with no key.
+            // Integer division, so any leftover strip narrower than one cell gets no bucket of its own;
+            // points there or outside the scene are counted in the nearest cell.
             Cols = scenewidth / cellsize;
             Rows = sceneheight / cellsize;
             // Buckets are keyed by column + row * Cols.
@@ -68,8 +68,8 @@ namespace GeographicGridRegistrationSystem.GGRS
         private void AddBucket(Vector2 vector, float width, List<int> buckettoaddto)
         {
             // For example, with CellSize 50 and 16 columns, the point (120, 70) maps to 2 + 1*16 =
-            // 18. A negative coordinate floors to a negative or wrong id.
-            int cellposition = (int)(Math.Floor(vector.X / CellSize) + Math.Floor(vector.Y / CellSize) * width);
+            // 18. Columns and rows are clamped to the grid.
+            int cellposition = (int)(Math.Min(Math.Max(Math.Floor(vector.X / CellSize), 0), width - 1) + Math.Min(Math.Max(Math.Floor(vector.Y / CellSize), 0), Rows - 1) * width);
             if (!buckettoaddto.Contains(cellposition))
             {
                 buckettoaddto.Add(cellposition);
