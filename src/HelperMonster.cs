@@ -79,7 +79,7 @@ namespace Cleaner
             // not all switch state in the same frame.
             copy.CurrentStayTime = copy.StayTime.RandomBetwen();
             copy.CurrentRunTime = copy.RunTime.RandomBetwen();
-            copy.RandomDirection();
+            if (copy.HelperType == EMonsterHelperType.StandRun) copy.RandomDirection();
             copy.Velocity = Velocity;
             copy.Collision = Collision;
             copy.IsAlive = true;
@@ -301,7 +301,8 @@ namespace Cleaner
             Mode = ECreature.IsStaying;
              ResetDialog();
              QuestionEnabled = true;
-             RandomDirection();
+             if (HelperType == EMonsterHelperType.StandRun) RandomDirection();
+             else { Direction = 0; DetectDirection(); }
              StartupMode();
         }
         public override void Update(MyGameTime time, bool parametr)
