@@ -597,6 +597,9 @@ namespace Cleaner
             MyToxinParticle.SceneLayer = SceneLayer;
             #endregion
 
+            Position = _Position;
+            IsAlive = true;
+
             #region Additive
             Flaga = new Additive("Interface.flag", GameServices.StaticMemory, "flaga", SpriteEffects.None, 1f);
 
