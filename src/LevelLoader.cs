@@ -144,7 +144,7 @@ namespace Cleaner
                     // Waits at most 10 ms per frame. The level is handed over only when the thread
                     // has finished and at least 1 s has been counted, so a fast load still shows
                     // the screen for a second.
-                    if (MiniLoader.ThreadState == System.Threading.ThreadState.Stopped && SpecialTime >=1 )
+                    if ((MiniLoader.ThreadState & System.Threading.ThreadState.Stopped) != 0 && SpecialTime >=1 )
                     {
                         // LoadLevel leaves CurrentLevel null when the file is missing or cannot be
                         // read, and that sends the player back to level selection.
