@@ -185,6 +185,11 @@ namespace Cleaner
        #endregion
        public override void Draw(MyGameTime time)
        {
+           if (Myparticle == null)
+           {
+               GameServices.Sprite.Draw(MyTexture.Texture, Position - Camera.World, null, LightColor, IsMovAble ? rotation : Rotation, MyTexture.Center, Scale, ThisEffect, 0);
+               return;
+           }
            for (int i = 0; i < Myparticle.Particles.Length; i++)
            {
                // Life fraction from 0 to 1. Example: ActualTime 0.5, EndTime 2 gives 0.25.
@@ -201,7 +206,7 @@ namespace Cleaner
                GameServices.Sprite.Draw(MyTexture.Texture,
                    Myparticle.Particles[i].Position - Camera.World,
                    null, Myparticle.LightColor * Trans,
-                   Rotation, MyTexture.Center, globrat*Myparticle.LightScale,
+                   IsMovAble ? rotation : Rotation, MyTexture.Center, globrat*Myparticle.LightScale,
                    ThisEffect, 0);
            }
        }
@@ -235,6 +240,7 @@ namespace Cleaner
            o.Name = this.Name;
            o.ThisEffect = this.ThisEffect;
            o.rotation = this.rotation;
+           o.Myparticle = this.Myparticle;
            return o;
        }
 
