@@ -389,9 +389,9 @@ namespace Cleaner
         {
             MonsterGroup newobiect = new MonsterGroup();
             newobiect.IsAlive = true;
-            // Clones start hidden, as loaded objects do. Velocity is not copied, so a clone gets
-            // the default (0,-1).
+            // Clones start hidden, as loaded objects do.
             newobiect.IsHiden = true;
+            newobiect.velocity = this.velocity;
             newobiect.MyTexture = MyTexture;
             newobiect.Name = Name;
             newobiect.Position = Position;
