@@ -377,6 +377,7 @@ namespace Cleaner
             p.Zasieg = Zasieg;
             p.OS = OS;
             p.Predkosc = Predkosc;
+            p.GraczReakcja = GraczReakcja;
             p.SwitchRodzajDzialania = switchrodzajdzialania;
             p.NumerPrzelacznika = NumerPrzelacznika;
             p.TypSwiata = level.WorldType;
