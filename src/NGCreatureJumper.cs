@@ -660,7 +660,7 @@ namespace Cleaner
         {
             // The check keeps OstatniaAkcja from being overwritten with IsFire when the player
             // bounces again during the jump reaction.
-            if (Mode != ECreature.IsFire)
+            if (Mode != ECreature.IsFire && IsFireAnimation == true)
             {
                 OstatniaAkcja = Mode;
                 Mode = ECreature.IsFire;
@@ -922,6 +922,7 @@ namespace Cleaner
             Skroca.DzwiekGiniecia = DzwiekGiniecia;
             Skroca.WybijaczNiesmiertelny = WybijaczNiesmiertelny;
             Skroca.AutoZabijanie = AutoZabijanie;
+            Skroca.GraczReakcja = GraczReakcja;
 
             // The clone builds its own explosion instead of sharing the source's MyExplosion.
             Skroca.Inicjalize();
