@@ -657,6 +657,7 @@ namespace Cleaner
             prz.Message = Message;
             prz.MessageEnabled = MessageEnabled;
             prz.level = level;
+            prz.GraczReakcja = GraczReakcja;
 
             // This setter also clears the clone's timers.
             prz.TypPrzelacznika = TypPrzelacznika;
