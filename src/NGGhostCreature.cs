@@ -586,10 +586,12 @@ namespace Cleaner
             nc.ZasiegDucha = ZasiegDucha;
             nc.ZasiegWidzenia = ZasiegWidzenia;
             nc.DuchGlobalny = DuchGlobalny;
-            // Fields missing here keep their defaults in the copy: BossDwuSwiatowy, ZakresDzwieku,
-            // GraczReakcja and KrzywaWlaczona's end settings are copied but BossDwuSwiatowy,
-            // ZakresDzwieku and GraczReakcja are not.
+            // BossDwuSwiatowy and GraczReakcja go through their setters, so the copy is
+            // registered with the level like the original.
             nc.DuchBoss = DuchBoss;
+            nc.ZakresDzwieku = ZakresDzwieku;
+            nc.BossDwuSwiatowy = BossDwuSwiatowy;
+            nc.GraczReakcja = GraczReakcja;
             nc.CzasPoscigu = CzasPoscigu;
             nc.DzwiekPojawienia = DzwiekPojawienia;
             nc.PredkoscPoscigu = PredkoscPoscigu;
