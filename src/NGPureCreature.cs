@@ -1618,6 +1618,8 @@ namespace Cleaner
             b.GinieOdPociskow = this.GinieOdPociskow;
 
             b.AutoZabijanie = this.autozabijanie;
+            // Uses the setter so the clone is registered in the level's reaction list.
+            b.GraczReakcja = this.graczreakcja;
 
             return b;
         }
