@@ -613,6 +613,7 @@ namespace Cleaner
             clone.Message = this.Message;
             clone.MessageEnabled = this.MessageEnabled;
             clone.level = this.level;
+            clone.GraczReakcja = this.GraczReakcja;
             // Setting the type runs SetDefault, which resets the timers and count on the clone.
             clone.TypPrzelacznika = this.TypPrzelacznika;
             clone.CzasZmiany = this.CzasZmiany;
