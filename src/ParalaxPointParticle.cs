@@ -2,6 +2,7 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using System.ComponentModel;
+using System.Globalization;
 namespace Cleaner
 {
 // Used to draw multiple textures as Particle system Obiect. 
@@ -313,7 +314,7 @@ namespace Cleaner
                 PackValue(AccelerationX.ToString()) + "," + PackValue(AccelerationY.ToString()) + "," + PackValue(LifeTime.ToString()) + "," +
                 PackValue(Velocity.ToString()) + "," + PackValue(Radians.ToString()) + "," + PackValue(RangeX.ToString()) + "," +
                 PackValue(RangeY.ToString()) + "," + color + "," +PackValue(Name) + ",EBlendState."
-                + Blend + ",new Vector2(" + Position.X + "," + Position.Y + "));";
+                + Blend + ",new Vector2(" + Position.X.ToString(CultureInfo.InvariantCulture) + "f," + Position.Y.ToString(CultureInfo.InvariantCulture) + "f));";
 
             return constructor;
         }
