@@ -361,7 +361,7 @@ namespace Cleaner
             // The generated text is C# source, and each range is written as a quoted string so the
             // constructor can parse it back with GetMinMax. The argument order has to follow the
             // constructor's parameter list.
-            ThisConstructor  += "ob = (IDrawAbleComponent)new TimePointParticle(" +  PackValue(this.MyTexture.Key)
+            ThisConstructor  += "ob = (IDrawAbleComponent)new ParalaxTimePointParticle(" +  PackValue(this.MyTexture.Key)
                     + "," + particlesnumber + "," + PackValue(this.Rotation.ToString()) + "," + PackValue(this.Scale.ToString()) + "," + PackValue(this.AccelerationX.ToString())
                     + "," + PackValue(this.AccelerationY.ToString()) + "," + PackValue(this.LifeTime.ToString()) + "," + PackValue(this.Velocity.ToString()) + "," + PackValue(this.Radians.ToString())
                     + "," + PackValue(this.RangeX.ToString()) + "," + PackValue(this.RangeY.ToString()) + "," + Kolory + "," + PackValue(Name) + ",EBlendState."
