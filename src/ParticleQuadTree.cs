@@ -336,6 +336,7 @@ namespace Cleaner
                     if (Nodes[3].FindLeaf(item, ref tree))
                         return true;
                 }
+                tree = this;
                 return true;
             }
             return false;
