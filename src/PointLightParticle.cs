@@ -250,7 +250,7 @@ namespace Cleaner
                 + PackValue(MyTexture.Key) + "," + ((int)ParticlesNumber).ToString() + ","
             + PackValue(Rotation.ToString()) + "," + PackValue(Scale.ToString()) + "," + PackValue(AccelerationX.ToString()) + "," + PackValue(AccelerationY.ToString()) + "," + PackValue(LifeTime.ToString())
             + "," + PackValue(Velocity.ToString()) + "," + PackValue(Radians.ToString()) + "," + PackValue(RangeX.ToString()) + "," + PackValue(RangeY.ToString()) + "," +
-            val + "," + PackValue(Name) + ",EBlendState." + Blend + ",new Vector2(" + Position.X.ToString() + "," + Position.Y.ToString() + "));";
+            val + "," + PackValue(Name) + ",EBlendState." + Blend + ",new Vector2(" + FloatToString(Position.X) + "," + FloatToString(Position.Y) + "));";
 
             return valres;
         }
