@@ -276,26 +276,27 @@ namespace Cleaner
         /// </summary>
         private void DetectRange()
         {
-            // In edit mode, the comparison uses the offset divided by Scene.Scale, but the clamp
-            // writes the unscaled limit back.
+            // In edit mode the scene is drawn stretched by Scene.Scale, so the view shows
+            // CameraWidth / Scene.Scale of the world and the right and bottom limits grow by the
+            // part that is not shown.
             if (EditorControl.GameMode == EGameMode.EditMode)
             {
-                int worldW = (int)((OffsetX) / Scene.Scale);
-                int worldH = (int)((OffsetY) / Scene.Scale);
+                int rangeRight = (int)(World.Width - CameraWidth / Scene.Scale);
+                int rangeBotton = (int)(World.Height - CameraHeight / Scene.Scale);
 
                 if (isWorldEnabled)
                 {
-                    if (worldW < RangeLeft)
+                    if (OffsetX < RangeLeft)
                         OffsetX = RangeLeft;
 
-                    if (worldW > RangeRight)
-                        OffsetX = RangeRight;
+                    if (OffsetX > rangeRight)
+                        OffsetX = rangeRight;
 
-                    if (worldH < RangeTop)
+                    if (OffsetY < RangeTop)
                         OffsetY = RangeTop;
 
-                    if (worldH > RangeBotton)
-                        OffsetY = RangeBotton;
+                    if (OffsetY > rangeBotton)
+                        OffsetY = rangeBotton;
                 }
             }
             else
