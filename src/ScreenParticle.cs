@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
@@ -130,6 +131,7 @@ namespace Cleaner
                         p.RunDelay -= ms;
                     else
                     {
+                        p.RunDelay = 0;
                         p.Update(ms);
                         // The non-short-circuit | evaluates both sides. A particle that leaves the
                         // widened camera box or ends its life is respawned in place, so the array
@@ -279,7 +281,7 @@ namespace Cleaner
 
                 + "," + PackValue(Name)
                 + ",EBlendState." + Blend
-                + ",new Vector2(" + Position.X + "," + Position.Y + "));";
+                + ",new Vector2(" + Position.X.ToString(CultureInfo.InvariantCulture) + "f," + Position.Y.ToString(CultureInfo.InvariantCulture) + "f));";
 
             return ConstructorValue;
         }
