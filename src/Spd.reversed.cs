@@ -164,11 +164,10 @@ namespace Cleaner{
             pos += PackValue(RangeY.ToString()) + ",";
             pos += times + ",";
             // The call ends after the offset argument, so the generated code does not pass a
-            // component or a memory manager. The offset slot is filled with Position rather than
-            // Offest.
+            // component or a memory manager. The offset slot is filled with Offest.
             pos += PackValue(Name) + ",EBlendState." + Blend.ToString() + ",new Vector2(";
-            pos += Position.X.ToString() + ",";
-            pos += Position.Y.ToString() + "));";
+            pos += Offest.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f,";
+            pos += Offest.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f));";
             return pos;
         }
 
