@@ -271,6 +271,7 @@ namespace Cleaner
                     //-- przypisuje wartosci
                     Gm.Texture = menager.Load<Texture2D>(Patch + textch.MipMapName);
                     Gm.Key = TextureKey;
+                    Gm.FramesX = textch.FramesX;
 
                     Gm.Width = textch.Width;
                     Gm.Height = textch.Height;
@@ -307,8 +308,8 @@ namespace Cleaner
                     // The image is read inside the using block; any read or conversion error makes
                     // the method return null.
                     image = Image.FromStream(stream);
+                    texture = Conventer.ToTexture2D(image, GameServices.CurrentDevice.GraphicsDevice);
                 }
-                texture = Conventer.ToTexture2D(image, GameServices.CurrentDevice.GraphicsDevice);
                 return texture;
             }
             catch
