@@ -617,6 +617,9 @@ namespace Cleaner
             p.Name = Name;
             p.AlphaMode = AlphaMode;
             p.WaitTime = WaitTime;
+            p.KolizjaWlaczona = kolizjawlaczona;
+            p.collision = collision;
+            p.mysound = mysound;
             p.InitializeParticleSystem();
 
             // The copy is bound to the level open in the editor, not to this emitter's level.
