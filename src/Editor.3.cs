@@ -330,13 +330,13 @@ namespace Cleaner
             LevelSize sizeDia = new LevelSize(this);
             LevelHeight = 0;
             LevelWidth = 0;
-            if (EditorControl.EditedLevel != null)
-            {
-                EditorControl.EditedLevel.DisposeEffect();
-            }
             sizeDia.ShowDialog();
             if (LevelWidth > 0 && LevelHeight > 0)
             {
+                if (EditorControl.EditedLevel != null)
+                {
+                    EditorControl.EditedLevel.DisposeEffect();
+                }
                 Level MyNewLevel = null;
                 if (LvType == ELevelType.OneWorld)
                 {
@@ -429,13 +429,15 @@ namespace Cleaner
             OpenDialog.Filter = "Pliki levelu: (*.lvl)|*.lvl";
             OpenDialog.FilterIndex = 1;
             EditorControl.LockGame = true;
-            if (EditorControl.EditedLevel != null)
+            try
             {
-                EditorControl.EditedLevel.DisposeEffect();
-            }
             if (OpenDialog.ShowDialog() == DialogResult.OK)
             {
                 Level MyNewLevel = GameSerializer.Deserialize<Level>(OpenDialog.FileName, GameServices.StaticMemory);
+                if (EditorControl.EditedLevel != null)
+                {
+                    EditorControl.EditedLevel.DisposeEffect();
+                }
                 EditorControl.EditedLevel = MyNewLevel;
                 EditorControl.EditedObiects = MyNewLevel.MyObiects;
                 EditorControl.EditedElement = EEditedElement.Level;
@@ -446,8 +448,11 @@ namespace Cleaner
                 RefreshOptions();
                 this.Text = "Editor: Level - " + OpenDialog.FileName;
             }
-
-            EditorControl.LockGame = false;
+            }
+            finally
+            {
+                EditorControl.LockGame = false;
+            }
             CaculateBars();
 
             CalculateMiniMap();
