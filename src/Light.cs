@@ -335,7 +335,7 @@ namespace Cleaner
                     tempscale = Myparticle.Particles[i].Scale * (Myparticle.MyTexture.Width / (MyTexture.Center.X * 2));
 
 
-                    GameServices.Sprite.Draw(MyTexture.Texture, Myparticle.Particles[i].Position - Camera.World, null, tempcolor * alpha, Rotation, MyTexture.Center, tempscale * 1.5f, ThisEffect, 0f);
+                    GameServices.Sprite.Draw(MyTexture.Texture, Myparticle.Particles[i].Position - Camera.World, null, tempcolor * alpha, IsMovAble ? rotation : Rotation, MyTexture.Center, tempscale * 1.5f, ThisEffect, 0f);
                 }
             }
         }

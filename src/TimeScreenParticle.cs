@@ -204,6 +204,7 @@ namespace Cleaner
                     }
                     else
                     {
+                        p.RunDelay = 0;
                         p.Update(nems);
                         // While waiting, particles that finish or leave the view are not
                         // respawned, so the effect dies out naturally.
