@@ -742,13 +742,14 @@ namespace Cleaner.Tests
             string Key = (string)Find<ListBox>(E, "LtList").Items[0];
             Assert.Equal(8, GameServices.StaticMemory.Load<GameTexture>(Key).Width);
 
-            // A particle's constructor shown in the editor message window.
+            // A particle's constructor shown in the editor message window, its position as C# floats.
             Find<ComboBox>(P, "comboBox1").SelectedItem = "Paleta Efektow";
             P.EfCreateObiect(Find<ListView>(P, "EfList").Items[0].Text);
+            ((IDrawAbleComponent)E.ObiectGrid.SelectedObject).Position = new Vector2(10.5f, 20.25f);
             string Code = null;
             Answer(F => { Code = ((EditorMessage)F).Message.Text; F.Close(); });
             Press(E, "PaGenerate");
-            Assert.Contains("new ", Code);
+            Assert.Contains("new Vector2(10.5f,20.25f)", Code);
             P.Close();
         }
 
