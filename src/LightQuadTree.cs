@@ -263,9 +263,10 @@ namespace Cleaner
                     if (!Nodes[(int)ETree.TopLeft].FindLeaf(item, ref tree))
                         if (!Nodes[(int)ETree.TopRight].FindLeaf(item, ref tree))
                             if (!Nodes[(int)ETree.BottomLeft].FindLeaf(item, ref tree))
-                                Nodes[(int)ETree.BottomRight].FindLeaf(item, ref tree);
-                    // Also reached when the area fits no single child. In that case tree keeps the
-                    // value the caller passed in.
+                                if (!Nodes[(int)ETree.BottomRight].FindLeaf(item, ref tree))
+                                    tree = this;
+                    // Also reached when the area fits no single child. In that case tree is this
+                    // node, which holds the area.
                     return true;
                 }
             }

@@ -299,11 +299,13 @@ namespace Cleaner
                         else
                             if (Nodes[3].FindLeaf(item, ref tree))
                             { }
+                            else
+                                tree = this;
 
 
 
-                // Also reached when no child contains the area. In that case tree keeps the value
-                // passed in, and true is still returned.
+                // Also reached when no child contains the area. In that case tree is this node,
+                // which holds the area, and true is still returned.
                 return true;
             }
             else
