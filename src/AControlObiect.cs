@@ -19,6 +19,8 @@ namespace Cleaner
             {
               	// LocalBound is an offset inside the texture. For example, Position (100,50),
               	// centre (16,16) and LocalBound.X 4 give left = 100 - 16 + 4 = 88.
+                if (mytexture == null)
+                    return Rectangle.Empty;
               	int left = (int)(Position.X - mytexture.Center.X + LocalBound.X);
                 int top = (int)(Position.Y - mytexture.Center.Y + LocalBound.Y);
                 return new Rectangle(left, top, LocalBound.Width, LocalBound.Height);

@@ -53,6 +53,8 @@ namespace Cleaner
              {
                  // The texture center is subtracted so Position marks the sprite's middle.
                  // Example: position (100,50), center (16,16), LocalBound X 4 gives x = 88.
+                 if (mytexture == null)
+                     return Rectangle.Empty;
                  int x = (int)(Position.X - mytexture.Center.X + LocalBound.X);
                  int y = (int)(Position.Y - mytexture.Center.Y + LocalBound.Y);
                  Rectangle rect = new Rectangle(x, y, LocalBound.Width, LocalBound.Height);
