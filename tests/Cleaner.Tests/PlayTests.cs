@@ -271,6 +271,19 @@ namespace Cleaner.Tests
         }
 
         [Fact]
+        public void ATimeAchievementIsEarnedWithinItsLimitOnly()
+        {
+            GameProfile P = OnMap();
+            Achievement Fast = new Achievement { Key = "fast", MyType = EAchievementType.Time, MyValue = 120 };
+            Achievement Slow = new Achievement { Key = "slow", MyType = EAchievementType.Time, MyValue = 120 };
+            P.Achievements = new Dictionary<string, Achievement> { { "fast", Fast }, { "slow", Slow } };
+
+            P.EarnAchievement("fast", 100);
+            P.EarnAchievement("slow", 130);
+            Assert.Equal(new[] { "fast" }, P.PlayerAchie.Keys);
+        }
+
+        [Fact]
         public void HardModeIgnoresCheckpointsAndDeathRestartsTheLevelAddingTheRunToTheTotals()
         {
             Level L = Play(Hard: true);
