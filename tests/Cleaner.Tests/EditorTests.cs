@@ -272,6 +272,19 @@ namespace Cleaner.Tests
                 Find<TextBox>(A, "ARotList").Text = Ach[2];
                 Press(A, "button1");
             }
+            // A value that is no whole number is refused with the form's message.
+            Press(A, "NewAchie");
+            Find<ListBox>(A, "AIconList").SelectedIndex = -1;
+            Find<ListBox>(A, "AIconList").SelectedItem = "none";
+            Find<TextBox>(A, "AKey").Text = "zly";
+            Find<TextBox>(A, "ATitle").Text = "Tytul zly";
+            Find<TextBox>(A, "ADescription").Text = "Opis";
+            Find<TextBox>(A, "AValue").Text = "abc";
+            string Shown = null;
+            Answer(F => { Shown = F.Text; F.DialogResult = DialogResult.OK; });
+            Press(A, "button1");
+            Assert.Equal("Blad wypelnienia pul", Shown);
+            Assert.DoesNotContain("zly", A.EditedProfile.Achievements.Keys);
             Press(A, "button2");
             Assert.DoesNotContain("Typ bledu", Find<RichTextBox>(A, "ErrorList").Text);
 
