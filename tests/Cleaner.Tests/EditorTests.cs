@@ -741,6 +741,7 @@ namespace Cleaner.Tests
 
             // Texture import: a PNG, the same image as FGL and as pngv, each into the editor's textures.
             System.Drawing.Bitmap B = new System.Drawing.Bitmap(8, 4);
+            B.SetPixel(0, 0, System.Drawing.Color.Red);
             B.Save(TempFile("import.png"), System.Drawing.Imaging.ImageFormat.Png);
             B.Save(TempFile("import.pngv"), System.Drawing.Imaging.ImageFormat.Png);
             FGLFileSystem.SaveBitmap(TempFile("import.fgl"), B, EFGLFormat.A8B8G8R8);
@@ -754,6 +755,9 @@ namespace Cleaner.Tests
             }
             string Key = (string)Find<ListBox>(E, "LtList").Items[0];
             Assert.Equal(8, GameServices.StaticMemory.Load<GameTexture>(Key).Width);
+            Color[] Pixels = new Color[8 * 4];
+            GameServices.StaticMemory.Load<GameTexture>(Find<ListBox>(E, "LtList").Items.Cast<string>().Single(k => k.Contains("pngv"))).Texture.GetData(Pixels);
+            Assert.Equal(Color.Red, Pixels[0]);
 
             // A particle's constructor shown in the editor message window, its position as C# floats.
             Find<ComboBox>(P, "comboBox1").SelectedItem = "Paleta Efektow";
