@@ -522,6 +522,14 @@ namespace Cleaner.Tests
             IObiect Copy = (IObiect)Additives(L.LevelWorlds[1]).Single();
             Assert.NotSame(Fence, Copy);
             Assert.Equal("Kamienny plot 1", Copy.Name);
+
+            // A negative lightness ticks the sign box, and a new level, with none, clears it.
+            Find<CheckBox>(E, "Shso").Checked = true;
+            Find<TrackBar>(E, "Shs").Value = 30;
+            Raise(Find<TrackBar>(E, "Shs"), "Scroll", EventArgs.Empty);
+            Assert.Equal(-30, L.MyObiects.Lightness);
+            NewLevel(1280, false);
+            Assert.False(Find<CheckBox>(E, "Shso").Checked);
         }
 
         [Fact]
