@@ -403,8 +403,9 @@ namespace Cleaner
             klon.LocalBound = LocalBound;
             klon.MyEffect = MyEffect;
             klon.level = level;
+            klon.GraczReakcja = GraczReakcja;
             // Set through the property so the clone gets its own explosion instead of sharing the
-            // original's. GraczReakcja is not copied.
+            // original's.
             klon.WybuchPodlogi = WybuchPodlogi;
             klon.MujDzwiek = MujDzwiek;
             klon.OpuznienieZadzialania = OpuznienieZadzialania;

@@ -1438,6 +1438,7 @@ namespace Cleaner
             blok.OS = this.OS;
             blok.Predkosc = this.Predkosc;
             blok.level = this.level;
+            blok.GraczReakcja = this.GraczReakcja;
             // Read from blok, which already holds the copied Position.
             blok.StartupPoint = blok.Position;
             blok.AktualnaPS = blok.StartupPoint;
