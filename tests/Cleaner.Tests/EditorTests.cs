@@ -800,6 +800,12 @@ namespace Cleaner.Tests
                 P.ElCreateObiect(Item);
                 E.AddMarkerObiect(400, 600, false);
             }
+            // A jumping monster that kills the player, the reaction set on the marker.
+            Find<ComboBox>(P, "comboBox1").SelectedItem = "Paleta Jednostek";
+            Find<ComboBox>(P, "JeCombo").SelectedIndex = 4;
+            P.JeCreateObiect("Potwor wybijacz");
+            ((NGCreatureJumper)EditorControl.MarkerObiect).GraczReakcja = EObiectRecation.GraczGinie;
+            E.AddMarkerObiect(800, 600, false);
             P.Close();
             Assert.Equal(new Vector2(80 + 32, 600 + 32), Additives(L.MyObiects).Single().Position);
 
@@ -821,6 +827,7 @@ namespace Cleaner.Tests
             Assert.Equal("1280x720 Tlo niebo", Back.MyObiects.OBackground.Name);
             Assert.Equal("Kamienny plot 1", ((IObiect)Additives(Back.MyObiects).Single()).Name);
             Assert.Equal(new[] { "Gem", "Toxin", "ToxinSmall" }, ControlObjects(Back.MyObiects).Select(o => ((IObiect)o).ClassName).OrderBy(n => n));
+            Assert.Equal(EObiectRecation.GraczGinie, Back.MyObiects.Creatures.OfType<NGCreatureJumper>().Single().GraczReakcja);
         }
     }
 }
