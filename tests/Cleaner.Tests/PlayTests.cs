@@ -271,6 +271,18 @@ namespace Cleaner.Tests
         }
 
         [Fact]
+        public void AJumperWithNoJumpAnimationGoesOnAfterTheBounce()
+        {
+            Level L = Play();
+            NGCreatureJumper J = new NGCreatureJumper("Swamp_Animations.mushro_", GameServices.StaticMemory, "Potwor wybijacz", L.MyPlayer.Position + new Vector2(300, 0), L);
+            L.MyObiects.AddObiect(J);
+            J.PobierzOstatniaAkcje();
+            for (int i = 0; i < 60; i++)
+                Frame();
+            Assert.NotEqual(ECreature.IsFire, GameStart.Field<ECreature>(J, "Mode"));
+        }
+
+        [Fact]
         public void ATimeAchievementIsEarnedWithinItsLimitOnly()
         {
             GameProfile P = OnMap();
