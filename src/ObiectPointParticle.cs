@@ -116,10 +116,10 @@ namespace Cleaner{
                 // A change to ParticlesNumber, for example from the property grid, rebuilds the
                 // whole array. Every live particle restarts through FirstTime.
                 if (OldNumber != ParticlesNumber) { InitializeParticleSystem(); }
-                float parametr2 = (float)time.ElapsedGameTime.TotalSeconds;
+                float seconds = (float)time.ElapsedGameTime.TotalSeconds;
                 for (int i = 0; i < Particles.Length; i++) {
                     if (Particles[i].IsActive) {
-                        Particles[i].Update(parametr2);
+                        Particles[i].Update(seconds);
                     } else if (NormalnaParticla) {
                         InitializeParticle(Particles[i]);
                     } else if (Sterowanie) {
@@ -144,31 +144,31 @@ namespace Cleaner{
         /// constructor. The argument order must match that constructor exactly.
         /// </summary>
         public string GenerateConstructor() {
-            string times;
-            string pos;
-            times = "Color.FromNonPremultiplied(" + ObiectColor.R.ToString() + "," + ObiectColor.G.ToString() + "," + ObiectColor.B.ToString() + "," + ObiectColor.A.ToString() + ")";
-            pos = "";
-            pos += "ob = (IDrawAbleComponent)new ObiectPointParticle(";
-            pos += PackValue(MyTexture.Key) + ",";
+            string color;
+            string constructor;
+            color = "Color.FromNonPremultiplied(" + ObiectColor.R.ToString() + "," + ObiectColor.G.ToString() + "," + ObiectColor.B.ToString() + "," + ObiectColor.A.ToString() + ")";
+            constructor = "";
+            constructor += "ob = (IDrawAbleComponent)new ObiectPointParticle(";
+            constructor += PackValue(MyTexture.Key) + ",";
             // Each MinMax is written through ToString inside quotes, so the text must parse back
             // through GameHelper.GetMinMax in the generated call.
-            pos += particlesnumber.ToString() + ",";
-            pos += PackValue(Rotation.ToString()) + ",";
-            pos += PackValue(Scale.ToString()) + ",";
-            pos += PackValue(AccelerationX.ToString()) + ",";
-            pos += PackValue(AccelerationY.ToString()) + ",";
-            pos += PackValue(LifeTime.ToString()) + ",";
-            pos += PackValue(Velocity.ToString()) + ",";
-            pos += PackValue(Radians.ToString()) + ",";
-            pos += PackValue(RangeX.ToString()) + ",";
-            pos += PackValue(RangeY.ToString()) + ",";
-            pos += times + ",";
+            constructor += particlesnumber.ToString() + ",";
+            constructor += PackValue(Rotation.ToString()) + ",";
+            constructor += PackValue(Scale.ToString()) + ",";
+            constructor += PackValue(AccelerationX.ToString()) + ",";
+            constructor += PackValue(AccelerationY.ToString()) + ",";
+            constructor += PackValue(LifeTime.ToString()) + ",";
+            constructor += PackValue(Velocity.ToString()) + ",";
+            constructor += PackValue(Radians.ToString()) + ",";
+            constructor += PackValue(RangeX.ToString()) + ",";
+            constructor += PackValue(RangeY.ToString()) + ",";
+            constructor += color + ",";
             // The call ends after the offset argument, so the generated code does not pass a
             // component or a memory manager. The offset slot is filled with Offest.
-            pos += PackValue(Name) + ",EBlendState." + Blend.ToString() + ",new Vector2(";
-            pos += Offest.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f,";
-            pos += Offest.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f));";
-            return pos;
+            constructor += PackValue(Name) + ",EBlendState." + Blend.ToString() + ",new Vector2(";
+            constructor += Offest.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f,";
+            constructor += Offest.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f));";
+            return constructor;
         }
 
         public void InitializeParticleSystem(){
