@@ -133,7 +133,7 @@ namespace Cleaner
 			float OValue = TrackLightRadian.Value;
 			// The trackbar gives whole degrees from 0 to 360; for example, 90 becomes about 1.5708
 			// radians. Both values are shown so the editor can read either unit.
-			float RValue = MathHelper.ToRadians((float)OValue);
+			float RValue = MathHelper.ToRadians(OValue);
 
 			lks.Text = OValue.ToString();
 			lkr.Text = RValue.ToString();

@@ -76,7 +76,7 @@ namespace Cleaner
                             // Parabola that fades in and out: 0 at both ends and 1 at the
                             // midpoint, e.g. 0.25 of life gives 4 * 0.25 * 0.75 = 0.75.
                             float alpha = 4 * normalizedLifetime * (1 - normalizedLifetime);
-                            Color color = (Color)(ObiectColor * alpha);
+                            Color color = ObiectColor * alpha;
                             float scale = Particles[i].Scale;
                             GameServices.Sprite.Draw(MyTexture.Texture, Particles[i].Position - Camera.World, null, color, Particles[i].Rotation, MyTexture.Center, scale, SpriteEffects.None, 0);
                         }

@@ -570,7 +570,7 @@ namespace Cleaner
                                     // Every tile that is not passable is drawn black at its world
                                     // position divided by the scale, and passable tiles are left
                                     // white from the clear.
-                                    this.MPGraphic1.FillRectangle(p.Brush, i * AbTile.Width / this.MPMaxX, j * AbTile.Height / this.MPMaxY, (int)this.MPUnitX, (int)this.MPUnitY);
+                                    this.MPGraphic1.FillRectangle(p.Brush, i * AbTile.Width / this.MPMaxX, j * AbTile.Height / this.MPMaxY, this.MPUnitX, this.MPUnitY);
                                 }
                             }
                         }
@@ -607,11 +607,11 @@ namespace Cleaner
                             Tile t = so.GetTile(i, j);
                             if (t.Collision != ECollisionType.Passable)
                             {
-                                this.MPGraphic1.FillRectangle(p.Brush, i * AbTile.Width / this.MPMaxX, j * AbTile.Height / this.MPMaxY, (int)this.MPUnitX, (int)this.MPUnitY);
+                                this.MPGraphic1.FillRectangle(p.Brush, i * AbTile.Width / this.MPMaxX, j * AbTile.Height / this.MPMaxY, this.MPUnitX, this.MPUnitY);
                             }
                             else
                             {
-                                this.MPGraphic1.FillRectangle(p2.Brush, i * AbTile.Width / this.MPMaxX, j * AbTile.Height / this.MPMaxY, (int)this.MPUnitX, (int)this.MPUnitY);
+                                this.MPGraphic1.FillRectangle(p2.Brush, i * AbTile.Width / this.MPMaxX, j * AbTile.Height / this.MPMaxY, this.MPUnitX, this.MPUnitY);
                             }
                         }
                     }

@@ -1252,8 +1252,8 @@ namespace Cleaner
             w.SerializeClass<SceneObiects>(LevelWorlds[0], w);
             w.SerializeClass<MusicList>(MyMusic, w);
             w.SerializeClass<Player>(MyPlayer, w);
-            w.Write((bool)IsBonusLevel);
-            w.Write((bool)LevelHaveBonus);
+            w.Write(IsBonusLevel);
+            w.Write(LevelHaveBonus);
             w.Write((int)BonusRequirement);
             w.Write((int)LevelType);
             // The second world is written only for two-world levels; the reader checks the same

@@ -254,7 +254,7 @@ namespace Cleaner
 
         public Light(string _TextureKey, bool _IsDynamic, Color _LightColor, float _Scale, Vector2 _Position)
         {
-            MyTexture = (GameTexture)GameServices.StaticMemory.Load<GameTexture>(_TextureKey);
+            MyTexture = GameServices.StaticMemory.Load<GameTexture>(_TextureKey);
             isDynamicLight = _IsDynamic;
             LightColor = _LightColor;
             Scale = _Scale;
@@ -408,7 +408,7 @@ namespace Cleaner
             temp.LightColor = LightColor;
             temp.Position = Position;
             temp.Scale = Scale;
-            temp.MyTexture = (GameTexture)MyTexture;
+            temp.MyTexture = MyTexture;
             temp.Rotation = Rotation;
             temp.IsMovAble = IsMovAble;
             temp.Name = Name;
@@ -440,7 +440,7 @@ namespace Cleaner
             w.Write(ObID);
             w.Write(Ver);
 
-            w.Write((string)MyTexture.Key);
+            w.Write(MyTexture.Key);
             w.Write(isDynamicLight);
             w.Write(LightColor);
             w.Write(Position);

@@ -54,7 +54,7 @@ namespace Cleaner
             // Scales the light so that its diameter (2 * Center.X) matches the component width,
             // then multiplies by _Scale. Example: component width 64, light Center.X 16, _Scale 1
             // gives 2.
-            float sz = (float)(_Scale * ((float)(_Component.RectArea.Width) / ((float)l.MyTexture.Center.X * 2f)));
+            float sz = (float)(_Scale * ((float)(_Component.RectArea.Width) / (l.MyTexture.Center.X * 2f)));
             l.Scale = sz;
             l.isDynamicLight = true;
             return l;
@@ -66,7 +66,7 @@ namespace Cleaner
             LightParticle l = new LightParticle(_TextureKey, true, _LightColor, _Scale, _Component.Position);
             // Same fit as above, but the reference width is the particle texture's width rather
             // than a rectangle.
-            float sz = (float)(_Scale * ((float)(_Component.MyTexture.Width) / ((float)l.MyTexture.Center.X * 2f)));
+            float sz = (float)(_Scale * ((float)(_Component.MyTexture.Width) / (l.MyTexture.Center.X * 2f)));
             l.Scale = sz;
             l.isDynamicLight = true;
             // Draw reads this particle system. Only this overload assigns it.
@@ -200,7 +200,7 @@ namespace Cleaner
                // Same size fit as GetDynamicLight, applied per particle, so each light follows its
                // particle's own scale.
                float globrat = Myparticle.Particles[i].Scale
-            * ((float)Myparticle.MyTexture.Width / ((float)MyTexture.Center.X * 2));
+            * ((float)Myparticle.MyTexture.Width / (MyTexture.Center.X * 2));
 
 
                GameServices.Sprite.Draw(MyTexture.Texture,

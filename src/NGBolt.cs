@@ -194,7 +194,7 @@ namespace Cleaner
             ObiectColor = Color.White;
             MyEffect = SpriteEffects.None;
             level = _Level;
-            LocalBound = new Rectangle((int)mytexture.CollisionX, (int)mytexture.CollisionY, (int)mytexture.CollisionWidth, (int)mytexture.CollisionHeight);
+            LocalBound = new Rectangle(mytexture.CollisionX, mytexture.CollisionY, mytexture.CollisionWidth, mytexture.CollisionHeight);
             FrameHeight = MyTexture.FrameHeight;
             FrameWidth = MyTexture.FrameWidth;
             // The bounce budget is copied into a private counter, so BJ.IloscOdbic keeps its value
@@ -852,7 +852,7 @@ namespace Cleaner
             MyEffect = (SpriteEffects)r.ReadInt();
             // LocalBound and frame sizes depend on the texture, so they are rebuilt after it
             // loads.
-            LocalBound = new Rectangle((int)mytexture.CollisionX, (int)mytexture.CollisionY, (int)mytexture.CollisionWidth, (int)mytexture.CollisionHeight);
+            LocalBound = new Rectangle(mytexture.CollisionX, mytexture.CollisionY, mytexture.CollisionWidth, mytexture.CollisionHeight);
             FrameHeight = MyTexture.FrameHeight;
             FrameWidth = MyTexture.FrameWidth;
             if(vers == 2)

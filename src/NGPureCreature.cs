@@ -645,7 +645,7 @@ namespace Cleaner
                                     // WysokoscDystansuSkala times FrameCenter.Y, measured downward
                                     // from position.Y. Example: FrameCenter.Y 32 and a scale of
                                     // 1.5 give a box 48 pixels tall.
-                                    int wysokosc = (int)((float)wysokoscdystansuskala * FrameCenter.Y);
+                                    int wysokosc = (int)(wysokoscdystansuskala * FrameCenter.Y);
                                     Rectangle TeleRect = new Rectangle((int)position.X, (int)position.Y, (int)FireDistance, wysokosc);
                                     bool teleinteck = TeleRect.Intersects(level.MyPlayer.BoundRectangle);
 
@@ -699,7 +699,7 @@ namespace Cleaner
                                 }
                                 else
                                 {
-                                    int wysokosc = (int)((float)wysokoscdystansuskala * FrameCenter.Y);
+                                    int wysokosc = (int)(wysokoscdystansuskala * FrameCenter.Y);
                                     // Facing left, the same box is shifted left by FireDistance.
                                     // Example: position X 1000 and FireDistance 400 give a box
                                     // from 600 to 1000.
@@ -771,7 +771,7 @@ namespace Cleaner
                         {
                             if (Direction > 0)
                             {
-                                int wysokosc = (int)((float)wysokoscdystansuskala * FrameCenter.Y);
+                                int wysokosc = (int)(wysokoscdystansuskala * FrameCenter.Y);
                                 Rectangle TeleRect = new Rectangle((int)position.X, (int)position.Y, (int)FireDistance, wysokosc);
                                 bool teleinteck = TeleRect.Intersects(level.MyPlayer.BoundRectangle);
 
@@ -810,7 +810,7 @@ namespace Cleaner
                             }
                             else
                             {
-                                int wysokosc = (int)((float)wysokoscdystansuskala * FrameCenter.Y);
+                                int wysokosc = (int)(wysokoscdystansuskala * FrameCenter.Y);
                                 Rectangle TeleRect = new Rectangle((int)position.X - (int)FireDistance, (int)position.Y, (int)FireDistance, wysokosc);
                                 bool teleinteck = TeleRect.Intersects(level.MyPlayer.BoundRectangle);
 
@@ -1467,7 +1467,7 @@ namespace Cleaner
                         else
                         {
                             Vector2 pp = level.MyPlayer.Position;
-                            float vn = position.X - (float)pp.X;
+                            float vn = position.X - pp.X;
                             if (vn <= 0)
                             {
                                 Direction = 1;

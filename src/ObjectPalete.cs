@@ -967,8 +967,7 @@ namespace Cleaner
         /// </summary>
         public void AddListViewItem(ListView _List, string _Name, string _Texture)
         {
-            // The cast needs the loaded asset to be a GameTexture.
-            GameTexture _RetTex = (GameTexture)GameServices.StaticMemory.Load<GameTexture>(_Texture);
+            GameTexture _RetTex = GameServices.StaticMemory.Load<GameTexture>(_Texture);
             // Only the first frame, from the origin with the frame width and height, is turned
             // into the icon.
             MyImages.Images.Add(_Name, FGLTextureSystem.TextureToBitmap(_RetTex.Texture,

@@ -247,7 +247,7 @@ namespace Cleaner
             string lcolor = ColorToString(LightColor);
             string valres = "";
             valres += "ob = (IDrawAbleComponent)new PointLightParticle(" + PackValue(MyLight.MyTexture.Key) + "," + FloatToString(LightScale) + "," + lcolor + ","
-                + PackValue(MyTexture.Key) + "," + ((int)ParticlesNumber).ToString() + ","
+                + PackValue(MyTexture.Key) + "," + ParticlesNumber.ToString() + ","
             + PackValue(Rotation.ToString()) + "," + PackValue(Scale.ToString()) + "," + PackValue(AccelerationX.ToString()) + "," + PackValue(AccelerationY.ToString()) + "," + PackValue(LifeTime.ToString())
             + "," + PackValue(Velocity.ToString()) + "," + PackValue(Radians.ToString()) + "," + PackValue(RangeX.ToString()) + "," + PackValue(RangeY.ToString()) + "," +
             val + "," + PackValue(Name) + ",EBlendState." + Blend + ",new Vector2(" + FloatToString(Position.X) + "," + FloatToString(Position.Y) + "));";

@@ -70,8 +70,8 @@ namespace Cleaner
                 Vector2 framecenter = AniPlayer.PlayedAnimation.FrameCenter;
                 // Frame centre and size are scaled, so the area stays centred on Position at any
                 // Scale.
-                return new Rectangle((int)(Position.X - (int)((float)Scale * framecenter.X)), (int)(Position.Y - (int)((float)Scale * framecenter.Y)),
-                      (int)((float)Scale * (float)AniPlayer.PlayedAnimation.FrameWidth), (int)((float)Scale * (float)AniPlayer.PlayedAnimation.FrameHeight));
+                return new Rectangle((int)(Position.X - (int)(Scale * framecenter.X)), (int)(Position.Y - (int)(Scale * framecenter.Y)),
+                      (int)(Scale * (float)AniPlayer.PlayedAnimation.FrameWidth), (int)(Scale * (float)AniPlayer.PlayedAnimation.FrameHeight));
             }
         }
         public short obid = 8;

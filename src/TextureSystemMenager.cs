@@ -228,14 +228,14 @@ namespace Cleaner
             // Editor images are treated as a single frame, with the whole image as both frame and
             // collision box.
             Return.FramesX = 1;
-            Return.Width = (int)Return.Texture.Width;
-            Return.Height = (int)Return.Texture.Height;
-            Return.FrameWidth = (int)Return.Texture.Width;
-            Return.FrameHeight = (int)Return.Texture.Height;
+            Return.Width = Return.Texture.Width;
+            Return.Height = Return.Texture.Height;
+            Return.FrameWidth = Return.Texture.Width;
+            Return.FrameHeight = Return.Texture.Height;
             Return.CollisionX = 0;
             Return.CollisionY = 0;
-            Return.CollisionWidth = (int)Return.Texture.Width;
-            Return.CollisionHeight = (int)Return.Texture.Height;
+            Return.CollisionWidth = Return.Texture.Width;
+            Return.CollisionHeight = Return.Texture.Height;
             Return.FrameChangeTime = 0;
             Return.Center = new Vector2(Return.FrameWidth / 2, Return.FrameHeight / 2);
 
