@@ -57,8 +57,7 @@ namespace Cleaner
                      return Rectangle.Empty;
                  int x = (int)(Position.X - mytexture.Center.X + LocalBound.X);
                  int y = (int)(Position.Y - mytexture.Center.Y + LocalBound.Y);
-                 Rectangle rect = new Rectangle(x, y, LocalBound.Width, LocalBound.Height);
-                 return rect;
+                 return new Rectangle(x, y, LocalBound.Width, LocalBound.Height);
              }
          }
          [Browsable(false)]

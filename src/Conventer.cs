@@ -29,8 +29,7 @@ namespace Cleaner
         public static System.Drawing.Bitmap GetBitmap(string _Texture)
         {
             GameTexture textura = GameServices.StaticMemory.Load<GameTexture>(_Texture);
-            System.Drawing.Bitmap bitmap = Cleaner.Conventer.ToMiniBitmap(textura);
-            return bitmap;
+            return Cleaner.Conventer.ToMiniBitmap(textura);
         }
 
         public static Texture2D LoadTexture2D(string patch)

@@ -315,8 +315,7 @@ namespace Cleaner
         {
             // Upper bound is exclusive, so the result is a frame index 0..FramesX-1. The draw uses
             // it as a column in the first row of the sheet.
-            int gem = GameHelper.Random.Next(0, mytexture.FramesX);
-            return gem;
+            return GameHelper.Random.Next(0, mytexture.FramesX);
         }
         public EarthQuake()
         {

@@ -875,8 +875,7 @@ namespace Cleaner
 				EditorControl.MarkerObiect = null;
 				EditorControl.SelectedLigt = null;
 				EditorControl.MarkerLight = null;
-				string dd = "Brak Obiektu";
-				ObiectGrid.SelectedObject = dd;
+				ObiectGrid.SelectedObject = "Brak Obiektu";
 				BackGroundRefresh();
 				this.ParticleRefresh();
 				Microsoft.Xna.Framework.Color cc = EditorControl.EditedObiects.LightColor;

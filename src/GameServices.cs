@@ -82,8 +82,7 @@ namespace Cleaner
         public static Form ConvertGameWindowToForm(Game game)
         {
             Control control = Control.FromHandle(game.Window.Handle);
-            Form form = (Form)control;
-            return form;
+            return (Form)control;
 
         }
 

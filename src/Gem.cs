@@ -281,8 +281,7 @@ namespace Cleaner
 		public int RandomGem()
 		{
 			// The upper bound of Random.Next is exclusive, so the result is 0 to FramesX-1.
-			int result = GameHelper.Random.Next(0, MyTexture.FramesX);
-			return result;
+			return GameHelper.Random.Next(0, MyTexture.FramesX);
 		}
         #endregion       
         #region Konstruktor/Destruktor

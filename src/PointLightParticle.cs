@@ -223,8 +223,7 @@ namespace Cleaner
 
         public string ColorToString(Color k)
         {
-            string result = "new Color(" + k.R + "," + k.G + "," + k.B + "," + k.A + ")";
-            return result;
+            return "new Color(" + k.R + "," + k.G + "," + k.B + "," + k.A + ")";
         }
 
         public string FloatToString(float f)

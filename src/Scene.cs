@@ -1080,8 +1080,7 @@ namespace Cleaner
         {
             int xposition = (int)light.Position.X;
             int yposition = (int)light.Position.Y;
-            Rectangle rect = new Rectangle(xposition - 20, yposition - 20, 40, 40);
-            return rect;
+            return new Rectangle(xposition - 20, yposition - 20, 40, 40);
         }
 
         /// <summary>

@@ -326,9 +326,7 @@ namespace Cleaner
         public int RandomToxin()
         {
             // The upper bound is exclusive, so the result is in 0..FramesX-1.
-            int Choose = GameHelper.Random.Next(0, this.MyTexture.FramesX);
-
-            return Choose;
+            return GameHelper.Random.Next(0, this.MyTexture.FramesX);
         }
 
         
