@@ -53,7 +53,7 @@ namespace Cleaner
         {
           
         
-            MyCamera = new SceneCamera(new Rectangle(0, 0, 1280, 720), ResolutionMenager.VirtualWidth, ResolutionMenager.VirtualHeight, 200);
+            MyCamera = new SceneCamera(new Rectangle(0, 0, Scene.CONSTWIDTH, Scene.CONSTHEIGHT), ResolutionMenager.VirtualWidth, ResolutionMenager.VirtualHeight, 200);
             MyCamera.isWorldEnabled = true;
 
             if (GameFiles.FileExist(GameServices.AppPatch + @"Scene/diary.drv"))

@@ -42,7 +42,7 @@ namespace Cleaner
 
         public GameMenu()
         {
-            MyCamera = new SceneCamera(new Rectangle(0, 0, 1280, 720), ResolutionMenager.VirtualWidth, ResolutionMenager.VirtualHeight, 200);
+            MyCamera = new SceneCamera(new Rectangle(0, 0, Scene.CONSTWIDTH, Scene.CONSTHEIGHT), ResolutionMenager.VirtualWidth, ResolutionMenager.VirtualHeight, 200);
             MyCamera.isWorldEnabled = true;
 
             if (GameFiles.FileExist(GameServices.AppPatch + "Scene/menu.drv"))

@@ -132,7 +132,7 @@ namespace Cleaner
         public GameOptions()
         {
             // Uses the fixed 1280x720 view against the virtual resolution, as the menu does.
-            MyCamera = new SceneCamera(new Rectangle(0, 0, 1280, 720), ResolutionMenager.VirtualWidth, ResolutionMenager.VirtualHeight, 200);
+            MyCamera = new SceneCamera(new Rectangle(0, 0, Scene.CONSTWIDTH, Scene.CONSTHEIGHT), ResolutionMenager.VirtualWidth, ResolutionMenager.VirtualHeight, 200);
             MyCamera.isWorldEnabled = true;
 
             // Uses the saved scene when the file exists, otherwise builds an empty scene with

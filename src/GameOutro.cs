@@ -179,7 +179,7 @@ namespace Cleaner
         /// </summary>
         public GameOutro()
         {
-            MyCamera = new SceneCamera(new Rectangle(0, 0, 1280, 720), ResolutionMenager.VirtualWidth, ResolutionMenager.VirtualHeight, 200);
+            MyCamera = new SceneCamera(new Rectangle(0, 0, Scene.CONSTWIDTH, Scene.CONSTHEIGHT), ResolutionMenager.VirtualWidth, ResolutionMenager.VirtualHeight, 200);
             MyCamera.isWorldEnabled = true;
 
             // A saved outro.drv scene is used when the file exists; otherwise an empty
