@@ -78,7 +78,7 @@ namespace Cleaner{
         public override void Update(MyGameTime time, bool parametr)
         {
 
-            float intry = (float)time.ElapsedGameTime.TotalMilliseconds;
+            float elapsedMs = (float)time.ElapsedGameTime.TotalMilliseconds;
 
             // Hover state is reset each frame, so Draw uses the dim colours unless this frame
             // found the cursor over the button.
@@ -99,7 +99,7 @@ namespace Cleaner{
 
                         // Animation advances only while hovered, and CurrentTime keeps its value
                         // when the cursor leaves.
-                        CurrentTime += intry;
+                        CurrentTime += elapsedMs;
 
                         if (CurrentTime >= MyTexture.FrameChangeTime)
                         {

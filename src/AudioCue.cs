@@ -229,12 +229,12 @@ namespace Cleaner
             float d3 = Vector3.Distance(_Listener, _Emitter);
             // Panning is hard left or hard right by the X side only, with no gradual blend; an
             // emitter at the same X as the listener goes right.
-            float say = 1;
+            float side = 1;
             if (_Emitter.X < _Listener.X)
             {
-                say = -1;
+                side = -1;
             }
-            if (say > 0)
+            if (side > 0)
             {
                 SoundInstance.Pan = 1;
             }

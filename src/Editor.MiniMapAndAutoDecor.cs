@@ -1044,17 +1044,17 @@ namespace Cleaner
         /// </summary>
         public bool CheckTile(Tile t)
         {
-            bool pss = false;
+            bool matches = false;
             string texname = t.MyTexture.Key;
             texname = texname.Remove(texname.Length - 1);
             if (this.ActiveTile.Text == texname)
             {
-                pss = true;
+                matches = true;
             }
 
             if (OpSl.Checked)
             {
-                if (pss)
+                if (matches)
                 {
                     bool b = false;
                     for (int i = 0; i < this.SelectedTile.Count; i++)
@@ -1065,22 +1065,22 @@ namespace Cleaner
                             b = true;
                         }
                     }
-                    pss = b;
+                    matches = b;
                 }
             }
             if (OpOb.Checked)
             {
-                if (pss)
+                if (matches)
                 {
                     bool b = false;
                     if (t.RectArea.Intersects(this.SelectedArea))
                     {
                         b = true;
                     }
-                    pss = b;
+                    matches = b;
                 }
             }
-            return pss;
+            return matches;
         }
 
         private void GetTexture_Click(object sender, System.EventArgs e)

@@ -87,37 +87,37 @@ namespace Cleaner
                     // format, so each pixel is one uint here whatever the file held.
                     BitmapData bittymapData = Bitty.LockBits(new System.Drawing.Rectangle(0, 0, Bitty.Width, Bitty.Height), ImageLockMode.ReadWrite, PixelFormat.Format32bppPArgb);
 
-                    uint* bitty1 = (uint*)bittymapData.Scan0;
+                    uint* pixels = (uint*)bittymapData.Scan0;
 
-                    int[] bitty5 = new int[Bitty.Width * Bitty.Height];
+                    int[] pixelData = new int[Bitty.Width * Bitty.Height];
 
                     // The loop runs over Width * Height pixels, which matches the locked memory
                     // only while the stride is exactly Width * 4, and that holds for 32-bit rows.
-                    for (int c = 0; c < bitty5.Length; c++)
+                    for (int c = 0; c < pixelData.Length; c++)
                     {
                         // Swaps the low and third bytes of each pixel, turning GDI+'s B,G,R,A byte
                         // order into the R,G,B,A order that SurfaceFormat.Color expects. For
                         // example 0xFF112233 becomes 0xFF332211.
-                        bitty1[c] = ((bitty1[c] & 0x000000FF) << 16) | 
-                                (bitty1[c] & 0x0000FF00) | 
-                                ((bitty1[c] & 0x00FF0000) >> 16) | 
-                                (bitty1[c] & 0xFF000000);
+                        pixels[c] = ((pixels[c] & 0x000000FF) << 16) | 
+                                (pixels[c] & 0x0000FF00) | 
+                                ((pixels[c] & 0x00FF0000) >> 16) | 
+                                (pixels[c] & 0xFF000000);
 
 
                     }
                     // The copy must come after the swap, since it reads the already reordered
                     // pixels, and before UnlockBits, after which Scan0 is no longer valid.
-                    System.Runtime.InteropServices.Marshal.Copy(bittymapData.Scan0, bitty5, 0, Bitty.Width * Bitty.Height);
+                    System.Runtime.InteropServices.Marshal.Copy(bittymapData.Scan0, pixelData, 0, Bitty.Width * Bitty.Height);
 
                     _Texture = new Texture2D(_Device, Bitty.Width, Bitty.Height, false, SurfaceFormat.Color);
 
                     Bitty.UnlockBits(bittymapData);
 
-                    _Texture.SetData<int>(bitty5);
+                    _Texture.SetData<int>(pixelData);
 
                     Bitty.Dispose();
 
-                    bitty5 = null;
+                    pixelData = null;
 
 
                     return _Texture;

@@ -184,11 +184,11 @@ namespace Cleaner
         {
             // RectArea is in world coordinates, so the camera offset is subtracted here to get
             // screen coordinates.
-            Rectangle tamp = RectArea;
-            tamp.X -= (int)Camera.World.X;
-            tamp.Y -= (int)Camera.World.Y;
+            Rectangle screenRect = RectArea;
+            screenRect.X -= (int)Camera.World.X;
+            screenRect.Y -= (int)Camera.World.Y;
             // Drawn at 30% opacity so the zone shows as a tint over the level.
-            GameServices.Sprite.Draw(MyTexture.Texture, tamp , null, ObiectColor * 0.3f, 0, Vector2.Zero, SpriteEffects.None, 0);
+            GameServices.Sprite.Draw(MyTexture.Texture, screenRect , null, ObiectColor * 0.3f, 0, Vector2.Zero, SpriteEffects.None, 0);
         }
 
         public override void RestartElement()

@@ -1493,8 +1493,8 @@ namespace Cleaner
             }
             // The distance is measured from the factory's centre to the player, in pixels, and
             // compared with FireDistance inclusively.
-            float ff = Vector2.Distance(position, level.MyPlayer.Position);
-            if (ff <= FireDistance)
+            float distance = Vector2.Distance(position, level.MyPlayer.Position);
+            if (distance <= FireDistance)
             {
                 return true;
             }

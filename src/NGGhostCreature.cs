@@ -1326,12 +1326,12 @@ namespace Cleaner
                 }//end for x
             }//end for y
 
-            float fylp = Position.X + ((int)(bound.Width / 2) * (int)(Direction));
+            float leadingEdgeX = Position.X + ((int)(bound.Width / 2) * (int)(Direction));
             float playerBottomPos = position.Y + (int)(bound.Height / 2);
 
             // Subtracting Direction here and adding it back in GetTile makes the checked tile the
             // one under the leading edge, one row below the feet.
-            int fX = (int)Math.Floor(fylp / AbTile.Width) - (int)(Direction);
+            int fX = (int)Math.Floor(leadingEdgeX / AbTile.Width) - (int)(Direction);
             int fY = (int)Math.Floor(playerBottomPos / AbTile.Height);
 
             Tile topt = level.LevelWorlds[(int)level.WorldType].GetTile(fX + (int)Direction, fY + 1);

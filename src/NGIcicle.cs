@@ -236,8 +236,8 @@ namespace Cleaner {
         public Rectangle GetSpecialArea() {
             Rectangle _Rect = BoundingRectangle;
             float X = _Rect.X + _Rect.Width / 2;
-            int XD = (int)(Distance.X / 2);
-            return new Rectangle((int)X - XD, _Rect.Y, (int)Distance.X, (int)Distance.Y);
+            int halfWidth = (int)(Distance.X / 2);
+            return new Rectangle((int)X - halfWidth, _Rect.Y, (int)Distance.X, (int)Distance.Y);
         }
         /// <summary>
         /// This is the same rectangle as GetSpecialArea, shifted by the camera into screen
@@ -246,8 +246,8 @@ namespace Cleaner {
         public Rectangle GetDrawArea() {
             Rectangle _Rect = BoundingRectangle;
             float X = _Rect.X + _Rect.Width / 2;
-            int XD = (int)(Distance.X / 2);
-            return new Rectangle((int)X - XD - (int)Camera.World.X, _Rect.Y - (int)Camera.World.Y, (int)Distance.X, (int)Distance.Y);
+            int halfWidth = (int)(Distance.X / 2);
+            return new Rectangle((int)X - halfWidth - (int)Camera.World.X, _Rect.Y - (int)Camera.World.Y, (int)Distance.X, (int)Distance.Y);
         }
 
         public override bool CollisionDetect(ICollidableObiect _Collider) {

@@ -1480,13 +1480,13 @@ namespace Cleaner
         {
             //zapisuje tyle wpisow ilu liczy lista
             w.Write(wspolzedne.Count);
-            //ww - kolejny obiket z listy wspolzednych
+            //unit - kolejny obiket z listy wspolzednych
             for (int i = 0; i < wspolzedne.Count; i++)
             {
-                DirectionUnit ww = wspolzedne[i];
-                w.Write(ww.Direction);
-                w.Write(ww.Zasieg);
-                w.Write((int)ww.Os);
+                DirectionUnit unit = wspolzedne[i];
+                w.Write(unit.Direction);
+                w.Write(unit.Zasieg);
+                w.Write((int)unit.Os);
             }
         }
 

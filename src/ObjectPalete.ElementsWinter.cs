@@ -348,38 +348,38 @@ namespace Cleaner
                 // points the same way.
                 case "Dzialo poziome Prawe":
                     _ObjectToAdd = LoadBoltFactory("Winter_Objects.h_cannon_1", _Element, SpriteEffects.None, new Vector2(30, 0), new Vector2(1, 0), EBoltType.DomyslnyPocisk, EExplosionType.Wystrzal_Dzialo);
-                    BoltFactory _aa1 = (BoltFactory)_ObjectToAdd;
-                    _aa1.AnimationType = EAnimationType.NormalAnimation;
-                    _aa1.Explosion = EExplosionType.LodowaArmataWystrzal;
-                    _aa1.BoltType = EBoltType.ZimaArmata;
+                    BoltFactory rightCannon = (BoltFactory)_ObjectToAdd;
+                    rightCannon.AnimationType = EAnimationType.NormalAnimation;
+                    rightCannon.Explosion = EExplosionType.LodowaArmataWystrzal;
+                    rightCannon.BoltType = EBoltType.ZimaArmata;
                     break;
                 // This mirrors the right cannon. The sprite is flipped horizontally and both
                 // vectors are negated: (-30, 0) and (-1, 0).
                 case "Dzialo poziome Lewe":
                     _ObjectToAdd = LoadBoltFactory("Winter_Objects.h_cannon_1", _Element, SpriteEffects.FlipHorizontally, new Vector2(-30, 0), new Vector2(-1, 0), EBoltType.DomyslnyPocisk, EExplosionType.Wystrzal_Dzialo);
-                    BoltFactory _aa2 = (BoltFactory)_ObjectToAdd;
-                    _aa2.AnimationType = EAnimationType.NormalAnimation;
-                    _aa2.Explosion = EExplosionType.LodowaArmataWystrzal;
-                    _aa2.BoltType = EBoltType.ZimaArmata;
+                    BoltFactory leftCannon = (BoltFactory)_ObjectToAdd;
+                    leftCannon.AnimationType = EAnimationType.NormalAnimation;
+                    leftCannon.Explosion = EExplosionType.LodowaArmataWystrzal;
+                    leftCannon.BoltType = EBoltType.ZimaArmata;
                     break;
 
                 // The downward cannon flips the sprite vertically and uses positive Y, (0, 30) and
                 // (0, 1), since Y grows downward in XNA screen space.
                 case "Dzialo pionowe Dol":
                     _ObjectToAdd = LoadBoltFactory("Winter_Objects.v_cannon_1", _Element, SpriteEffects.FlipVertically, new Vector2(0, 30), new Vector2(0, 1), EBoltType.DomyslnyPocisk, EExplosionType.Wystrzal_Dzialo);
-                    BoltFactory _aa3 = (BoltFactory)_ObjectToAdd;
-                    _aa3.AnimationType = EAnimationType.NormalAnimation;
-                    _aa3.Explosion = EExplosionType.LodowaArmataWystrzal;
-                    _aa3.BoltType = EBoltType.ZimaArmata;
+                    BoltFactory downCannon = (BoltFactory)_ObjectToAdd;
+                    downCannon.AnimationType = EAnimationType.NormalAnimation;
+                    downCannon.Explosion = EExplosionType.LodowaArmataWystrzal;
+                    downCannon.BoltType = EBoltType.ZimaArmata;
                     break;
                 // The upward cannon keeps the unflipped sprite and uses negative Y, (0, -30) and
                 // (0, -1).
                 case "Dzialo pionowe Gora":
                     _ObjectToAdd = LoadBoltFactory("Winter_Objects.v_cannon_1", _Element, SpriteEffects.None, new Vector2(0, -30), new Vector2(0, -1), EBoltType.DomyslnyPocisk, EExplosionType.Wystrzal_Dzialo);
-                    BoltFactory _aa4 = (BoltFactory)_ObjectToAdd;
-                    _aa4.AnimationType = EAnimationType.NormalAnimation;
-                    _aa4.Explosion = EExplosionType.LodowaArmataWystrzal;
-                    _aa4.BoltType = EBoltType.ZimaArmata;
+                    BoltFactory upCannon = (BoltFactory)_ObjectToAdd;
+                    upCannon.AnimationType = EAnimationType.NormalAnimation;
+                    upCannon.Explosion = EExplosionType.LodowaArmataWystrzal;
+                    upCannon.BoltType = EBoltType.ZimaArmata;
                     break;
 
                 // Rising spikes are built as WychodzaceKolce, with no settings applied after

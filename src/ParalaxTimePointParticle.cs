@@ -375,31 +375,31 @@ namespace Cleaner
 
         public object Clone()
         {
-            ParalaxTimePointParticle got = new ParalaxTimePointParticle();
-            got.MyTexture = this.MyTexture;
-            got.Position = this.Position;
-            got.ParticlesNumber = this.ParticlesNumber;
-            got.OldNumber = this.OldNumber;
-            got.RRotation = this.RRotation;
-            got.RScale = this.RScale;
-            got.AccelerationX = this.AccelerationX;
-            got.AccelerationY = this.AccelerationY;
-            got.LifeTime = this.LifeTime;
-            got.Velocity = this.Velocity;
-            got.Radians = this.Radians;
-            got.Blend = Blend;
-            got.RangeX = this.RangeX;
-            got.RangeY = this.RangeY;
-            got.SceneLayer = this.SceneLayer;
-            got.ObiectColor = this.ObiectColor;
-            got.Name = Name;
-            got.AlphaMode = this.AlphaMode;
-            got.WaitTime = this.WaitTime;
-            got.MiniLayer = this.MiniLayer;
+            ParalaxTimePointParticle clone = new ParalaxTimePointParticle();
+            clone.MyTexture = this.MyTexture;
+            clone.Position = this.Position;
+            clone.ParticlesNumber = this.ParticlesNumber;
+            clone.OldNumber = this.OldNumber;
+            clone.RRotation = this.RRotation;
+            clone.RScale = this.RScale;
+            clone.AccelerationX = this.AccelerationX;
+            clone.AccelerationY = this.AccelerationY;
+            clone.LifeTime = this.LifeTime;
+            clone.Velocity = this.Velocity;
+            clone.Radians = this.Radians;
+            clone.Blend = Blend;
+            clone.RangeX = this.RangeX;
+            clone.RangeY = this.RangeY;
+            clone.SceneLayer = this.SceneLayer;
+            clone.ObiectColor = this.ObiectColor;
+            clone.Name = Name;
+            clone.AlphaMode = this.AlphaMode;
+            clone.WaitTime = this.WaitTime;
+            clone.MiniLayer = this.MiniLayer;
             // The clone gets its own new particle array, so the two objects never share particle
             // state. The range and texture fields are assigned directly.
-            got.InitializeParticleSystem();
-            return got;            
+            clone.InitializeParticleSystem();
+            return clone;            
         }
 
         #endregion

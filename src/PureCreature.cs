@@ -539,12 +539,12 @@ namespace Cleaner
             // Probe point for ledge detection: half the bound width ahead of the centre in the
             // walking direction, at the bottom edge. Bound width is an int, so the halving drops
             // any odd pixel.
-            float vvj = Position.X + bound.Width / 2 * (int)Direction;
+            float leadingEdgeX = Position.X + bound.Width / 2 * (int)Direction;
             float bottomdottX = position.Y + bound.Height / 2;
             // Direction is subtracted here and added back in the GetTile call, so the probed
             // column is the one holding the leading edge. The row below the feet is probed through
             // the +1.
-            int currentCellX = (int)Math.Floor(vvj / (float)AbTile.Width) - (int)Direction;
+            int currentCellX = (int)Math.Floor(leadingEdgeX / (float)AbTile.Width) - (int)Direction;
             int currentCellY = (int)Math.Floor(bottomdottX / (float)AbTile.Height);
 
             Tile tile = level.LevelWorlds[(int)level.WorldType].GetTile(currentCellX + (int)Direction, +currentCellY + 1);

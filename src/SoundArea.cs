@@ -135,14 +135,14 @@ namespace Cleaner
 
         public override void Draw(MyGameTime time)
         {
-            Rectangle ppGF = RectArea;
+            Rectangle screenRect = RectArea;
             // RectArea is in world coordinates; subtracting the camera offset turns it into screen
             // coordinates.
-            ppGF.X -= (int)Camera.World.X;
-            ppGF.Y -= (int)Camera.World.Y;
+            screenRect.X -= (int)Camera.World.X;
+            screenRect.Y -= (int)Camera.World.Y;
             // The texture is stretched over the whole area and drawn at 30% alpha, so the zone
             // shows as a translucent box.
-            GameServices.Sprite.Draw(MyTexture.Texture, ppGF, ObiectColor * 0.3f);
+            GameServices.Sprite.Draw(MyTexture.Texture, screenRect, ObiectColor * 0.3f);
 
         }
 

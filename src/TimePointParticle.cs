@@ -468,11 +468,11 @@ namespace Cleaner
 
             // Pre-ages the particle by a random part of its life. The scale 60*0.016 equals 0.96,
             // so for example 2 s of life becomes 1.92 s of motion, applied as one step.
-            float ranfra = GameHelper.RandomBetwen(LifeTime.Min, p.EndTime) * 60 * 0.016f;
+            float age = GameHelper.RandomBetwen(LifeTime.Min, p.EndTime) * 60 * 0.016f;
 
-            p.Velocity += acceleration * ranfra;
-            p.Position += p.Velocity * ranfra;
-            p.ActualTime = ranfra;
+            p.Velocity += acceleration * age;
+            p.Position += p.Velocity * age;
+            p.ActualTime = age;
 
 
         }

@@ -194,18 +194,18 @@ namespace Cleaner
                 {
                     InitializeParticleSystem();
                 }
-                float nems = (float)time.ElapsedGameTime.TotalSeconds;
+                float seconds = (float)time.ElapsedGameTime.TotalSeconds;
                 foreach (ParticlePro p in Particlesx)
                 {
                     // A particle waits out its RunDelay before it starts updating.
-                    if (p.RunDelay > nems)
+                    if (p.RunDelay > seconds)
                     {
-                        p.RunDelay -= nems;
+                        p.RunDelay -= seconds;
                     }
                     else
                     {
                         p.RunDelay = 0;
-                        p.Update(nems);
+                        p.Update(seconds);
                         // While waiting, particles that finish or leave the view are not
                         // respawned, so the effect dies out naturally.
                         if (!IsWaiting)
@@ -220,7 +220,7 @@ namespace Cleaner
                 // Running phase: after TimeToLife, switch to waiting.
                 if (!IsWaiting)
                 {
-                    CurrentTime += nems;
+                    CurrentTime += seconds;
                     if (CurrentTime >= TimeToLife)
                     {
                         CurrentTime = 0f;
@@ -229,7 +229,7 @@ namespace Cleaner
                 }
                 else
                 {
-                    CurrentTime += nems;
+                    CurrentTime += seconds;
                     // Waiting phase: after WaitTime, respawn everything and pick new random
                     // durations.
                     if (CurrentTime >= WaitTime)

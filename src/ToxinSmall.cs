@@ -74,33 +74,33 @@ namespace Cleaner
         /// <returns>Nowo utworzony obiekt z egzmeplarza orginalnego</returns>
         public object Clone()
         {
-            ToxinSmall Snake = new ToxinSmall();
-            Snake.IsAlive = true;
-            Snake.IsHiden = false;
-            Snake.MyTexture = this.MyTexture;
-            Snake.Name = this.Name;
-            Snake.Position = this.Position;
-            Snake.SceneLayer = this.SceneLayer;
-            Snake.Collision = this.Collision;
-            Snake.ObiectColor = this.ObiectColor;
-            Snake.LocalBound = this.LocalBound;
-            Snake.FrameHeight = this.FrameHeight;
-            Snake.FrameWidth = this.FrameWidth;
-            Snake.MyEffect = this.MyEffect;
+            ToxinSmall clone = new ToxinSmall();
+            clone.IsAlive = true;
+            clone.IsHiden = false;
+            clone.MyTexture = this.MyTexture;
+            clone.Name = this.Name;
+            clone.Position = this.Position;
+            clone.SceneLayer = this.SceneLayer;
+            clone.Collision = this.Collision;
+            clone.ObiectColor = this.ObiectColor;
+            clone.LocalBound = this.LocalBound;
+            clone.FrameHeight = this.FrameHeight;
+            clone.FrameWidth = this.FrameWidth;
+            clone.MyEffect = this.MyEffect;
 
             // The explosion and particle are recreated from the copied types, so the clone never
             // shares effect instances with its source.
-            Snake.explosion = this.Explosion;
-            Snake.particletype = this.ParticleType;
+            clone.explosion = this.Explosion;
+            clone.particletype = this.ParticleType;
 
-            Snake.CreateParticle(GameServices.StaticMemory);
-            Snake.SetExplosion(Snake.Explosion);
+            clone.CreateParticle(GameServices.StaticMemory);
+            clone.SetExplosion(clone.Explosion);
             // The frame is picked again at random, so a clone may look different from its source.
-            Snake.ToxinNumber = Snake.RandomToxin();
+            clone.ToxinNumber = clone.RandomToxin();
 
-            Snake.CrateLight();
+            clone.CrateLight();
 
-            return Snake;
+            return clone;
         }
       #endregion
 
