@@ -244,7 +244,7 @@ namespace Cleaner
             colorString = "Color.FromNonPremultiplied(" + ObiectColor.R + "," + ObiectColor.G + "," + ObiectColor.B + "," + ObiectColor.A + ")";
 
             text = "";
-            text = text + "ob = (IDrawAbleComponent)new BoltParticle(" + PackValue(MyTexture.Key) + "," + particlesnumber + "," + PackValue(Rotation.ToString()) + "," + PackValue(Scale.ToString()) + "," + PackValue(AccelerationX.ToString()) + "," + PackValue(AccelerationY.ToString()) + "," + PackValue(LifeTime.ToString()) + "," + PackValue(Velocity.ToString()) + "," + PackValue(Radians.ToString()) + "," + PackValue(RangeX.ToString()) + "," + PackValue(RangeY.ToString()) + "," + colorString + "," + PackValue(Name) + ",EBlendState." + Blend.ToString() + ",new Vector2(" + Offest.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f," + Offest.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f));";
+            text = text + "ob = (IDrawAbleComponent)new BoltParticle(" + PackValue(MyTexture.Key) + "," + particlesnumber + "," + PackValue(Rotation.ToString()) + "," + PackValue(Scale.ToString()) + "," + PackValue(AccelerationX.ToString()) + "," + PackValue(AccelerationY.ToString()) + "," + PackValue(LifeTime.ToString()) + "," + PackValue(Velocity.ToString()) + "," + PackValue(Radians.ToString()) + "," + PackValue(RangeX.ToString()) + "," + PackValue(RangeY.ToString()) + "," + colorString + "," + PackValue(Name) + ",EBlendState." + Blend.ToString() + ",new Vector2(" + GameHelper.FloatToString(Offest.X) + "," + GameHelper.FloatToString(Offest.Y) + "));";
             return text;
         }
 

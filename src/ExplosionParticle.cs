@@ -290,7 +290,7 @@ namespace Cleaner
             // The argument order must follow the string constructor exactly. The range values are
             // written through ToString, so that output has to be readable by GetMinMax.
             s = s + "ob = (IDrawAbleComponent)new ExplosionParticle(" + PackValue(MyTexture.Key) + "," + particlesnumber + "," + PackValue(Rotation.ToString()) + "," + PackValue(Scale.ToString())+"," + PackValue(AccelerationX.ToString())+"," 
-                + PackValue(AccelerationY.ToString()) + "," + PackValue(LifeTime.ToString()) + "," + PackValue(Velocity.ToString()) + "," + PackValue(Radians.ToString()) + "," + PackValue(RangeX.ToString())+"," + PackValue(RangeY.ToString()) +"," + color +","+ PackValue(Name)+",EBlendState."+Blend+",new Vector2("+Position.X.ToString(System.Globalization.CultureInfo.InvariantCulture)+"f,"+Position.Y.ToString(System.Globalization.CultureInfo.InvariantCulture)+"f));";
+                + PackValue(AccelerationY.ToString()) + "," + PackValue(LifeTime.ToString()) + "," + PackValue(Velocity.ToString()) + "," + PackValue(Radians.ToString()) + "," + PackValue(RangeX.ToString())+"," + PackValue(RangeY.ToString()) +"," + color +","+ PackValue(Name)+",EBlendState."+Blend+",new Vector2("+GameHelper.FloatToString(Position.X) + ","+GameHelper.FloatToString(Position.Y) + "));";
             return s;
         }
         ///<summary>

@@ -32,6 +32,19 @@ namespace Cleaner
         }
 
         /// <summary>
+        /// A float as a C# float literal, for the constructors the particle systems write out.
+        /// </summary>
+        public static string FloatToString(float f)
+        {
+            // ToString follows the current culture. A comma decimal separator is swapped for a dot
+            // so the result is valid C#, for example "1,5" becomes "1.5f".
+            string result = f.ToString();
+            result = result.Replace(',', '.');
+            result += "f";
+            return result;
+        }
+
+        /// <summary>
         /// Funkcja inicjalizuje nasze statyczne wlasciwosci
         /// </summary>
         public static void Initialize()

@@ -166,8 +166,8 @@ namespace Cleaner{
             // The call ends after the offset argument, so the generated code does not pass a
             // component or a memory manager. The offset slot is filled with Offest.
             constructor += PackValue(Name) + ",EBlendState." + Blend.ToString() + ",new Vector2(";
-            constructor += Offest.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f,";
-            constructor += Offest.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f));";
+            constructor += GameHelper.FloatToString(Offest.X) + ",";
+            constructor += GameHelper.FloatToString(Offest.Y) + "));";
             return constructor;
         }
 

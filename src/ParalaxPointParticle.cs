@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using System.ComponentModel;
-using System.Globalization;
 namespace Cleaner
 {
 // Used to draw multiple textures as Particle system Obiect. 
@@ -314,7 +313,7 @@ namespace Cleaner
                 PackValue(AccelerationX.ToString()) + "," + PackValue(AccelerationY.ToString()) + "," + PackValue(LifeTime.ToString()) + "," +
                 PackValue(Velocity.ToString()) + "," + PackValue(Radians.ToString()) + "," + PackValue(RangeX.ToString()) + "," +
                 PackValue(RangeY.ToString()) + "," + color + "," +PackValue(Name) + ",EBlendState."
-                + Blend + ",new Vector2(" + Position.X.ToString(CultureInfo.InvariantCulture) + "f," + Position.Y.ToString(CultureInfo.InvariantCulture) + "f));";
+                + Blend + ",new Vector2(" + GameHelper.FloatToString(Position.X) + "," + GameHelper.FloatToString(Position.Y) + "));";
 
             return constructor;
         }

@@ -365,7 +365,7 @@ namespace Cleaner
                     + "," + particlesnumber + "," + PackValue(this.Rotation.ToString()) + "," + PackValue(this.Scale.ToString()) + "," + PackValue(this.AccelerationX.ToString())
                     + "," + PackValue(this.AccelerationY.ToString()) + "," + PackValue(this.LifeTime.ToString()) + "," + PackValue(this.Velocity.ToString()) + "," + PackValue(this.Radians.ToString())
                     + "," + PackValue(this.RangeX.ToString()) + "," + PackValue(this.RangeY.ToString()) + "," + Kolory + "," + PackValue(Name) + ",EBlendState."
-                    + this.Blend + ",new Vector2(" + Position.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f," + Position.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f)," + PackValue(this.WaitTime.ToString()) + ");"; 
+                    + this.Blend + ",new Vector2(" + GameHelper.FloatToString(Position.X) + "," + GameHelper.FloatToString(Position.Y) + ")," + PackValue(this.WaitTime.ToString()) + ");"; 
         
             return ThisConstructor;
         }

@@ -226,16 +226,6 @@ namespace Cleaner
             return "new Color(" + k.R + "," + k.G + "," + k.B + "," + k.A + ")";
         }
 
-        public string FloatToString(float f)
-        {
-            // ToString follows the current culture. A comma decimal separator is swapped for a dot
-            // so the result is valid C#, for example "1,5" becomes "1.5f".
-            string result = f.ToString();
-            result = result.Replace(',', '.');
-            result += "f";
-            return result;
-        }
-
         /// <summary>
         /// Writes out C# source that rebuilds this emitter through the full constructor. The
         /// argument order must match that constructor's parameter list.
@@ -245,11 +235,11 @@ namespace Cleaner
             string val = ColorToString(ObiectColor);
             string lcolor = ColorToString(LightColor);
             string valres = "";
-            valres += "ob = (IDrawAbleComponent)new PointLightParticle(" + PackValue(MyLight.MyTexture.Key) + "," + FloatToString(LightScale) + "," + lcolor + ","
+            valres += "ob = (IDrawAbleComponent)new PointLightParticle(" + PackValue(MyLight.MyTexture.Key) + "," + GameHelper.FloatToString(LightScale) + "," + lcolor + ","
                 + PackValue(MyTexture.Key) + "," + ParticlesNumber.ToString() + ","
             + PackValue(Rotation.ToString()) + "," + PackValue(Scale.ToString()) + "," + PackValue(AccelerationX.ToString()) + "," + PackValue(AccelerationY.ToString()) + "," + PackValue(LifeTime.ToString())
             + "," + PackValue(Velocity.ToString()) + "," + PackValue(Radians.ToString()) + "," + PackValue(RangeX.ToString()) + "," + PackValue(RangeY.ToString()) + "," +
-            val + "," + PackValue(Name) + ",EBlendState." + Blend + ",new Vector2(" + FloatToString(Position.X) + "," + FloatToString(Position.Y) + "));";
+            val + "," + PackValue(Name) + ",EBlendState." + Blend + ",new Vector2(" + GameHelper.FloatToString(Position.X) + "," + GameHelper.FloatToString(Position.Y) + "));";
 
             return valres;
         }

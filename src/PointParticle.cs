@@ -310,8 +310,8 @@ namespace Cleaner
             "," + (PackValue(Rotation.ToString()) + "," + PackValue(Scale.ToString())) + "," + (PackValue(AccelerationX.ToString()) )+ 
                 "," + (PackValue(AccelerationY.ToString())) + "," + (PackValue(LifeTime.ToString())) + "," + (PackValue(Velocity.ToString())) + "," +
                 (PackValue(Radians.ToString())) + "," + (PackValue(RangeX.ToString())) + "," + (PackValue(RangeY.ToString())+",")) + _Collor + "," +
-                (PackValue(Name)) + ",EBlendState." + Blend + ",new Vector2(" + (Position.X.ToString(System.Globalization.CultureInfo.InvariantCulture)) + "f," + 
-                ((Position.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f));"));
+                (PackValue(Name)) + ",EBlendState." + Blend + ",new Vector2(" + GameHelper.FloatToString(Position.X) + "," + 
+                ((GameHelper.FloatToString(Position.Y) + "));"));
 
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
@@ -281,7 +280,7 @@ namespace Cleaner
 
                 + "," + PackValue(Name)
                 + ",EBlendState." + Blend
-                + ",new Vector2(" + Position.X.ToString(CultureInfo.InvariantCulture) + "f," + Position.Y.ToString(CultureInfo.InvariantCulture) + "f));";
+                + ",new Vector2(" + GameHelper.FloatToString(Position.X) + "," + GameHelper.FloatToString(Position.Y) + "));";
 
             return ConstructorValue;
         }

@@ -586,7 +586,7 @@ namespace Cleaner
 + PackValue(RangeX.ToString()) + ","
 + PackValue(RangeY.ToString()) + ","
 + color + ","
-+ PackValue(Name) + ",EBlendState." + Blend + ",new Vector2(" + Position.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f," + Position.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + "f)," 
++ PackValue(Name) + ",EBlendState." + Blend + ",new Vector2(" + GameHelper.FloatToString(Position.X) + "," + GameHelper.FloatToString(Position.Y) + ")," 
 +PackValue(WaitTime.ToString()) + ");";
 
 
