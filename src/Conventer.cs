@@ -145,21 +145,9 @@ namespace Cleaner
             using (FileStream fileStream = new FileStream(patch, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 var image = (System.Drawing.Bitmap)System.Drawing.Image.FromStream(fileStream);
-                var bitmapData = image.LockBits(new System.Drawing.Rectangle(0, 0, image.Width, image.Height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
-                int size = image.Width * image.Height;
-                Byte[] imageData = new Byte[size * 4];
-                // Like LoadTexture, this swaps the red and blue bytes of the copied pixels, so the
-                // texture gets the channels in RGBA order instead of GDI+ BGRA memory order.
-                System.Runtime.InteropServices.Marshal.Copy(bitmapData.Scan0, imageData, 0, size * 4);
-                for (int i = 0; i < size * 4; i += 4)
-                {
-                    Byte b = imageData[i];
-                    imageData[i] = imageData[i + 2];
-                    imageData[i + 2] = b;
-                }
-                var outTexture = new Texture2D(GameServices.CurrentDevice.GraphicsDevice, image.Width, image.Height);
-                image.UnlockBits(bitmapData);
-                outTexture.SetData(imageData);
+                // Like LoadTexture, the red and blue bytes are swapped, so the texture gets the
+                // channels in RGBA order instead of GDI+ BGRA memory order.
+                var outTexture = ToTexture2D(image, GameServices.CurrentDevice.GraphicsDevice);
                 image.Dispose();
                 return outTexture;
             }
