@@ -89,11 +89,22 @@ namespace Cleaner.Tests
                 Pending.Stop();
             Queue<Action<Form>> Left = new Queue<Action<Form>>(Steps);
             HashSet<Form> Done = new HashSet<Form>();
+            Form Seen = null;
+            DateTime SeenAt = DateTime.Now;
             Timer T = new Timer { Interval = 50 };
             T.Tick += delegate
             {
                 Form D = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !Done.Contains(f));
                 if (D == null)
+                    return;
+                // A window is answered a while after it shows: Mono's file dialog makes the thumbnails of the
+                // folder's pictures on a thread of its own, and closing it while that thread works deadlocks.
+                if (D != Seen)
+                {
+                    Seen = D;
+                    SeenAt = DateTime.Now;
+                }
+                if (DateTime.Now - SeenAt < TimeSpan.FromMilliseconds(300))
                     return;
                 Done.Add(D);
                 if (Left.Count == 0)
