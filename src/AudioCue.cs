@@ -287,9 +287,8 @@ namespace Cleaner
             else
             {        
                 cue.SoundInstance.Volume = cue.SetVolume(_Volume);
-                // A non-3D cue with any effect but No3DEffect therefore pans hard right,
-                // because two zero vectors have equal X.
-                cue.Applly3DEffect(Vector3.Zero, Vector3.Zero);
+                // A non-3D cue has no position, so it stays centred whatever its effect.
+                cue.SoundInstance.Pan = 0;
             }
             cue.SoundInstance.IsLooped = _IsLooped;
 
