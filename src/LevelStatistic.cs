@@ -216,9 +216,9 @@ namespace Cleaner
 
             // The screen registers itself as interface every frame and draws nothing in Draw.
             Scene.AddInterface(this);
-            // Escape and Enter take the same exit path. Only Enter also waits until the reload
-            // screen is inactive, so one held key does not trigger a second transition.
-            if (GameKeyboard.IsKeyDown(Keys.Escape) && Scene.SceneMode == EGameMode.GameMode)
+            // Escape and Enter take the same exit path. Both wait until the reload screen is
+            // inactive, so a second press does not trigger a second transition.
+            if (GameKeyboard.IsKeyDown(Keys.Escape) && Scene.SceneMode == EGameMode.GameMode && !GameServices.ReloadScreen.IsActive)
             {
                 // CurrentLevel is read here before the null check below, so both exit paths
                 // require a current level to be set.
