@@ -61,13 +61,12 @@ namespace Cleaner
 
         public float DemonSlowSpeed=1.0f;
         /// <summary>
-        /// This overload only fills private fields that no getter reads, so it leaves
-        /// ElapsedGameTime, TotalGameTime and IsRunningSlowly unchanged.
+        /// Sets the frame's seconds, which TotalSeconds gives back, and IsRunningSlowly.
         /// </summary>
         public void SetTime(double _TotalSeconds, bool _IsRunningSlowly)
         {
-            totalseconds = _TotalSeconds;
-            isrunningslowly = _IsRunningSlowly;
+            Time.ElapsedGameTime = TimeSpan.FromSeconds(_TotalSeconds);
+            Time.IsRunningSlowly = _IsRunningSlowly;
         }
 
         /// <summary>
