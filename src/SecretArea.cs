@@ -331,8 +331,7 @@ namespace Cleaner
                 //Get sound for this stefe
                 if (MySound != ESoundType.BrakDzwieku)
                 {
-                    // Setting MySound to BrakDzwieku skips the sound. This is only possible before a save
-                    // and load, because RetriveData replaces the sound.
+                    // Setting MySound to BrakDzwieku skips the sound.
                     GameSounds.PlayCue(GameSounds.GetSound(MySound));
                 }
                 _result = true;
@@ -453,11 +452,6 @@ namespace Cleaner
             MySound = (ESoundType)r.ReadInt();
             KomunikatWlaczony = r.ReadBool();
             Komunikat = r.ReadString();
-
-            // The saved sound and message were read above to keep the stream in step, but these
-            // lines replace them with the defaults.
-            MySound = ESoundType.secret_place;
-            Komunikat = "You found a secret area: ";
 
             // The zone links itself to the level currently being loaded, so its counter and total
             // refer to that level.
