@@ -281,9 +281,7 @@ namespace Cleaner
             }
             else
             {
-                // Time advances twice per frame once started, once here and once in the active
-                // phase below. The phase durations therefore elapse at roughly double speed
-                // relative to real seconds.
+                // Time advances once per frame, here; the phases below only read it.
                 CurrentTime += delta;
                 Checkdelay();
             }
@@ -291,7 +289,6 @@ namespace Cleaner
             {
                 if (ObiectVisible)
                 {
-                    CurrentTime += delta;
                     if (CurrentTime >= VisibleWaitTime)
                     {
                         // Subtracting the phase length, rather than resetting to zero, keeps the
@@ -311,7 +308,6 @@ namespace Cleaner
                 }
                 else
                 {
-                    CurrentTime += delta;
                     if (CurrentTime >= HideWaitTime)
                     {
                         CurrentTime -= HideWaitTime;
