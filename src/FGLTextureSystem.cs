@@ -349,15 +349,15 @@ namespace Cleaner
 
                 MyWriter.Write(ColorBuffor);
               
-                // If anything above throws, the catch swallows it and the writer and stream are
-                // not closed, so the file may be left open and partly written.
+                // If anything above throws, the error goes on to the caller and the writer and
+                // stream are not closed, so the file may be left open and partly written.
                 MyWriter.Close();
                 MyStream.Close();
 
 
 
             }
-            catch {}
+            catch { throw; }
         }
         // Zapis w A8R8G8B8
         private static void SaveFGLA8R8G8B8(string _FilePatch, Texture2D _Texture, EFGLFormat _Format)
@@ -425,7 +425,7 @@ namespace Cleaner
 
 
             }
-            catch {}
+            catch { throw; }
         }
         // Tekstura do bitmapy
         public static Bitmap TextureToBitmap(Texture2D _Texture)
