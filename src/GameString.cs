@@ -233,14 +233,16 @@ namespace Cleaner
                 Scene.AddObject(gr);
         }
         /// <summary>
-        /// This overload always adds to the scene objects, even when _IsInterface is true; rotation
-        /// 0 and scale 1 are used.
+        /// As the overload above, with rotation 0 and scale 1.
         /// </summary>
         public static void DrawMessage(string _Message , Vector2 _Position, int _SceneLayer, Color _ObiectColor, bool _IsCenter, int _Font, bool _IsInterface, bool _IsVirtual)
         {
             GameString gr = new GameString(_Message, _Position, _SceneLayer, _ObiectColor, _IsCenter, _Font , 0f, 1f, _IsInterface, _IsVirtual);
             // dodaj do sceny
-            Scene.AddObject(gr);
+            if (_IsInterface)
+                Scene.AddInterface(gr);
+            else
+                Scene.AddObject(gr);
         }
         
         #region Creator
