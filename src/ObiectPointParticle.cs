@@ -293,6 +293,7 @@ namespace Cleaner{
             w.Write(Name);
             w.Write(ObiectColor);
             w.Write(AlphaMode);
+            w.Write(Offest);
         }
 
         public void RetriveData(SerializerReader r) {
@@ -322,6 +323,7 @@ namespace Cleaner{
             Name = r.ReadString();
             ObiectColor = r.ReadColor();
             AlphaMode = r.ReadBool();
+            Offest = r.ReadVector2();
             InitializeParticleSystem();
         }
 
