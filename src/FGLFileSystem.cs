@@ -191,13 +191,12 @@ namespace Cleaner
         /// <returns></returns>
         private static EFileType GetFileType(string _FilePatch)
         {
-            // Only names with exactly one dot are recognised, and the extension is compared
-            // case-insensitively. "a.PNG" gives PNG; "dir.v2/a.png" or "a.b.png" gives UNKONOWN.
+            // The extension is the text after the last dot, compared case-insensitively. "a.PNG"
+            // gives PNG, and so do "dir.v2/a.png" and "a.b.png"; a name with no dot is UNKONOWN.
             string[] tmpC = _FilePatch.Split('.');
-            if (tmpC.Length == 2)
+            if (tmpC.Length >= 2)
             {
-                tmpC[1] = tmpC[1].ToLower();
-                switch (tmpC[1])
+                switch (tmpC[tmpC.Length - 1].ToLower())
                 {
                     case "fgl" :
                         {
