@@ -19,7 +19,7 @@ namespace Cleaner
                 Stopwatch myStopWatch = new Stopwatch();
                 myStopWatch.Start();
                 myStopWatch.Stop();
-                Microsoft.Xna.Framework.Graphics.Texture2D MyTexture = GameServices.StaticMemory.DataLibray.Load<Microsoft.Xna.Framework.Graphics.Texture2D>("Hak");
+                Microsoft.Xna.Framework.Graphics.Texture2D MyTexture = GameServices.StaticMemory.DataLibray.Load<Microsoft.Xna.Framework.Graphics.Texture2D>(System.IO.Path.ChangeExtension(OpenDialog.FileName, null));
 
                 GameServices.DynamicMemory.ClearData();
                 LoadTime.Text = myStopWatch.ElapsedMilliseconds.ToString() + " ms";
