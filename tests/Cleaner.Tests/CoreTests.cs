@@ -1,11 +1,12 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using Microsoft.Xna.Framework;
 using Xunit;
 
 namespace Cleaner.Tests
 {
-    /// <summary>Core classes the start rests on: the dialog library and the texture library.</summary>
+    /// <summary>Core classes the start and play rest on: the dialog and texture libraries, time, sound, texts, trails.</summary>
     public class CoreTests
     {
         [Fact]
@@ -61,6 +62,50 @@ namespace Cleaner.Tests
             {
                 Directory.Delete(Folder, true);
             }
+        }
+
+        [Fact]
+        public void TimeSetInSecondsIsReadBack()
+        {
+            MyGameTime Time = new MyGameTime();
+            Time.SetTime(0.25, true);
+            Assert.Equal(0.25, Time.TotalSeconds);
+            Assert.True(Time.IsRunningSlowly);
+        }
+
+        [Fact]
+        public void ACueWithNoPositionStaysCentredWhateverItsEffect()
+        {
+            Microsoft.Xna.Framework.Audio.SoundEffect Sound = GameStart.Game.Content.Load<Microsoft.Xna.Framework.Audio.SoundEffect>("flat");
+            AudioCue Cue = AudioCue.GetCue(null, Sound, "flat", 1f, false, Vector3.Zero, Vector3.Zero, false, EAudioEffect.Effect3D);
+            Assert.Equal(EAudioSide.Both, Cue.AudioSide);
+        }
+
+        [Fact]
+        public void AnInterfaceTextGoesToTheInterfaceLayer()
+        {
+            MyGame Game = GameStart.Game;
+            var Layers = (List<IDrawAbleComponent>[])typeof(Scene).GetField("Layers", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            int Interface = (int)typeof(Scene).GetField("LayerInterface", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            int Count = Layers[Interface].Count;
+            GameString.DrawMessage("napis", Vector2.Zero, 2, Color.White, false, 0, true, true);
+            Assert.Equal(Count + 1, Layers[Interface].Count);
+        }
+
+        [Fact]
+        public void ATrailKeepsItsOffsetThroughSaveAndLoad()
+        {
+            MyGame Game = GameStart.Game;
+            GameString Owner = new GameString(false);
+            BoltParticle Trail = BoltParticle.GetParticle(EBoltPatricle.DomyslnaExplozja, Owner);
+            Trail.Offest = new Vector2(12, -8);
+            SerializerWriter W = new SerializerWriter();
+            Trail.SaveData(W);
+            SerializerReader R = new SerializerReader(W.m.ToArray());
+            R.ReadShort();
+            BoltParticle Back = new BoltParticle { MyObiect = Owner };
+            Back.RetriveData(R);
+            Assert.Equal(new Vector2(12, -8), Back.Offest);
         }
     }
 }

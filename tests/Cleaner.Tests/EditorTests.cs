@@ -777,6 +777,17 @@ namespace Cleaner.Tests
             Color[] Pixels = new Color[8 * 4];
             GameServices.StaticMemory.Load<GameTexture>(Find<ListBox>(E, "LtList").Items.Cast<string>().Single(k => k.Contains("pngv"))).Texture.GetData(Pixels);
             Assert.Equal(Color.Red, Pixels[0]);
+            // Wczytaj: each picked file gives its own texture.
+            foreach (string Name in new[] { "lt_1.png", "lt_2.png" })
+            {
+                B.Save(TempFile(Name), System.Drawing.Imaging.ImageFormat.Png);
+                GameStart.Field<OpenFileDialog>(E, "OpenDialog").FileName = Path.Combine(Temp, Name);
+                Answer(Accept);
+                Press(E, "LtLoad");
+            }
+            var Picked = GameServices.TextureSystem.EditorTextures.Where(t => t.Key.Contains("lt_")).Select(t => t.Value).ToArray();
+            Assert.Equal(2, Picked.Length);
+            Assert.NotSame(Picked[0], Picked[1]);
 
             // A particle's constructor shown in the editor message window, its position as C# floats.
             Find<ComboBox>(P, "comboBox1").SelectedItem = "Paleta Efektow";
@@ -817,6 +828,12 @@ namespace Cleaner.Tests
             P.JeCreateObiect("Potwor wybijacz");
             ((NGCreatureJumper)EditorControl.MarkerObiect).GraczReakcja = EObiectRecation.GraczGinie;
             E.AddMarkerObiect(800, 600, false);
+            // A secret with a message and sound of its own.
+            Find<ComboBox>(P, "comboBox1").SelectedItem = "Paleta Obszarow";
+            typeof(ObjectPalete).GetMethod("PoLoad_cl_n", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(P, new object[] { "Sekret" });
+            ((SecretArea)EditorControl.MarkerObiect).Komunikat = "Sekret: ";
+            ((SecretArea)EditorControl.MarkerObiect).MySound = ESoundType.BrakDzwieku;
+            E.AddMarkerObiect(1000, 600, false);
             P.Close();
             Assert.Equal(new Vector2(80 + 32, 600 + 32), Additives(L.MyObiects).Single().Position);
 
@@ -837,8 +854,11 @@ namespace Cleaner.Tests
             Assert.Equal(1, Back.MedalPointsCount);
             Assert.Equal("1280x720 Tlo niebo", Back.MyObiects.OBackground.Name);
             Assert.Equal("Kamienny plot 1", ((IObiect)Additives(Back.MyObiects).Single()).Name);
-            Assert.Equal(new[] { "Gem", "Toxin", "ToxinSmall" }, ControlObjects(Back.MyObiects).Select(o => ((IObiect)o).ClassName).OrderBy(n => n));
+            Assert.Equal(new[] { "Gem", "SecretArea", "Toxin", "ToxinSmall" }, ControlObjects(Back.MyObiects).Select(o => ((IObiect)o).ClassName).OrderBy(n => n));
             Assert.Equal(EObiectRecation.GraczGinie, Back.MyObiects.Creatures.OfType<NGCreatureJumper>().Single().GraczReakcja);
+            SecretArea Secret = ControlObjects(Back.MyObiects).OfType<SecretArea>().Single();
+            Assert.Equal("Sekret: ", Secret.Komunikat);
+            Assert.Equal(ESoundType.BrakDzwieku, Secret.MySound);
         }
     }
 }

@@ -283,6 +283,21 @@ namespace Cleaner.Tests
         }
 
         [Fact]
+        public void SpikesStayOutAndInForTheirOwnTimes()
+        {
+            Play();
+            WychodzaceKolce Spikes = new WychodzaceKolce("Cemetery_Objects.thorn_appear", GameServices.StaticMemory, "Wychodzace kolce 1x1", Vector2.Zero);
+            Spikes.VisibleWaitTime = 1;
+            Spikes.HideWaitTime = 1;
+            MyGameTime Time = new MyGameTime();
+            Time.SetTime(TimeSpan.Zero, TimeSpan.FromSeconds(0.6), false);
+            Spikes.Update(Time, false);
+            Assert.True(GameStart.Field<bool>(Spikes, "ObiectVisible"));
+            Spikes.Update(Time, false);
+            Assert.False(GameStart.Field<bool>(Spikes, "ObiectVisible"));
+        }
+
+        [Fact]
         public void ATimeAchievementIsEarnedWithinItsLimitOnly()
         {
             GameProfile P = OnMap();

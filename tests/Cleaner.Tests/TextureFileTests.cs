@@ -31,8 +31,8 @@ namespace Cleaner.Tests
 
         private static string TempFile(string name)
         {
-            // FGLFileSystem picks the format from the only dot of the path.
-            string folder = Path.Combine(Path.GetTempPath(), "fgl" + Guid.NewGuid().ToString("N"));
+            // A dot in the folder's name too: the format comes from the last dot of the path.
+            string folder = Path.Combine(Path.GetTempPath(), "fgl." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             return Path.Combine(folder, name);
         }
@@ -65,6 +65,9 @@ namespace Cleaner.Tests
 
             Texture2D read = FGLTextureSystem.LoadTexture(file, device);
             SamePixels(Sample(), FGLTextureSystem.TextureToBitmap(read));
+
+            // A file that can't be written is an error for the caller.
+            Assert.ThrowsAny<IOException>(() => FGLTextureSystem.SaveTexture(Path.Combine(file, "texture.fgl"), texture, format));
         }
 
         [Fact]
