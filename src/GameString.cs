@@ -237,12 +237,7 @@ namespace Cleaner
         /// </summary>
         public static void DrawMessage(string _Message , Vector2 _Position, int _SceneLayer, Color _ObiectColor, bool _IsCenter, int _Font, bool _IsInterface, bool _IsVirtual)
         {
-            GameString gr = new GameString(_Message, _Position, _SceneLayer, _ObiectColor, _IsCenter, _Font , 0f, 1f, _IsInterface, _IsVirtual);
-            // dodaj do sceny
-            if (_IsInterface)
-                Scene.AddInterface(gr);
-            else
-                Scene.AddObject(gr);
+            DrawMessage(_Message, _Position, _SceneLayer, _ObiectColor, _IsCenter, _Font, _IsInterface, _IsVirtual, 0f, 1f);
         }
         
         #region Creator
