@@ -16,7 +16,6 @@ namespace Cleaner
     {
         public GMTime Time;
 
-        private bool isrunningslowly;
         public TimeSpan ElapsedGameTime
         {
             // Every read goes through Time, so Time must be set before any getter is used; the
@@ -34,8 +33,6 @@ namespace Cleaner
             }
 
         }
-
-        private double totalseconds;
 
 
         public bool LightEnabled = true;
